@@ -1,0 +1,77 @@
+using EventEditor.Core.Models.Parameters;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using EventEditor.Core.tags;
+using EventEditor.Core.Utility;
+
+namespace EventEditor.Core.Models.FaParameters.Audios
+{
+    /// <summary>
+    /// Master gain -20..20 dB-style range and channel gain -40..40, both in 0.1 steps with one
+    /// decimal.
+    /// </summary>
+    public class AudioGain
+    {
+        public AudioGain(ICollection<IParameter> container, AudioType type, IEnumerable<string> tagSource, IEnumerable<CommandVersion> versionSource)
+        {
+            var isEmbed2Type = type == AudioType.Emb2;
+
+            // Only Emb2 gains also carry the CubeLut exclusion tag.
+            var tags = isEmbed2Type ? Tag.CreateTags(tagSource, Tag.Exclude.CubeLut) : Tag.CreateTags(tagSource);
+            var versionList = VersionUtility.VersionCopy(versionSource);
+
+            // Madi, Ubl and Dante use the bare alias as prefix; all others, including Element0/1,
+            // get "Audio Gain,".
+            var command = Checkitem(type)
+                ? type.GetAlias() + ","
+                : "Audio Gain," + type.GetAlias() + ",";
+
+            this.Master = container.CreateParameter(command + "Master Gain", (decimal)-20.0, (decimal)20.0, (decimal)0.0, (decimal)0.1, 1, tags, versionList);
+
+            // Channel count and naming depend on type; see Count and ChName.
+            this.Channels = Enumerable.Range(0, Count(type)).Select(val =>
+                container.CreateParameter(command + ChName(type, val), (decimal)-40.0, (decimal)40.0, (decimal)0.0, (decimal)0.1, 1, tags, versionList))
+                .ToList();
+        }
+
+        /// <summary>
+        /// Fixed four-channel form for callers that build their own prefix; commandBase must end
+        /// with its separator.
+        /// </summary>
+        public AudioGain(ICollection<IParameter> container, string commandBase, IEnumerable<string> tagSource, IEnumerable<CommandVersion> versionSource)
+        {
+            var tags = Tag.CreateTags(tagSource);
+            var versionList = VersionUtility.VersionCopy(versionSource);
+
+            this.Master = container.CreateParameter(commandBase + "Master Gain", (decimal)-20.0, (decimal)20.0, (decimal)0.0, (decimal)0.1, 1, tags, versionList);
+
+            this.Channels = Enumerable.Range(0, 4).Select(val =>
+                container.CreateParameter(string.Format("{0}Gain Ch{1}", commandBase, val + 1), (decimal)-40.0, (decimal)40.0, (decimal)0.0, (decimal)0.1, 1, tags, versionList))
+                .ToList();
+        }
+
+        public NumberParameter Master { get; }
+
+        public List<NumberParameter> Channels { get; }
+
+        /// <summary>
+        /// Aes and Emb2 have 16 channels, Element0/1 have 32, every other type 8.
+        /// </summary>
+        private static int Count(AudioType arg)
+            => arg == AudioType.Aes || arg == AudioType.Emb2 ? 16
+            : arg == AudioType.Element0 || arg == AudioType.Element1 ? 32
+            : 8;
+
+        /// <summary>
+        /// Aes and Emb2 channels are named "ChN"; all others "Gain ChN", N counting from 1.
+        /// </summary>
+        private static string ChName(AudioType type, int num)
+            => type == AudioType.Aes || type == AudioType.Emb2
+                ? $"Ch{num + 1}"
+                : $"Gain Ch{num + 1}";
+
+        private static bool Checkitem(AudioType arg)
+            => arg == AudioType.Madi || arg == AudioType.Ubl || arg == AudioType.Dante;
+    }
+}

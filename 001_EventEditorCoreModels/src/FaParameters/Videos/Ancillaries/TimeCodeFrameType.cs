@@ -1,0 +1,26 @@
+namespace EventEditor.Core.Models.FaParameters.Videos.Ancillaries
+{
+    using ForA.FA9600.Enums;
+
+    /// <summary>
+    /// Time code input
+    /// </summary>
+    /// <Package>
+    /// BasePackage
+    /// </Package>
+    public enum TimeCodeFrameType
+    {
+        /// <summary>
+        /// Alias name
+        /// JOTB_16G_CORE
+        /// </summary>
+        [Alias("Non-Drop")]
+        NonDrop,
+        /// <summary>
+        /// Alias name
+        /// JOTB_16G_CORE
+        /// </summary>
+        [Alias("Drop")]
+        Drop
+    }
+}

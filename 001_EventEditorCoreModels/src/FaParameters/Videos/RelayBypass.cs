@@ -1,0 +1,26 @@
+namespace EventEditor.Core.Models.FaParameters.Videos
+{
+    using ForA.FA9600.Enums;
+
+    /// <summary>
+    /// Terminal settings parameters
+    /// </summary>
+    /// <Package>
+    /// BasePackage
+    /// </Package>
+    public enum RelayBypass
+    {
+        /// <summary>
+        /// Alias name
+        /// JOTB_16G_CORE
+        /// </summary>
+        [Alias("Relay Bypass")]
+        Bypass,
+        /// <summary>
+        /// Alias name
+        /// JOTB_16G_CORE
+        /// </summary>
+        [Alias("Operate")]
+        Operate,
+    }
+}

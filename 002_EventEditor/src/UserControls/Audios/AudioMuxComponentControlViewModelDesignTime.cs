@@ -1,0 +1,20 @@
+using EventEditor.Core.Models;
+using EventEditor.Core.Models.FaParameters.Audios;
+using EventEditor.UserControls.ParamControls;
+using EventEditor.UserControls.Settings;
+
+namespace EventEditor.UserControls.Audios
+{
+    /// <summary>
+    /// Design-time view model that shows the A1A2 multiplex's first component, read from the shared
+    /// core model.
+    /// </summary>
+    public class AudioMuxComponentControlViewModelDesignTime : AudioMuxComponentControlViewModel
+    {
+        public AudioMuxComponentControlViewModelDesignTime() :
+            base(CoreModel.Get.Param.Audio.Multiplexes[AudioType.A1A2].Components, 0)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using FenveLia.FA9600.Enums.Audio;
+using EventEditor.Core.Models;
+using EventEditor.Core.Models.FaParameters.Audios;
+
+namespace EventEditor.UserControls.Audios
+{
+    /// <summary>
+    /// Design-time instance bound to the A1A2 multiplex of the shared core model.
+    /// </summary>
+    public class AudioMuxControlViewModelDesignTime : AudioMuxControlViewModel
+    {
+        public AudioMuxControlViewModelDesignTime() : base(CoreModel.Get.Param.Audio.Multiplexes, AudioType.A1A2)
+        {
+
+        }
+    }
+}

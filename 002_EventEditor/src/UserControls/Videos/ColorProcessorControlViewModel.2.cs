@@ -1,0 +1,300 @@
+namespace EventEditor.UserControls.Videos;
+
+using EventEditor.Core.Models;
+using EventEditor.Core.Models.FaParameters.Videos;
+using EventEditor.Core.Models.FaParameters.Videos.ColorProcesses;
+using EventEditor.Core.Models.FaParameters.Videos.Converters;
+using EventEditor.Core.Utility;
+using EventEditor.UserControls.ParamControls;
+using EventEditor.ViewModels;
+using FenveLia.FA9600.Enums.Common;
+using FenveLia.FA9600.Enums.Video;
+using Reactive.Bindings;
+using Reactive.Bindings.Extensions;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reactive.Linq;
+using System.Windows;
+
+/// <summary>
+/// Design-time preview that binds to target A of the live core model.
+/// </summary>
+public class ColorProcessorControlViewModelDesignTime : ColorProcessorControlViewModel
+{
+    public ColorProcessorControlViewModelDesignTime() : base(CoreModel.Get.Param.Video.Individuals, new(CoreModel.Get.Param), TargetType.A)
+    {
+    }
+}
+
+/// <summary>
+/// Exposes one target's converter settings as labelled menu items. The visibility flags are shared
+/// from the selector, not copied.
+/// </summary>
+public class ConverterControlViewModel
+{
+    public ConverterControlViewModel(IReadOnlyDictionary<TargetType, VideoIndividual> parameters, VisibilitySelector selector, TargetType type)
+    {
+        // Throws KeyNotFoundException if parameters has no entry for type.
+        var c = parameters[type].Converter;
+        // Fixed at construction time, because the target does not change for the life of this view
+        // model.
+        IsFs1 = new ReactivePropertySlim<bool>(type == TargetType.A);
+        // True only for target A while the operation mode is Frame2. It updates whenever
+        // selector.Operation emits.
+        IsConverter1Source = selector.Operation.Select(val => val == SystemMode.Frame2 && type == TargetType.A).ToReadOnlyReactivePropertySlim();
+        ConverterSource = new(c.ConverterSource, "Converter Source");
+        ConvertMode = new(c.ConvertMode, "Mode");
+        Standard = new(c.Format.Standard, "Standard");
+        FrameRate = new(c.Format.FrameRate, "Frame Rate");
+        // None is removed from Level and Division, so these menus cannot select it, even though
+        // the enum defines it.
+        Level = new(c.Format.Level, "Level", EnumUtility.GetCollection<FormatMappingStructure>().Where(val => val != FormatMappingStructure.None));
+        Division = new(c.Format.Division, "Division (UHD)", EnumUtility.GetCollection<FormatDivision>().Where(val => val != FormatDivision.None));
+        DelayMode = new(c.DelayMode, "Mode");
+        Delay = new(c.FrameDelay, "Frame Delay");
+        HorizontalDelayAdjust = new(c.AdjustH, "H Timing");
+        VerticalDelayAdjust = new(c.AdjustV, "V Timing");
+        HdToSdAspect = new(c.SdOutAspect, "SD Output");
+        SdToHdAspect = new(c.HdOutAspect, "HD Output");
+        SdInputAspect = new(c.SdInAspect, "SD Input");
+        Scaling = new(c.Scaling, "Enabled");
+        HSize = new(c.HSize, "Horizontal Size");
+        VSize = new(c.VSize, "Vertical Size");
+        HPos = new(c.HPos, "Horizontal Position");
+        VPos = new(c.VPos, "vertical Position");
+        CropL = new(c.CropL, "Crop Left");
+        CropR = new(c.CropR, "Crop Right");
+        CropT = new(c.CropT, "Crop Top");
+        CropB = new(c.CropB, "Crop Bottom");
+        MotionSense = new(c.MotionSense, "Motion Sense");
+        HdSdDetail = new(c.HdSdDetail, "HD/SD Detail");
+        AntiAliasH = new(c.AntiAliasH, "Horizontal");
+        AntiAliasV = new(c.AntiAliasV, "Vertical");
+        AdvancedAntialiasH = new(c.AdvancedAntiAliasH, "Horizontal Anti Alias");
+        AdvancedAntialiasV = new(c.AdvancedAntiAliasV, "Vertical Anti Alias");
+        EnhancerH = new(c.EnhancerH, "Horizontal Enhancer");
+        EnhancerV = new(c.EnhancerV, "Vertical Enhancer");
+        DirectionalEnabled = new(c.Interpolation, "Enabled");
+        EdgeDetection = new(c.EdgeDetectLevel, "Edge Detection Level");
+        NrEnabled = new(c.NrEnable, "Enabled");
+        NrR = new(c.NrRLevel, "Red");
+        NrG = new(c.NrGLevel, "Green");
+        NrB = new(c.NrBLevel, "Blue");
+        // Target B offers every standard except UD50. This must run after Standard is created,
+        // because it replaces that item's choice list.
+        if (type == TargetType.B)
+        {
+            Standard.ChangeCollection(EnumUtility.GetCollection<FormatStandard>().Where(val => val != FormatStandard.UD50));
+        }
+
+        ShowLessThanVer2 = selector.ShowLessThanVer2;
+        ShowGreaterThanVer3 = selector.ShowGreaterThanVer3;
+        HideDualHdMode = selector.HideDualHdMode;
+    }
+
+    public EnumToMenuViewModel<ConverterSource> ConverterSource { get; }
+    public EnumToMenuViewModel<FormatConvertMode> ConvertMode { get; }
+    public EnumToMenuViewModel<FormatStandard> Standard { get; }
+    public EnumToMenuViewModel<FormatFrameRate> FrameRate { get; }
+    public EnumToMenuViewModel<FormatMappingStructure> Level { get; }
+    public EnumToMenuViewModel<FormatDivision> Division { get; }
+    public EnumToMenuViewModel<ConverterDelay> DelayMode { get; }
+    public EnumToMenuViewModel<LegacyFrameDelay> Delay { get; }
+    public DecimalToMenuViewModel HorizontalDelayAdjust { get; }
+    public DecimalToMenuViewModel VerticalDelayAdjust { get; }
+    public EnumToMenuViewModel<HdToSdAspect> HdToSdAspect { get; }
+    public EnumToMenuViewModel<SdToHdAspect> SdToHdAspect { get; }
+    public EnumToMenuViewModel<SdInputAspect> SdInputAspect { get; }
+    public EnumToMenuViewModel<ScalingEnable> Scaling { get; }
+    public DecimalToMenuViewModel HSize { get; }
+    public DecimalToMenuViewModel VSize { get; }
+    public DecimalToMenuViewModel HPos { get; }
+    public DecimalToMenuViewModel VPos { get; }
+    public DecimalToMenuViewModel CropL { get; }
+    public DecimalToMenuViewModel CropR { get; }
+    public DecimalToMenuViewModel CropT { get; }
+    public DecimalToMenuViewModel CropB { get; }
+
+    public EnumToMenuViewModel<MotionSense> MotionSense { get; }
+    public EnumToMenuViewModel<DisableEnable> HdSdDetail { get; }
+    public EnumToMenuViewModel<AntiAlias> AntiAliasH { get; }
+    public EnumToMenuViewModel<AntiAlias> AntiAliasV { get; }
+    public AdvancedAntialiasControlViewModel AdvancedAntialiasH { get; }
+    public AdvancedAntialiasControlViewModel AdvancedAntialiasV { get; }
+    public EnumToMenuViewModel<DisableEnable> DirectionalEnabled { get; }
+    public DecimalToMenuViewModel EdgeDetection { get; }
+    public EnumToMenuViewModel<DisableEnable> NrEnabled { get; }
+    public DecimalToMenuViewModel NrR { get; }
+    public DecimalToMenuViewModel NrG { get; }
+    public DecimalToMenuViewModel NrB { get; }
+
+    public EnhancerControlViewModel EnhancerH { get; }
+    public EnhancerControlViewModel EnhancerV { get; }
+
+    public IReadOnlyReactiveProperty<bool> IsFs1 { get; }
+    public IReadOnlyReactiveProperty<bool> IsConverter1Source { get; }
+    public IReadOnlyReactiveProperty<Visibility> ShowLessThanVer2 { get; }
+    public IReadOnlyReactiveProperty<Visibility> ShowGreaterThanVer3 { get; }
+    public IReadOnlyReactiveProperty<Visibility> HideDualHdMode { get; }
+}
+
+public class ConverterControlViewModelDesignTime : ConverterControlViewModel
+{
+    /// <summary>
+    /// Uses target B, so previews show the restricted Standard list.
+    /// </summary>
+    public ConverterControlViewModelDesignTime() : base(CoreModel.Get.Param.Video.Individuals, new(CoreModel.Get.Param), TargetType.B)
+    {
+    }
+}
+
+public class DifferentialControlViewModel
+{
+    /// <summary>
+    /// Wraps the three colour-difference components of one level under a display header.
+    /// </summary>
+    public DifferentialControlViewModel(DifferentialComponent component, string header, VisibilitySelector selector)
+    {
+        Header = new ReactivePropertySlim<string>(header);
+        Ry = new DecimalToMenuViewModel(component.Ry, "R - Y");
+        Gy = new DecimalToMenuViewModel(component.Gy, "G - Y");
+        By = new DecimalToMenuViewModel(component.By, "B - Y");
+
+        // Only the White Level instance follows the command version; every other header keeps the
+        // default step of its menu items.
+        if (Header.Value == "White Level")
+        {
+            // This runs again on every command-version change. Moving from an older version to 7.0
+            // or later restores the 0.1 step but does not restore values that were rounded
+            // earlier.
+            selector.CommandVer.Subscribe(val =>
+            {
+                var isNormal = val >= CommandVersion.VIDEO_Set_ver7_0;
+                var step = isNormal ? 0.1M : 0.5M;
+                Ry.Step.Value = step;
+                Gy.Step.Value = step;
+                By.Step.Value = step;
+                // Step is set before the values are rewritten, so every rewritten value already
+                // matches the new step.
+                if (!isNormal)
+                {
+                    Ry.Value.Value = ConversionValue(Ry.Value.Value);
+                    Gy.Value.Value = ConversionValue(Gy.Value.Value);
+                    By.Value.Value = ConversionValue(By.Value.Value);
+                }
+            });
+        }
+    }
+
+    /// <summary>
+    /// Snaps a White Level component onto the coarse grid used before VIDEO_Set_ver7_0, so a value
+    /// entered at the 0.1 step does not stay off-grid when the step becomes 0.5.
+    /// </summary>
+    private decimal ConversionValue(decimal value)
+    {
+        // Values already on a 0.5 grid are kept; e.g. 1.5 gives 15, and 15 % 5 == 0, so 1.5 stays
+        // 1.5.
+        if ((value * 10) % 5 == 0)
+        {
+            return value;
+        }
+        else
+        {
+            // Any other value is rounded to a whole number, not to the nearest 0.5; e.g. 1.3
+            // becomes 1 and 1.7 becomes 2. Math.Round uses banker's rounding, so only a value that
+            // is exactly x.5 would be affected, and those are returned above.
+            return Math.Round(value);
+        }
+    }
+
+    public IReadOnlyReactiveProperty<string> Header { get; }
+    public DecimalToMenuViewModel Ry { get; }
+    public DecimalToMenuViewModel Gy { get; }
+    public DecimalToMenuViewModel By { get; }
+}
+
+public class DifferentialControlViewModelDesignTime : DifferentialControlViewModel
+{
+    /// <summary>
+    /// Uses the "White Level" header so the preview includes the version-dependent step.
+    /// </summary>
+    public DifferentialControlViewModelDesignTime() : base(CoreModel.Get.Param.Video.Individuals[TargetType.A].ColorProcess.Differential.White, "White Level", new(CoreModel.Get.Param))
+    {
+    }
+}
+
+public class OotfForHlgControlViewModel
+{
+    public OotfForHlgControlViewModel(DynamicRange parameters, VisibilitySelector selector, DynamicRangeConvIo io)
+    {
+        // The header is fixed for the lifetime of the view model, because io does not change after
+        // construction.
+        Header = Observable.Return(io.GetAlias() + " (OOTF for HLG)").ToReadOnlyReactiveProperty();
+        // Throws KeyNotFoundException if OotfForHlg has no entry for io.
+        var ootfForHlg = parameters.OotfForHlg[io];
+        // Input offers every mode except Inverse; output offers every mode except Normal. The Mode
+        // label changes to match.
+        var list = EnumUtility.GetCollection<OotfMode>().Where(val => io == DynamicRangeConvIo.Input ? val != OotfMode.Inverse : val != OotfMode.Normal).ToList();
+        Mode = new(ootfForHlg.Mode, io == DynamicRangeConvIo.Input ? "OOTF" : "Inverse OOTF", list);
+        SystemGamma = new(ootfForHlg.SystemGamma, "System Gamma");
+        DisplayPeak = new(ootfForHlg.DisplayPeak, "Display Peak");
+        DisplayBlack = new(ootfForHlg.DisplayBlack, "Display Black");
+    }
+
+    public ReadOnlyReactiveProperty<string> Header { get; }
+    public EnumToMenuViewModel<OotfMode> Mode { get; }
+    public DecimalToMenuViewModel SystemGamma { get; }
+    public DecimalToMenuViewModel DisplayPeak { get; }
+    public DecimalToMenuViewModel DisplayBlack { get; }
+}
+
+public class OotfForHlgControlViewModelDesignTime : OotfForHlgControlViewModel
+{
+    public OotfForHlgControlViewModelDesignTime() : base(CoreModel.Get.Param.Video.Individuals[TargetType.A].ColorProcess.DynamicRange, new(CoreModel.Get.Param), DynamicRangeConvIo.Input)
+    {
+    }
+}
+
+public class ProcessAmpControlViewModel
+{
+    public ProcessAmpControlViewModel(ProcessAmp parameters, ProcessAmpOrders orders)
+    {
+        // The order alias and the suffix form a fixed title, for example "<alias> Amplifier".
+        Name = Observable.Return($"{orders.GetAlias()} Amplifier").ToReadOnlyReactiveProperty();
+        // The Old* items and the current items are bound to separate fields of the same control
+        // entry but share their labels. The view decides which set is shown.
+        var control = parameters.Control[orders];
+        OldVideoLevel = new(control.OldVideoLevel, "Video Level");
+        OldYLevel = new(control.OldYLevel, "Y Level");
+        OldChromaLevel = new(control.OldChromaLevel, "Chroma Level");
+        OldSetupBlackLevel = new(control.OldBlackLevel, "Setup Level");
+        OldHue = new(control.OldHue, "Hue");
+
+        VideoLevel = new(control.VideoLevel, "Video Level");
+        YLevel = new(control.YLevel, "Y Level");
+        ChromaLevel = new(control.ChromaLevel, "Chroma Level");
+        SetupBlackLevel = new(control.BlackLevel, "Setup Level");
+        Hue = new(control.Hue, "Hue");
+    }
+
+    public IReadOnlyReactiveProperty<string> Name { get; }
+    public DecimalToMenuViewModel OldVideoLevel { get; }
+    public DecimalToMenuViewModel OldYLevel { get; }
+    public DecimalToMenuViewModel OldChromaLevel { get; }
+    public DecimalToMenuViewModel OldSetupBlackLevel { get; }
+    public DecimalToMenuViewModel OldHue { get; }
+
+    public DecimalToMenuViewModel VideoLevel { get; }
+    public DecimalToMenuViewModel YLevel { get; }
+    public DecimalToMenuViewModel ChromaLevel { get; }
+    public DecimalToMenuViewModel SetupBlackLevel { get; }
+    public DecimalToMenuViewModel Hue { get; }
+}
+
+public class ProcessAmpControlViewModelDesignTime : ProcessAmpControlViewModel
+{
+    public ProcessAmpControlViewModelDesignTime() : base(CoreModel.Get.Param.Video.Individuals[TargetType.A].ColorProcess.ProcessAmp, ProcessAmpOrders.Front)
+    {
+    }
+}

@@ -1,0 +1,49 @@
+using Prism.Mvvm;
+using Prism.Regions;
+using Prism.Services.Dialogs;
+using Reactive.Bindings;
+using System;
+
+namespace EventEditor.ViewModels
+{
+    /// <summary>
+    /// Prism dialog that shows a title and a message passed in as dialog parameters.
+    /// </summary>
+    public class NotificationMessageBoxViewModel : BindableBase, IDialogAware
+    {
+        public IReactiveProperty<string> Message { get; } = new ReactivePropertySlim<string>();
+        public string Title { get; private set; }
+
+        public NotificationMessageBoxViewModel()
+        {
+            CloseCommand = new ReactiveCommand().WithSubscribe(Close);
+        }
+
+        public ReactiveCommand CloseCommand { get; }
+
+        public event Action<IDialogResult> RequestClose;
+
+        private void Close()
+        {
+            RequestClose?.Invoke(new DialogResult(ButtonResult.OK));
+        }
+
+        public bool CanCloseDialog() => true;
+        public void OnDialogClosed() { }
+        /// <summary>
+        /// Reads the "title" and "message" keys used by callers. A missing key leaves the current
+        /// value unchanged.
+        /// </summary>
+        public void OnDialogOpened(IDialogParameters parameters)
+        {
+            if (parameters.TryGetValue<string>("title", out string _title))
+            {
+                Title = _title;
+            }
+            if (parameters.TryGetValue<string>("message", out string _msg))
+            {
+                Message.Value = _msg;
+            }
+        }
+    }
+}
