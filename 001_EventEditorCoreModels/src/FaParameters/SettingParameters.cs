@@ -6,7 +6,7 @@ using EventEditor.Core.Models.FaParameters.Videos;
 using EventEditor.Core.Models.Parameters;
 using EventEditor.Core.tags;
 using EventEditor.Core.Utility;
-using ForA.FA9600.Enums.Common;
+using FenveLia.FA9600.Enums.Common;
 
 namespace EventEditor.Core.Models.FaParameters
 {

@@ -28,9 +28,6 @@ namespace EventEditor.Core.Models.Parameters
             _regex = new Regex("^\\$\\$" + command + ",");
             _value = initial;
             _informations = new List<Information>();
-            // This is a copy made while the list is still empty. Later AddInformation calls fill
-            // _informations, not InformationList.
-            this.InformationList = new List<Information>(_informations);
             this.ExistVersion = Enum.GetValues(typeof(CommandVersion)).Cast<CommandVersion>().ToList();
         }
 
@@ -40,7 +37,7 @@ namespace EventEditor.Core.Models.Parameters
             set { this.SetProperty(ref _value, value); }
         }
 
-        public IReadOnlyList<Information> InformationList { get; }
+        public IReadOnlyList<Information> InformationList => new List<Information>(_informations);
 
         public bool IsEnabled
         {

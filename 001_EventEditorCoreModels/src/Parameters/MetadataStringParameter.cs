@@ -22,13 +22,10 @@ namespace EventEditor.Core.Models.Parameters
         {
             this._command = command;
             _value = init;
-            // The command is used as a regex without escaping. The constructor adds no "$$"
+            // The command is escaped into the regex. The constructor adds no "$$"
             // prefix, so callers pass it already included.
-            _regex = new Regex("^" + _command + ",");
+            _regex = new Regex("^" + Regex.Escape(_command) + ",");
             _informationList = new List<Information>();
-            // This is a snapshot of the still-empty list. Entries added later go only to
-            // _informationList.
-            this.InformationList = new List<Information>(_informationList);
             this.MaxLength = maxLength;
             this.ExistVersion = Enum.GetValues(typeof(CommandVersion)).Cast<CommandVersion>().ToList();
         }
@@ -41,7 +38,7 @@ namespace EventEditor.Core.Models.Parameters
 
         public int MaxLength { get; }
 
-        public IReadOnlyList<Information> InformationList { get; }
+        public IReadOnlyList<Information> InformationList => new List<Information>(_informationList);
 
         public bool IsEnabled
         {

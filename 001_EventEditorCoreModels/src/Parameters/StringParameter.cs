@@ -24,9 +24,6 @@ namespace EventEditor.Core.Models.Parameters
             // comma match.
             _regex = new Regex("^" + _command + ",");
             _informationList = new List<Information>();
-            // A copy of the empty list is taken at construction. Read messages go only to
-            // _informationList.
-            this.InformationList = new List<Information>(_informationList);
             Tags = tags == null ? new List<string>() : new List<string>(tags);
             ExistVersion = existVersion == null ? new List<CommandVersion>() : new List<CommandVersion>(existVersion);
             MaxLength = maxLength;
@@ -58,7 +55,7 @@ namespace EventEditor.Core.Models.Parameters
 
         public IReadOnlyList<string> Tags { get; }
 
-        public IReadOnlyList<Information> InformationList { get; }
+        public IReadOnlyList<Information> InformationList => new List<Information>(_informationList);
 
         public bool IsEnabled
         {

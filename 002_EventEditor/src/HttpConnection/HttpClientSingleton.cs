@@ -44,9 +44,9 @@ namespace EventEditor.HttpConnection {
                 // whatever the CSV set.
                 if (sync) {
                     CoreModel.Get.Param.Video.Individuals[TargetType.Primary].Synchronizer.InputSource.Value
-                        = ForA.FA9600.Enums.Video.InputSources.CROSS_CONVERTER;
+                        = FenveLia.FA9600.Enums.Video.InputSources.CROSS_CONVERTER;
                     CoreModel.Get.Param.Video.Individuals[TargetType.Primary].Synchronizer.InputSource.IsWritable = true;
-                    CoreModel.Get.Param.Video.Common.UhdLink.Value = ForA.FA9600.Enums.Video.InputUhdLink.LINK_B;
+                    CoreModel.Get.Param.Video.Common.UhdLink.Value = FenveLia.FA9600.Enums.Video.InputUhdLink.LINK_B;
                     CoreModel.Get.Param.Video.Common.UhdLink.IsWritable = true;
                 }
                 List<Parameters.Information> infos = new();

@@ -1,5 +1,5 @@
 using EventEditor.Core.Models.Parameters;
-using ForA.FA9600.Enums.Audio;
+using FenveLia.FA9600.Enums.Audio;
 using System.Collections.Generic;
 using System.Linq;
 using EventEditor.Core.tags;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using EventEditor.Core.tags;
 using EventEditor.Core.Utility;
-using ForA.FA9600.Enums.Audio;
+using FenveLia.FA9600.Enums.Audio;
 
 namespace EventEditor.Core.Models.FaParameters.Audios
 {
@@ -250,13 +250,13 @@ namespace EventEditor.Core.Models.FaParameters.Audios
             ReferenceLevel = ParameterExtensions.CreateParameter(
                 container
                 , command + "Reference Level"
-                , ReferenceLevel.Level19
+                , FenveLia.FA9600.Enums.Audio.ReferenceLevel.Level19
                 , tags, versionList);
 
             Grade = ParameterExtensions.CreateParameter(
                  container
                 , command + "Grade"
-                , Grade._5
+                , FenveLia.FA9600.Enums.Audio.Grade._5
                 , tags, versionList);
 
             Resolution = ParameterExtensions.CreateParameter(

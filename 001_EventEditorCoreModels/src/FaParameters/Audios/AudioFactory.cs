@@ -4,7 +4,7 @@ using EventEditor.Core.Utility;
 namespace EventEditor.Core.Models.FaParameters.Audios
 {
     using EventEditor.Core.Models.Parameters;
-    using ForA.FA9600.Enums.Audio;
+    using FenveLia.FA9600.Enums.Audio;
 
     /// <summary>
     /// Option-card types use the bare alias as their prefix; built-in types get a shared "Audio
@@ -26,15 +26,11 @@ namespace EventEditor.Core.Models.FaParameters.Audios
                 ? new Mapping(container, type.GetAlias() + ",MAP ", type, tags, versionSource)
                 : new Mapping(container, "Audio MAP," + type.GetAlias() + ",", type, tags, versionSource);
 
-        /// <summary>
-        /// This list differs from AudioGain.Checkitem: Element0 and Element1 count as options here
-        /// but not there.
-        /// </summary>
         private static bool IsOption(AudioType type)
             => type == AudioType.Madi
             || type == AudioType.Ubl
             || type == AudioType.Dante
-            || type == AudioType.Element0
-            || type == AudioType.Element1;
+            || type == AudioType.Madi
+            || type == AudioType.Dante;
     }
 }

@@ -21,8 +21,7 @@ namespace EventEditor.Core.Models.FaParameters.Audios
             var tags = isEmbed2Type ? Tag.CreateTags(tagSource, Tag.Exclude.CubeLut) : Tag.CreateTags(tagSource);
             var versionList = VersionUtility.VersionCopy(versionSource);
 
-            // Madi, Ubl and Dante use the bare alias as prefix; all others, including Element0/1,
-            // get "Audio Gain,".
+            // Madi, Ubl and Dante use the bare alias as prefix; all others get "Audio Gain,".
             var command = Checkitem(type)
                 ? type.GetAlias() + ","
                 : "Audio Gain," + type.GetAlias() + ",";
@@ -56,11 +55,11 @@ namespace EventEditor.Core.Models.FaParameters.Audios
         public List<NumberParameter> Channels { get; }
 
         /// <summary>
-        /// Aes and Emb2 have 16 channels, Element0/1 have 32, every other type 8.
+        /// Aes and Emb2 have 16 channels, Madi and Dante have 32, every other type 8.
         /// </summary>
         private static int Count(AudioType arg)
             => arg == AudioType.Aes || arg == AudioType.Emb2 ? 16
-            : arg == AudioType.Element0 || arg == AudioType.Element1 ? 32
+            : arg == AudioType.Madi || arg == AudioType.Dante ? 32
             : 8;
 
         /// <summary>

@@ -1,4 +1,4 @@
-using ForA.FA9600.Enums;
+using FenveLia.FA9600.Enums;
 
 namespace EventEditor.Core.Models.FaParameters.Audios
 {

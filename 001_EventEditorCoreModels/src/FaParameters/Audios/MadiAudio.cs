@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using ForA.FA9600.Enums.Audio;
+using FenveLia.FA9600.Enums.Audio;
 
 namespace EventEditor.Core.Models.FaParameters.Audios
 {

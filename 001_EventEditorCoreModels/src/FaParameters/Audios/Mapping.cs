@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 
-using ForA.FA9600.Enums.Audio;
+using FenveLia.FA9600.Enums.Audio;
 
 namespace EventEditor.Core.Models.FaParameters.Audios
 {

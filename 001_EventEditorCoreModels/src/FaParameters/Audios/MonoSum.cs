@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using ForA.FA9600.Enums.Audio;
+using FenveLia.FA9600.Enums.Audio;
 
 namespace EventEditor.Core.Models.FaParameters.Audios
 {

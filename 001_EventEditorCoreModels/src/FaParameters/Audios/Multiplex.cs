@@ -3,7 +3,7 @@ using System.Linq;
 
 using EventEditor.Core.Utility;
 
-using ForA.FA9600.Enums.Audio;
+using FenveLia.FA9600.Enums.Audio;
 
 namespace EventEditor.Core.Models.FaParameters.Audios
 {

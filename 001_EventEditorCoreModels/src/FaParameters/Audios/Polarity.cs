@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 
-using ForA.FA9600.Enums.Audio;
+using FenveLia.FA9600.Enums.Audio;
 
 namespace EventEditor.Core.Models.FaParameters.Audios
 {
@@ -18,10 +18,10 @@ namespace EventEditor.Core.Models.FaParameters.Audios
             var versionList = Utility.VersionUtility.VersionCopy(versionSource);
 
             // Every channel defaults to Invert0.
-            Polarities = Enumerable.Range(0, Count(type)).Select(val => container.CreateParameter($"{header}Ch{val + 1}", ForA.FA9600.Enums.Audio.Polarity.Invert0, tags, versionList)).ToList();
+            Polarities = Enumerable.Range(0, Count(type)).Select(val => container.CreateParameter($"{header}Ch{val + 1}", FenveLia.FA9600.Enums.Audio.Polarity.Invert0, tags, versionList)).ToList();
         }
 
-        public List<Parameters.EnumParameter<ForA.FA9600.Enums.Audio.Polarity>> Polarities { get; }
+        public List<Parameters.EnumParameter<FenveLia.FA9600.Enums.Audio.Polarity>> Polarities { get; }
 
         /// <summary>
         /// Unlike Mapping, MADI and Dante fall to the default of 8 channels here.

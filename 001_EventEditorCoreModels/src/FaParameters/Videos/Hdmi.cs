@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using EventEditor.Core.Models.Parameters;
 using EventEditor.Core.tags;
 using EventEditor.Core.Utility;
-using ForA.FA9600.Enums.Video;
+using FenveLia.FA9600.Enums.Video;
 
 namespace EventEditor.Core.Models.FaParameters.Videos
 {
@@ -36,9 +36,9 @@ namespace EventEditor.Core.Models.FaParameters.Videos
             // names distinct.
             var aliasBase = isInput ? "HDMI Input " : "HDMI Output ";
 
-            HdmiMode = container.CreateParameter(cmdBase + aliasBase + "Format", ForA.FA9600.Enums.Video.HdmiMode.Auto, ver3Rev9Tags, ver3Rev9Vers);
-            HdmiColorSpace = container.CreateParameter(cmdBase + aliasBase + "Color Space", ForA.FA9600.Enums.Video.HdmiColorSpace.RGB, ver3Rev9Tags, ver3Rev9Vers);
-            HdmiColorimetry = container.CreateParameter(cmdBase + aliasBase + "Colorimetry", ForA.FA9600.Enums.Video.HdmiColorimetry.BT709, ver3Rev9Tags, ver3Rev9Vers);
+            HdmiMode = container.CreateParameter(cmdBase + aliasBase + "Format", FenveLia.FA9600.Enums.Video.HdmiMode.Auto, ver3Rev9Tags, ver3Rev9Vers);
+            HdmiColorSpace = container.CreateParameter(cmdBase + aliasBase + "Color Space", FenveLia.FA9600.Enums.Video.HdmiColorSpace.RGB, ver3Rev9Tags, ver3Rev9Vers);
+            HdmiColorimetry = container.CreateParameter(cmdBase + aliasBase + "Colorimetry", FenveLia.FA9600.Enums.Video.HdmiColorimetry.BT709, ver3Rev9Tags, ver3Rev9Vers);
 
             // HDR metadata exists only on the output; on an input Hdmi every HdmiMeta member stays
             // null.
@@ -71,7 +71,7 @@ namespace EventEditor.Core.Models.FaParameters.Videos
             // Only the input side has an RGB range setting; on an output Hdmi HdmiRgbRange stays
             // null.
             if (isInput)
-                HdmiRgbRange = container.CreateParameter(cmdBase + aliasBase + "Range", ForA.FA9600.Enums.Video.HdmiRgbRange.Full, ver3Rev9Tags, ver3Rev9Vers);
+                HdmiRgbRange = container.CreateParameter(cmdBase + aliasBase + "Range", FenveLia.FA9600.Enums.Video.HdmiRgbRange.Full, ver3Rev9Tags, ver3Rev9Vers);
         }
 
         public EnumParameter<HdmiMode> HdmiMode { get; }

@@ -3,8 +3,8 @@ using EventEditor.Core.Models.FaParameters.Videos.Options;
 using EventEditor.Core.Models.Parameters;
 using EventEditor.Core.tags;
 using EventEditor.Core.Utility;
-using ForA.FA9600.Enums.Ancillary;
-using ForA.FA9600.Enums.Video;
+using FenveLia.FA9600.Enums.Ancillary;
+using FenveLia.FA9600.Enums.Video;
 
 namespace EventEditor.Core.Models.FaParameters.Videos
 {

@@ -5,8 +5,8 @@ using EventEditor.Core.Models.FaParameters.Videos.Synchronizers;
 using EventEditor.Core.Models.Parameters;
 using EventEditor.Core.tags;
 using EventEditor.Core.Utility;
-using ForA.FA9600.Enums.Ancillary;
-using ForA.FA9600.Enums.Video;
+using FenveLia.FA9600.Enums.Ancillary;
+using FenveLia.FA9600.Enums.Video;
 
 namespace EventEditor.Core.Models.FaParameters.Videos
 {
@@ -29,7 +29,7 @@ namespace EventEditor.Core.Models.FaParameters.Videos
             Ancillary = new Ancillaries.Ancillary(container, type, tags, versions);
             Converter = new Converter(container, type, tags, versions);
             // The command name embeds the alias, giving each target its own Test Signal command.
-            TestSignal = container.CreateParameter("Video System," + type.GetAlias() + ",Test Signal", ForA.FA9600.Enums.Video.TestSignal.Off, tags, versions);
+            TestSignal = container.CreateParameter("Video System," + type.GetAlias() + ",Test Signal", FenveLia.FA9600.Enums.Video.TestSignal.Off, tags, versions);
         }
 
         public ColorProcess ColorProcess { get; }

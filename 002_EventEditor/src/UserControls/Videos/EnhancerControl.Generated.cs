@@ -2,7 +2,7 @@ using EventEditor.Core.Models;
 using EventEditor.Core.Models.FaParameters.Videos;
 using EventEditor.Core.Utility;
 using EventEditor.UserControls.ParamControls;
-using ForA.FA9600.Enums;
+using FenveLia.FA9600.Enums;
 using Prism.Mvvm;
 using Reactive.Bindings;
 using Reactive.Bindings.Extensions;
@@ -13,6 +13,27 @@ using System.Windows.Controls;
 
 namespace EventEditor.UserControls.Videos
 {
+    /// <summary>
+    /// Menu entries of one direction's enhancer.
+    /// </summary>
+    public class EnhancerControlViewModel
+    {
+        public EnhancerControlViewModel(Core.Models.FaParameters.Videos.Converters.Enhancer model, string header)
+        {
+            Header = new ReactivePropertySlim<string>(header);
+            Enable = new EnumToMenuViewModel<DisableEnable>(model.Enable, "Enabled");
+            High = new DecimalToMenuViewModel(model.High, "High");
+            Middle = new DecimalToMenuViewModel(model.Middle, "Middle");
+            Low = new DecimalToMenuViewModel(model.Low, "Low");
+        }
+
+        public IReadOnlyReactiveProperty<string> Header { get; }
+        public EnumToMenuViewModel<DisableEnable> Enable { get; }
+        public DecimalToMenuViewModel High { get; }
+        public DecimalToMenuViewModel Middle { get; }
+        public DecimalToMenuViewModel Low { get; }
+    }
+
     /// <summary>
     /// Design-time preview only: binds to the live program-channel horizontal enhancer so the
     /// designer shows real menu state.

@@ -2,7 +2,7 @@ using EventEditor.Core.Models;
 using EventEditor.Core.Models.FaParameters.Videos.ColorProcesses;
 using EventEditor.Core.Utility;
 using EventEditor.UserControls.ParamControls;
-using ForA.FA9600.Enums;
+using FenveLia.FA9600.Enums;
 using Prism.Mvvm;
 using Reactive.Bindings;
 using Reactive.Bindings.Extensions;

@@ -3,7 +3,7 @@ using System.Linq;
 using EventEditor.Core.Models;
 using EventEditor.Core.Models.Parameters;
 using EventEditor.Core.tags;
-using ForA.FA9600.Enums.Common;
+using FenveLia.FA9600.Enums.Common;
 
 namespace EventEditor.Core.Utility
 {

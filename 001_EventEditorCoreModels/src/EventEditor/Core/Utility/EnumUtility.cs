@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using ForA.FA9600.Enums;
+using FenveLia.FA9600.Enums;
 
 namespace EventEditor.Core.Utility
 {

@@ -50,6 +50,12 @@ namespace EventEditor.Core.Utility
             return source.VersionCopy().Except(except).ToList();
         }
 
+        /// <summary>Same as the overload above, with the versions given one by one.</summary>
+        public static IList<CommandVersion> VersionExcept(this IEnumerable<CommandVersion> source, params CommandVersion[] except)
+        {
+            return source.VersionExcept((IEnumerable<CommandVersion>)except);
+        }
+
         public static IList<CommandVersion> VersionV1ToV3R6()
         {
             // Fixed set from Ver1 to Ver3Rev6; a new revision in that range must be added by hand.

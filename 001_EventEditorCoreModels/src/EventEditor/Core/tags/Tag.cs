@@ -40,6 +40,11 @@ namespace EventEditor.Core.tags
 
             return s.Distinct().ToList();
         }
+        /// <summary>Same as the overload above, with the tags given one by one.</summary>
+        public static IList<string> CreateTags(this IEnumerable<string> source, params string[] adds)
+        {
+            return source.CreateTags((IEnumerable<string>)adds);
+        }
         /// <summary>項目を設定や補正に使わないが、eventファイルに書き込みたいコマンドを設定することに利用します。</summary>
         public static string Ignore { get; } = "IGNORE";
         /// <summary>オプションボード用コマンドに対して設定するTag群。</summary>

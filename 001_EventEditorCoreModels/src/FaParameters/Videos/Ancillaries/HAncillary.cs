@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using EventEditor.Core.Models.Parameters;
 using EventEditor.Core.tags;
 using EventEditor.Core.Utility;
-using ForA.FA9600.Enums.Ancillary;
+using FenveLia.FA9600.Enums.Ancillary;
 
 // ReSharper disable once CheckNamespace
 namespace EventEditor.Core.Models.FaParameters.Videos.Ancillaries

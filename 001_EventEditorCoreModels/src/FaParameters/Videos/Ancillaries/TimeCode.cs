@@ -1,7 +1,7 @@
 using EventEditor.Core.Models.Parameters;
 using EventEditor.Core.tags;
 using EventEditor.Core.Utility;
-using ForA.FA9600.Enums.Ancillary;
+using FenveLia.FA9600.Enums.Ancillary;
 using System.Collections.Generic;
 
 namespace EventEditor.Core.Models.FaParameters.Videos.Ancillaries

@@ -5,7 +5,7 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Ancillaries
     using EventEditor.Core.Models.Parameters;
     using EventEditor.Core.tags;
     using Utility;
-    using ForA.FA9600.Enums.Ancillary;
+    using FenveLia.FA9600.Enums.Ancillary;
     using System.Linq;
 
     /// <summary>
@@ -40,7 +40,7 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Ancillaries
             AribLinkage = container.CreateParameter(command + " VPID Linkage ARIB", DisableEnable.Disable, verOver3, difference);
 
             AribB39AudioModeEnable = container.CreateParameter(command + " ARIB B39 AUDIO MODE Enable", AribB39AudioModeEnabled.Disable, verOver3, version23);
-            AribB39AudioMode = container.CreateParameter(command + " ARIB B39 AUDIO MODE", ForA.FA9600.Enums.Ancillary.AribB39AudioMode.Previous, verOver3, version23);
+            AribB39AudioMode = container.CreateParameter(command + " ARIB B39 AUDIO MODE", FenveLia.FA9600.Enums.Ancillary.AribB39AudioMode.Previous, verOver3, version23);
 
             // Ver.3.5以上
             var verOver35 = Tag.CreateTags(tags, Tag.Versions.GreaterThanOrEqualVer3Rev5);

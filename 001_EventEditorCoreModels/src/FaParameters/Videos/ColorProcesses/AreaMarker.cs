@@ -1,4 +1,4 @@
-using ForA.FA9600.Enums.Video;
+using FenveLia.FA9600.Enums.Video;
 
 using EventEditor.Core.Models.Parameters;
 using EventEditor.Core.Utility;
@@ -32,7 +32,7 @@ namespace EventEditor.Core.Models.FaParameters.Videos.ColorProcesses
             // The marker is red by default.
             Color = container.CreateParameter(
                 prop + "Color",
-                ForA.FA9600.Enums.Video.MarkerColor.Red,
+                FenveLia.FA9600.Enums.Video.MarkerColor.Red,
                 tagList,
                 versionList
                 );
@@ -40,7 +40,7 @@ namespace EventEditor.Core.Models.FaParameters.Videos.ColorProcesses
             // Blink is disabled by default.
             Blink = container.CreateParameter(
                 prop + "Blink",
-                ForA.FA9600.Enums.DisableEnable.Disable,
+                DisableEnable.Disable,
                 tagList,
                 versionList
                 );
@@ -48,6 +48,6 @@ namespace EventEditor.Core.Models.FaParameters.Videos.ColorProcesses
 
         public EnumParameter<MarkerColor> Color { get; }
 
-        public EnumParameter<ForA.FA9600.Enums.DisableEnable> Blink { get; }
+        public EnumParameter<DisableEnable> Blink { get; }
     }
 }

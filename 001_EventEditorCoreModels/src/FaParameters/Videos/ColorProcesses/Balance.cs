@@ -2,7 +2,7 @@ using EventEditor.Core.Models.Parameters;
 using EventEditor.Core.Utility;
 using EventEditor.Core.tags;
 using System.Collections.Generic;
-using ForA.FA9600.Enums.Video;
+using FenveLia.FA9600.Enums.Video;
 using System;
 
 namespace EventEditor.Core.Models.FaParameters.Videos.ColorProcesses

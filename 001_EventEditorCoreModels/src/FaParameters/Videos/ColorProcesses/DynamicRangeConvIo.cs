@@ -1,6 +1,6 @@
 namespace EventEditor.Core.Models.FaParameters.Videos.ColorProcesses
 {
-    using ForA.FA9600.Enums;
+    using FenveLia.FA9600.Enums;
 
     /// <summary>
     /// PQ-HLG/SLog3-HL-GAMMA conversion input/output setting

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using EventEditor.Core.Models.Parameters;
 using EventEditor.Core.tags;
 using EventEditor.Core.Utility;
-using ForA.FA9600.Enums.Video;
+using FenveLia.FA9600.Enums.Video;
 
 // ReSharper disable once CheckNamespace
 namespace EventEditor.Core.Models.FaParameters.Videos.ColorProcesses

@@ -3,10 +3,9 @@ using EventEditor.Core.Models.Parameters;
 
 namespace EventEditor.Core.Models.FaParameters.Videos.Converters
 {
-    using ForA.FA9600.Enums.Video;
+    using FenveLia.FA9600.Enums.Video;
 
     using tags;
-    using Enums;
     using Utility;
 
     /// <summary>

@@ -1,4 +1,4 @@
-using ForA.FA9600.Enums.Video;
+using FenveLia.FA9600.Enums.Video;
 
 using EventEditor.Core.Models.Parameters;
 using EventEditor.Core.Utility;
@@ -72,7 +72,7 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Converters
             // settings that use tagList directly.
             ConverterSource = container.CreateParameterWithRegistered(
                 propName + "Converter1 Source",
-                ForA.FA9600.Enums.Video.ConverterSource.Sdi,
+                FenveLia.FA9600.Enums.Video.ConverterSource.Sdi,
                 ConverterSourceExcludeTag,
                 VersionUtility.VersionExcept(versionList, CommandVersion.Ver1, CommandVersion.Ver2),
                 Fs1IsTgVer3Over
@@ -127,7 +127,7 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Converters
             // Motion sense starts at level 0 and is available for every version in the list.
             MotionSense = container.CreateParameter(
                 propName + "Motion Sense",
-                ForA.FA9600.Enums.Video.MotionSense.Lv0,
+                FenveLia.FA9600.Enums.Video.MotionSense.Lv0,
                 tagList,
                 versionList
             );
@@ -135,7 +135,7 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Converters
             // Only for Ver3 and later. Both the tag and the version list exclude Ver1 and Ver2.
             HdSdDetail = container.CreateParameter(
                 propName + "Filter Setting HS Details",
-                ForA.FA9600.Enums.DisableEnable.Disable,
+                DisableEnable.Disable,
                 Tag.CreateTags(tagList, Tag.Versions.GreaterThanOrEqualVer3),
                 VersionUtility.VersionExcept(versionList, CommandVersion.Ver1, CommandVersion.Ver2)
             );
@@ -210,7 +210,7 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Converters
             // flag.
             Interpolation = container.CreateParameterWithRegistered(
                 propName + "Directional Interpolation",
-                ForA.FA9600.Enums.DisableEnable.Enable,
+                DisableEnable.Enable,
                 InterpolationTagUhdContain,
                 versionList,
                 Fs1IsTgVer3Over
@@ -376,7 +376,7 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Converters
             // is on or off.
             NrEnable = container.CreateParameter(
                 propName + "NR Enable",
-                ForA.FA9600.Enums.DisableEnable.Disable,
+                DisableEnable.Disable,
                 tagList,
                 versionList
             );
@@ -433,7 +433,7 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Converters
 
         public EnumParameter<AntiAlias> AntiAliasV { get; }
 
-        public EnumParameter<ForA.FA9600.Enums.DisableEnable> Interpolation { get; }
+        public EnumParameter<DisableEnable> Interpolation { get; }
 
         public NumberParameter EdgeDetectLevel { get; }
 
@@ -463,7 +463,7 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Converters
 
         public NumberParameter CropB { get; }
 
-        public EnumParameter<ForA.FA9600.Enums.DisableEnable> NrEnable { get; }
+        public EnumParameter<DisableEnable> NrEnable { get; }
 
         public NumberParameter NrRLevel { get; }
 
@@ -479,6 +479,6 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Converters
 
         public Enhancer EnhancerV { get; }
 
-        public EnumParameter<ForA.FA9600.Enums.DisableEnable> HdSdDetail { get; }
+        public EnumParameter<DisableEnable> HdSdDetail { get; }
     }
 }

@@ -1,4 +1,4 @@
-using ForA.FA9600.Enums.Video;
+using FenveLia.FA9600.Enums.Video;
 
 using EventEditor.Core.Models.Parameters;
 using EventEditor.Core.Utility;
@@ -34,7 +34,7 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Converters
             // Off by default. It uses the Ver3 tag and the version list without Ver1 and Ver2.
             Enable = container.CreateParameter(
                 $"{prop}Enable",
-                ForA.FA9600.Enums.DisableEnable.Disable,
+                DisableEnable.Disable,
                 tagList,
                 versionList);
 
@@ -72,7 +72,7 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Converters
                 versionList
                 );
         }
-        public EnumParameter<ForA.FA9600.Enums.DisableEnable> Enable { get; }
+        public EnumParameter<DisableEnable> Enable { get; }
 
         public NumberParameter High { get; }
 

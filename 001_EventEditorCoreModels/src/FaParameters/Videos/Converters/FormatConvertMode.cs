@@ -1,6 +1,6 @@
 namespace EventEditor.Core.Models.FaParameters.Videos.Converters
 {
-    using ForA.FA9600.Enums;
+    using FenveLia.FA9600.Enums;
 
     /// <summary>
     /// Format convert mode

@@ -4,7 +4,7 @@ using EventEditor.Core.tags;
 
 namespace EventEditor.Core.Models.FaParameters.Videos.Options
 {
-    using ForA.FA9600.Enums.Video;
+    using FenveLia.FA9600.Enums.Video;
 
     /// <summary>
     /// Output routing of the 12G option card in slot A, exposed only for simultaneous-UHD mode.

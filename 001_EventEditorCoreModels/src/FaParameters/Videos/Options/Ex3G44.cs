@@ -5,7 +5,7 @@ using EventEditor.Core.Utility;
 
 namespace EventEditor.Core.Models.FaParameters.Videos.Options
 {
-    using ForA.FA9600.Enums.Video;
+    using FenveLia.FA9600.Enums.Video;
 
     /// <summary>
     /// Output routing and relay bypasses of the 3G option card in slot A, one entry per SDI

@@ -1,6 +1,6 @@
 namespace EventEditor.Core.Models.FaParameters.Videos.Options
 {
-    using ForA.FA9600.Enums;
+    using FenveLia.FA9600.Enums;
 
     /// <summary>
     /// EX-3G44 Terminal

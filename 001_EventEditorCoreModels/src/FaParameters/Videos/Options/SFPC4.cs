@@ -4,7 +4,7 @@ using EventEditor.Core.tags;
 
 namespace EventEditor.Core.Models.FaParameters.Videos.Options
 {
-    using ForA.FA9600.Enums.Video;
+    using FenveLia.FA9600.Enums.Video;
     using Utility;
 
     /// <summary>
@@ -31,12 +31,12 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Options
                     x, 
                     container.CreateParameter(
                         $"{baseCommand}OUT {(int)x * 2 + 1}/{(int)x * 2 + 2}",
-                        SFPC4OutputSource.Video,
+                        SFPC4OutputSource.SingleLinkProc1,
                         tags,
                         vers));
             }
             // The link setting is shared by all outputs and defaults to Level4.
-            this.Link = container.CreateParameter(baseCommand + "OUTLINK", SFPC4OutputUhdLink.Level4, tags, vers);
+            this.Link = container.CreateParameter(baseCommand + "OUTLINK", SFPC4OutputUhdLink.QuadLink, tags, vers);
         }
 
         public Dictionary<SFPC4Terminal, EnumParameter<SFPC4OutputSource>> Outputs { get; }

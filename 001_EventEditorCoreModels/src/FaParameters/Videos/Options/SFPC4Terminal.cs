@@ -1,6 +1,6 @@
 namespace EventEditor.Core.Models.FaParameters.Videos.Options
 {
-    using ForA.FA9600.Enums;
+    using FenveLia.FA9600.Enums;
 
     /// <summary>
     /// SFP_C4 Terminal

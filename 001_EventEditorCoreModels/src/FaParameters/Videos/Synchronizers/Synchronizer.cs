@@ -3,7 +3,7 @@ using EventEditor.Core.Models.Parameters;
 
 namespace EventEditor.Core.Models.FaParameters.Videos.Synchronizers
 {
-    using ForA.FA9600.Enums.Video;
+    using FenveLia.FA9600.Enums.Video;
 
     using tags;
     using Utility;
@@ -23,7 +23,7 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Synchronizers
             // Every command name below starts with this prefix, e.g. "Sync,<alias>,Input Source".
             var commandBase = "Sync," + type.GetAlias() + ",";
 
-            var inputSource      = InputSources.SdiInput1;
+            var inputSource      = InputSources.Sdi1;
             var proccessorSource = ColorProcessorSources.Hdr;
 
             // Fs2 starts from a different state: genlock input and the internal color processor.
@@ -43,15 +43,15 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Synchronizers
                     commandBase + "Input Loss Mode",
                     commandBase + "Input Loss Mode UHD"
                 },
-                type == TargetType.Sw2 ? LossModes.Out44d21 : LossModes.Out59d94,
+                type == TargetType.Fs2 ? LossModes.Out44d21 : LossModes.Out59d94,
                 tags,
                 vers);
-            this.LossColorMode     = container.CreateParameter(commandBase     + "Input Loss Color",      LossColorMode.Black,   tags, vers);
+            this.LossColorMode     = container.CreateParameter(commandBase     + "Input Loss Color",      FenveLia.FA9600.Enums.Video.LossColorMode.Black,   tags, vers);
             this.ColorProcSource   = container.CreateParameter(commandBase     + "Color Processor Source", proccessorSource,      tags, vers);
             this.DetectMode        = container.CreateParameter(commandBase     + "Sync Format",           FormatDetectMode.Auto, tags, vers);
             this.Format             = new FormatComponent(container, commandBase, FormatComponentMode.Synchronizer, type, tags, vers);
-            this.FreezeMode        = container.CreateParameter(commandBase     + "Freeze Mode",     FreezeMode.Off,   tags, vers);
-            this.SyncMode          = container.CreateParameter(commandBase     + "Sync Mode",       ForA.FA9600.Enums.Video.SynchronizerMode.Timing, tags, vers);
+            this.FreezeMode        = container.CreateParameter(commandBase     + "Freeze Mode",     FenveLia.FA9600.Enums.Video.FreezeMode.Off,   tags, vers);
+            this.SyncMode          = container.CreateParameter(commandBase     + "Sync Mode",       FenveLia.FA9600.Enums.Video.SynchronizerMode.Timing, tags, vers);
             // Phase limits are symmetric around a zero start. H spans -2750 to 2750, while V below
             // spans -563 to 563.
             this.HPhase            = container.CreateParameter(commandBase     + "Sync H Phase", -2750.0M, 2750.0M, 0.0M, 1.0M, 0, tags, vers);
