@@ -9,6 +9,7 @@ using System.Net.Http.Headers;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using Parameters = EventEditor.Core.Models.Parameters;
 
 namespace EventEditor.HttpConnection {
     public class HttpClientSingleton : IDisposable {
@@ -43,9 +44,9 @@ namespace EventEditor.HttpConnection {
                 // This runs after Deserialize, so the forced input source and UHD link overwrite
                 // whatever the CSV set.
                 if (sync) {
-                    CoreModel.Get.Param.Video.Individuals[TargetType.Primary].Synchronizer.InputSource.Value
+                    CoreModel.Get.Param.Video.Individuals[TargetType.Fs1].Synchronizer.InputSource.Value
                         = FenveLia.FA9600.Enums.Video.InputSources.CROSS_CONVERTER;
-                    CoreModel.Get.Param.Video.Individuals[TargetType.Primary].Synchronizer.InputSource.IsWritable = true;
+                    CoreModel.Get.Param.Video.Individuals[TargetType.Fs1].Synchronizer.InputSource.IsWritable = true;
                     CoreModel.Get.Param.Video.Common.UhdLink.Value = FenveLia.FA9600.Enums.Video.InputUhdLink.LINK_B;
                     CoreModel.Get.Param.Video.Common.UhdLink.IsWritable = true;
                 }

@@ -1,7 +1,6 @@
 using Microsoft.WindowsAPICodePack.Dialogs;
 
 using Prism.Mvvm;
-using Prism.Regions;
 using Prism.Services.Dialogs;
 
 using Reactive.Bindings;

@@ -5,7 +5,6 @@ using EventEditor.Utility;
 using FenveLia.FA9600.Enums;
 using Microsoft.WindowsAPICodePack.Dialogs;
 using Prism.Mvvm;
-using Prism.Regions;
 using Prism.Services.Dialogs;
 using Reactive.Bindings;
 using Reactive.Bindings.Extensions;

@@ -1,5 +1,4 @@
 using Prism.Mvvm;
-using Prism.Regions;
 using Prism.Services.Dialogs;
 using Reactive.Bindings;
 using System;

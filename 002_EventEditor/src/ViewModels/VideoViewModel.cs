@@ -23,8 +23,8 @@ namespace EventEditor.ViewModels
             var selector = new VisibilitySelector(CoreModel.Get.Param);
             Individuals = new List<VideoIndividualControlViewModel>()
             {
-                new VideoIndividualControlViewModel(individual, common, selector, TargetType.TypeI),
-                new VideoIndividualControlViewModel(individual, common, selector, TargetType.TypeII),
+                new VideoIndividualControlViewModel(individual, common, selector, TargetType.Fs1),
+                new VideoIndividualControlViewModel(individual, common, selector, TargetType.Fs2),
             };
 
             Common = new VideoCommonControlViewModel(common, selector);
@@ -45,9 +45,9 @@ namespace EventEditor.ViewModels
                 {
                     // Only TypeI's loss mode is remapped; TypeII keeps its value across version
                     // changes.
-                    var lossMode = individual[TargetType.TypeI].Synchronizer.LossMode;
+                    var lossMode = individual[TargetType.Fs1].Synchronizer.LossMode;
 
-                    if (arg.OldValue != CommandVersion.Ver4 && arg.NewValue == CommandVersion.Ver4)
+                    if (arg.OldValue != CommandVersion.Ver5 && arg.NewValue == CommandVersion.Ver5)
                     {
                         // Entering Ver4 moves the until-recovery choice to the 30-second variant.
                         // Other values stay as they are.
@@ -56,7 +56,7 @@ namespace EventEditor.ViewModels
                             lossMode.Value = LossModes.LossPreviousVideoFor30s;
                         }
                     }
-                    if (arg.OldValue == CommandVersion.Ver4 && arg.NewValue != CommandVersion.Ver4)
+                    if (arg.OldValue == CommandVersion.Ver5 && arg.NewValue != CommandVersion.Ver5)
                     {
                         // Leaving Ver4, both 30-second choices collapse to until-recovery.
                         // Switching to Ver4 and back can therefore change BlackFor30s into

@@ -58,24 +58,24 @@ namespace EventEditor.ViewModels
             // start collapsed and their counterparts visible.
             Operation = param.OperationMode
                 .ObserveProperty(m => m.Value)
-                .ToReadOnlyReactivePropertySlim(SystemMode.Normal);
+                .ToReadOnlyReactivePropertySlim(SystemMode.SimulModeUhd);
 
             ShowCubeLutMode = Operation
-                .Select(val => val == SystemMode.Cube ? Visibility.Visible : Visibility.Collapsed)
+                .Select(val => val == SystemMode.CubeLutMode ? Visibility.Visible : Visibility.Collapsed)
                 .ToReadOnlyReactivePropertySlim();
 
             // Keep each Hidden/Hide property the exact inverse of its Show partner, so that
             // exactly one of a pair of alternative panels is visible.
             HiddenCubeLutMode = Operation
-                .Select(val => val == SystemMode.Cube ? Visibility.Collapsed : Visibility.Visible)
+                .Select(val => val == SystemMode.CubeLutMode ? Visibility.Collapsed : Visibility.Visible)
                 .ToReadOnlyReactivePropertySlim();
 
             ShowDualHdMode = Operation
-                .Select(val => val == SystemMode.Dual ? Visibility.Visible : Visibility.Collapsed)
+                .Select(val => val == SystemMode.DualMode ? Visibility.Visible : Visibility.Collapsed)
                 .ToReadOnlyReactivePropertySlim();
 
             HideDualHdMode = Operation
-                .Select(val => val == SystemMode.Dual ? Visibility.Collapsed : Visibility.Visible)
+                .Select(val => val == SystemMode.DualMode ? Visibility.Collapsed : Visibility.Visible)
                 .ToReadOnlyReactivePropertySlim();
         }
 

@@ -12,7 +12,7 @@ namespace EventEditor.UserControls.Audios
         /// <summary>
         /// Design-time instances read the shared CoreModel parameters.
         /// </summary>
-        public AesControlViewModelDesignTime() : base(CoreModel.Get.Param.Audio, AudioType.AES)
+        public AesControlViewModelDesignTime() : base(CoreModel.Get.Param.Audio, AudioType.Aes)
         {
 
         }
@@ -46,7 +46,7 @@ namespace EventEditor.UserControls.Audios
         {
             Header = new ReactivePropertySlim<string>($"{type.DisplayName()} IN");
             // AES uses AesSetting; any other type reads the AesUbl settings instead.
-            if (type == AudioType.AES)
+            if (type == AudioType.Aes)
             {
                 Terminal = new AesTerminalControlViewModel(param.AesSetting.Terminal);
                 Polarity = new(param.Polarities, type);

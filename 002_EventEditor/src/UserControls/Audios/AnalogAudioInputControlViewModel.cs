@@ -11,7 +11,7 @@ namespace EventEditor.UserControls.Audios
         public AnalogAudioInputControlViewModel(Dictionary<AudioType, AnalogAudio> param, AudioType type)
         {
             // Any type other than AnalogAudioB gets the option C header.
-            Header = new ReactivePropertySlim<string>(type == AudioType.AnalogAudioB ? "OPTION B(ANA) IN" : "OPTION C(ANA) IN");
+            Header = new ReactivePropertySlim<string>(type == AudioType.AnalogB ? "OPTION B(ANA) IN" : "OPTION C(ANA) IN");
             // Throws if the dictionary has no entry for type.
             var data = param[type];
             // Labels are one-based, so index 0 becomes "Ch 1".
@@ -28,7 +28,7 @@ namespace EventEditor.UserControls.Audios
     }
     public class AnalogAudioInputControlViewModelDesignTime : AnalogAudioInputControlViewModel
     {
-        public AnalogAudioInputControlViewModelDesignTime() : base(CoreModel.Get.Param.Audio.AnalogAudios, AudioType.AnalogAudioB)
+        public AnalogAudioInputControlViewModelDesignTime() : base(CoreModel.Get.Param.Audio.AnalogAudios, AudioType.AnalogB)
         {
 
         }

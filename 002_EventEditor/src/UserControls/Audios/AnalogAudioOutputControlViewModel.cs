@@ -13,7 +13,7 @@ namespace EventEditor.UserControls.Audios
         /// <summary>
         /// Design-time instance always shows the option B analog block.
         /// </summary>
-        public AnalogAudioOutputControlViewModelDesignTime() : base(CoreModel.Get.Param.Audio.AnalogAudios, Core.Models.FaParameters.Audios.AudioType.AnalogAudioB)
+        public AnalogAudioOutputControlViewModelDesignTime() : base(CoreModel.Get.Param.Audio.AnalogAudios, Core.Models.FaParameters.Audios.AudioType.AnalogB)
         {
         }
     }
@@ -24,7 +24,7 @@ namespace EventEditor.UserControls.Audios
         {
             // Any type other than AnalogAudioB gets the option C header, so passing a non-analog
             // type still yields "OPTION C".
-            this.Header = new ReactivePropertySlim<string>((type == Core.Models.FaParameters.Audios.AudioType.AnalogAudioB)
+            this.Header = new ReactivePropertySlim<string>((type == Core.Models.FaParameters.Audios.AudioType.AnalogB)
                 ? "OPTION B(ANA) OUT" :"OPTION C(ANA) OUT");
 
             // Throws KeyNotFoundException if the dictionary holds no entry for this type.

@@ -3,15 +3,10 @@ using System.Windows;
 using EventEditor.Core;
 using EventEditor.Core.Models;
 using EventEditor.Core.Models.FaParameters.Audios;
-using EventEditor.UserControls.Combines;
 using EventEditor.UserControls.ParamControls;
 using EventEditor.ViewModels;
-using EventEditor.Views;
 using FenveLia.FA9600.Enums;
-using Prism.Common;
 using Reactive.Bindings;
-using CombineModel = EventEditor.Core.Models.FaParameters.Audios.Audio;
-using CombineModelVer = EventEditor.Core.Models.FaParameters.ExSettingVersion;
 
 namespace EventEditor.UserControls.Audios
 {
@@ -30,41 +25,41 @@ namespace EventEditor.UserControls.Audios
             // Order here is the display order; index 0 is Embedded 1 and index 1 is Embedded 2.
             this.Demuxes = new List<AudioDemuxControlViewModel>
             {
-                new AudioDemuxControlViewModel(param.Demuxes, DemuxType.Embedded1),
-                new AudioDemuxControlViewModel(param.Demuxes, DemuxType.Embedded2),
+                new AudioDemuxControlViewModel(param.Demuxes, DemuxType.Dmx1),
+                new AudioDemuxControlViewModel(param.Demuxes, DemuxType.Dmx2),
             };
 
             // Both mux views read the same Multiplexes dictionary, keyed by type, so each type
             // must be present there.
             this.Muxes = new List<AudioMuxControlViewModel>
             {
-                new AudioMuxControlViewModel(param.Multiplexes, AudioType.Multiplex),
-                new AudioMuxControlViewModel(param.Multiplexes, AudioType.ChannelMemory),
+                new AudioMuxControlViewModel(param.Multiplexes, AudioType.Emb1),
+                new AudioMuxControlViewModel(param.Multiplexes, AudioType.Emb2),
             };
 
             // AES and AES UBL share one view model type and take the whole parameter set,
             // selecting their part by type.
-            this.AesIn = new AesControlViewModel(param, AudioType.AES);
-            this.AesUblIn = new AesControlViewModel(param, AudioType.AESUBL);
+            this.AesIn = new AesControlViewModel(param, AudioType.Aes);
+            this.AesUblIn = new AesControlViewModel(param, AudioType.Ubl);
 
             // Only option B analog is listed, although the analog dictionary is keyed by type and
             // the analog output header also names option C.
             this.AnalogInputs = new List<AnalogAudioInputControlViewModel>
             {
-                new AnalogAudioInputControlViewModel(param.AnalogAudios, AudioType.AnalogAudioB),
+                new AnalogAudioInputControlViewModel(param.AnalogAudios, AudioType.AnalogB),
             };
 
             this.AnalogOutputs = new List<AnalogAudioOutputControlViewModel>
             {
-                new AnalogAudioOutputControlViewModel(param.AnalogAudios, AudioType.AnalogAudioB),
+                new AnalogAudioOutputControlViewModel(param.AnalogAudios, AudioType.AnalogB),
             };
 
             this.MadiOutput = new MadiAudioOutputControlViewModel(param.Madi);
 
             this.Polarities = new List<AudioPolarityControlViewModel>
             {
-                new AudioPolarityControlViewModel(param.Polarities, AudioType.Multiplex),
-                new AudioPolarityControlViewModel(param.Polarities, AudioType.ChannelMemory),
+                new AudioPolarityControlViewModel(param.Polarities, AudioType.Emb1),
+                new AudioPolarityControlViewModel(param.Polarities, AudioType.Emb2),
             };
 
             this.SourceSelect = new AudioSourceSelectControlViewModel(param.SourceSelect, selector);
@@ -73,8 +68,8 @@ namespace EventEditor.UserControls.Audios
 
             this.Downmixes = new List<DownmixControlViewModel>
             {
-                new DownmixControlViewModel(param.DownMixs, DownMixType.Primary, selector),
-                new DownmixControlViewModel(param.DownMixs, DownMixType.Secondary, selector),
+                new DownmixControlViewModel(param.DownMixs, DownMixType.DownMix1, selector),
+                new DownmixControlViewModel(param.DownMixs, DownMixType.DownMix2, selector),
             };
             
             // Multiplex, channel memory and AES remaps come from the shared Mappings dictionary;
@@ -82,13 +77,13 @@ namespace EventEditor.UserControls.Audios
             // matches the gain list below.
             this.Remaps = new List<RemapControlViewModel>
             {
-                new RemapControlViewModel(param.Mappings, AudioType.Multiplex),
-                new RemapControlViewModel(param.Mappings, AudioType.ChannelMemory),
-                new RemapControlViewModel(param.Mappings, AudioType.AES),
-                new RemapControlViewModel(param.AesUbl.Mappings, AudioType.AESUBL),
-                new RemapControlViewModel(param.AnalogAudios[AudioType.AnalogAudioB].Mappings,
-                    AudioType.AnalogAudioB),
-                new RemapControlViewModel(param.Madi.Mappings, AudioType.MADI),
+                new RemapControlViewModel(param.Mappings, AudioType.Emb1),
+                new RemapControlViewModel(param.Mappings, AudioType.Emb2),
+                new RemapControlViewModel(param.Mappings, AudioType.Aes),
+                new RemapControlViewModel(param.AesUbl.Mappings, AudioType.Ubl),
+                new RemapControlViewModel(param.AnalogAudios[AudioType.AnalogB].Mappings,
+                    AudioType.AnalogB),
+                new RemapControlViewModel(param.Madi.Mappings, AudioType.Madi),
                 new RemapControlViewModel(param.Dante.Mappings, AudioType.Dante),
             };
 
@@ -98,20 +93,20 @@ namespace EventEditor.UserControls.Audios
             // types, per-interface gains for the rest.
             this.Gains = new List<AudioGainControlViewModel>
             {
-                new AudioGainControlViewModel(param.Gains, AudioType.Multiplex),
-                new AudioGainControlViewModel(param.Gains, AudioType.ChannelMemory),
-                new AudioGainControlViewModel(param.Gains, AudioType.AES),
-                new AudioGainControlViewModel(param.AesUbl.Gains, AudioType.AESUBL),
-                new AudioGainControlViewModel(param.AnalogAudios[AudioType.AnalogAudioB].OutGains,
-                    AudioType.AnalogAudioB),
-                new AudioGainControlViewModel(param.Madi.Gains, AudioType.MADI),
+                new AudioGainControlViewModel(param.Gains, AudioType.Emb1),
+                new AudioGainControlViewModel(param.Gains, AudioType.Emb2),
+                new AudioGainControlViewModel(param.Gains, AudioType.Aes),
+                new AudioGainControlViewModel(param.AesUbl.Gains, AudioType.Ubl),
+                new AudioGainControlViewModel(param.AnalogAudios[AudioType.AnalogB].OutGains,
+                    AudioType.AnalogB),
+                new AudioGainControlViewModel(param.Madi.Gains, AudioType.Madi),
                 new AudioGainControlViewModel(param.Dante.Gains, AudioType.Dante),
             };
 
             this.InputDelaies = new List<InputDelayControlViewModel>
             {
-                new InputDelayControlViewModel(param.Delays, DelayType.Main),
-                new InputDelayControlViewModel(param.Delays, DelayType.Reference),
+                new InputDelayControlViewModel(param.Delays, DelayType.Group1),
+                new InputDelayControlViewModel(param.Delays, DelayType.Group2),
             };
 
             // Output delay, source select, downmixes and mute test take the selector, so their

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Core.Model;
 using EventEditor.Core;
 using EventEditor.Core.Models;
 using EventEditor.Core.Models.FaParameters.Audios;
@@ -18,7 +17,7 @@ namespace EventEditor.UserControls.Audios
         /// </summary>
         public AudioDemuxControlViewModelDesignTime() :
             base(CoreModel.Get.Param.Audio.Demuxes,
-                DemuxType.Embedded1)
+                DemuxType.Dmx1)
         { }
     }
 
@@ -44,7 +43,7 @@ namespace EventEditor.UserControls.Audios
         /// does not call it.
         /// </summary>
         private static string CreateName(DemuxType type) =>
-            (type == DemuxType.Embedded1) ? "Embedded 1" : "Embedded 2";
+            (type == DemuxType.Dmx1) ? "Embedded 1" : "Embedded 2";
 
 
         public IReadOnlyReactiveProperty<string> Name { get; }

@@ -14,7 +14,7 @@ namespace EventEditor.UserControls.Audios
     {
         public AudioGainControlViewModelDesignTime() :
             base(CoreModel.Get.Param.Audio.Gains,
-                AudioType.Multiplex)
+                AudioType.Emb1)
         { }
     }
 

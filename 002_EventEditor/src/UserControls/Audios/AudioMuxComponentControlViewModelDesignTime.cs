@@ -1,7 +1,6 @@
 using EventEditor.Core.Models;
 using EventEditor.Core.Models.FaParameters.Audios;
 using EventEditor.UserControls.ParamControls;
-using EventEditor.UserControls.Settings;
 
 namespace EventEditor.UserControls.Audios
 {
@@ -12,7 +11,7 @@ namespace EventEditor.UserControls.Audios
     public class AudioMuxComponentControlViewModelDesignTime : AudioMuxComponentControlViewModel
     {
         public AudioMuxComponentControlViewModelDesignTime() :
-            base(CoreModel.Get.Param.Audio.Multiplexes[AudioType.A1A2].Components, 0)
+            base(CoreModel.Get.Param.Audio.Multiplexes[AudioType.Emb1].Components, 0)
         {
 
         }

@@ -9,7 +9,7 @@ namespace EventEditor.UserControls.Audios
     /// </summary>
     public class AudioMuxControlViewModelDesignTime : AudioMuxControlViewModel
     {
-        public AudioMuxControlViewModelDesignTime() : base(CoreModel.Get.Param.Audio.Multiplexes, AudioType.A1A2)
+        public AudioMuxControlViewModelDesignTime() : base(CoreModel.Get.Param.Audio.Multiplexes, AudioType.Emb1)
         {
 
         }

@@ -2,7 +2,6 @@ using FenveLia.FA9600.Enums.Audio;
 using EventEditor.Core.Models;
 using EventEditor.Core.Models.FaParameters.Audios;
 using EventEditor.UserControls.ParamControls;
-using EventEditor.UserControls.Settings;
 using Reactive.Bindings;
 using System.Collections.Generic;
 using System.Linq;

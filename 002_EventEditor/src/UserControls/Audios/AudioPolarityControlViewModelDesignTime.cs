@@ -10,7 +10,7 @@ namespace EventEditor.UserControls.Audios
     public class AudioPolarityControlViewModelDesignTime : AudioPolarityControlViewModel
     {
         public AudioPolarityControlViewModelDesignTime() : base(CoreModel.Get.Param.Audio.Polarities,
-            AudioType.A1A2)
+            AudioType.Emb1)
         {
 
         }

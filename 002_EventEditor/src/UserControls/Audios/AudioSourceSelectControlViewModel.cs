@@ -7,9 +7,7 @@ using EventEditor.Core.Models;
 using EventEditor.Core.Models.FaParameters.Audios;
 using EventEditor.Core.Models.Parameters;
 using EventEditor.UserControls.ParamControls;
-using EventEditor.UserControls.Settings;
 using EventEditor.ViewModels;
-using EventEditor.ViewModels.Settings;
 using FenveLia.FA9600.Enums.Common;
 
 namespace EventEditor.UserControls.Audios
@@ -103,18 +101,15 @@ namespace EventEditor.UserControls.Audios
             CommandVersion ver
         )
         {
-            // Versions BE20_V1-V6 and BE50_V1-V3 have no "FA-96MADI" sources.
+            // Versions BE20_V1-V6 have no "FA-96MADI" sources.
             var filteredCollection = ver switch
             {
-                (CommandVersion.BE20_V1)
-                    or (CommandVersion.BE20_V2)
-                    or (CommandVersion.BE20_V3)
-                    or (CommandVersion.BE20_V4)
-                    or (CommandVersion.BE20_V5)
-                    or (CommandVersion.BE20_V6)
-                    or (CommandVersion.BE50_V1)
-                    or (CommandVersion.BE50_V2)
-                    or (CommandVersion.BE50_V3) => collection
+                (CommandVersion.Ver1)
+                    or (CommandVersion.Ver2)
+                    or (CommandVersion.Ver3)
+                    or (CommandVersion.Ver3Rev3)
+                    or (CommandVersion.Ver3Rev4)
+                    or (CommandVersion.Ver3Rev5) => collection
                     .Select(val => val.Where(v => !EnumUtility.GetFilters(v).Contains("FA-96MADI"))),
                 _ => collection,
             };
@@ -122,7 +117,7 @@ namespace EventEditor.UserControls.Audios
             // MADI_Input5 is dropped from both lists only for BE20_V1 and V2.
             filteredCollection = ver switch
             {
-                (CommandVersion.BE20_V1) or (CommandVersion.BE20_V2) =>
+                (CommandVersion.Ver1) or (CommandVersion.Ver2) =>
                     filteredCollection.Select(val => val.Where(v => v != AudioSource.MADI_Input5)),
                 _ => filteredCollection
             };
@@ -131,18 +126,15 @@ namespace EventEditor.UserControls.Audios
             // unlike the MADI rule.
             filteredCollection = ver switch
             {
-                (CommandVersion.BE20_V1)
-                    or (CommandVersion.BE20_V2)
-                    or (CommandVersion.BE20_V3)
-                    or (CommandVersion.BE20_V4)
-                    or (CommandVersion.BE20_V5)
-                    or (CommandVersion.BE20_V6)
-                    or (CommandVersion.BE20_V7)
-                    or (CommandVersion.BE20_V8)
-                    or (CommandVersion.BE20_V9)
-                    or (CommandVersion.BE50_V1)
-                    or (CommandVersion.BE50_V2)
-                    or (CommandVersion.BE50_V3) => filteredCollection
+                (CommandVersion.Ver1)
+                    or (CommandVersion.Ver2)
+                    or (CommandVersion.Ver3)
+                    or (CommandVersion.Ver3Rev3)
+                    or (CommandVersion.Ver3Rev4)
+                    or (CommandVersion.Ver3Rev5)
+                    or (CommandVersion.Ver3Rev6)
+                    or (CommandVersion.Ver3Rev8)
+                    or (CommandVersion.Ver3Rev9) => filteredCollection
                     .Select(val => val.Where(v => !EnumUtility.GetFilters(v).Contains("FA-96DNT"))),
                 _ => filteredCollection,
             };
@@ -150,15 +142,12 @@ namespace EventEditor.UserControls.Audios
             // For the MADI-less versions, MADI_Input5 is also removed from the second list.
             var tmp = ver switch
             {
-                (CommandVersion.BE20_V1)
-                    or (CommandVersion.BE20_V2)
-                    or (CommandVersion.BE20_V3)
-                    or (CommandVersion.BE20_V4)
-                    or (CommandVersion.BE20_V5)
-                    or (CommandVersion.BE20_V6)
-                    or (CommandVersion.BE50_V1)
-                    or (CommandVersion.BE50_V2)
-                    or (CommandVersion.BE50_V3) =>
+                (CommandVersion.Ver1)
+                    or (CommandVersion.Ver2)
+                    or (CommandVersion.Ver3)
+                    or (CommandVersion.Ver3Rev3)
+                    or (CommandVersion.Ver3Rev4)
+                    or (CommandVersion.Ver3Rev5) =>
                     filteredCollection.ElementAt(1).Where(v => v != AudioSource.MADI_Input5),
 
                 _ => filteredCollection.ElementAt(1)

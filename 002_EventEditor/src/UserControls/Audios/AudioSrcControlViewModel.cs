@@ -4,7 +4,6 @@ using FenveLia.FA9600.Enums.Audio;
 using EventEditor.Core.Models.FaParameters.Audios;
 using EventEditor.Core.Models.Parameters;
 using EventEditor.UserControls.ParamControls;
-using EventEditor.UserControls.Settings;
 
 namespace EventEditor.UserControls.Audios
 {

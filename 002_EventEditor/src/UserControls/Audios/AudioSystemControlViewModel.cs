@@ -3,7 +3,6 @@ using EventEditor.Core.Models;
 using EventEditor.Core.Models.FaParameters.Audios;
 using EventEditor.UserControls.ParamControls;
 using FenveLia.FA9600.Enums.Audio;
-using FenveLia.FA9600.Extentions;
 
 namespace EventEditor.UserControls.Audios
 {

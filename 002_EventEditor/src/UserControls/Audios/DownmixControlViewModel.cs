@@ -53,7 +53,7 @@ namespace EventEditor.UserControls.Audios
                 selector.CommandVer.Subscribe(val =>
                 {
                     var items =
-                        val == CommandVersion.Version2
+                        val == CommandVersion.Ver5Rev2
                             ? srcItemsSource
                             : srcItemsSource.Where(v => !EnumUtility.GetFilters(v).Contains("Downmix"));
                         

@@ -27,7 +27,7 @@ namespace EventEditor.UserControls.Audios
                 Master = new DecimalToMenuViewModel(model.Master, "Master");
                 // Delay1 covers channels 1-16, any other type 17-32, so with an offset of 16 the
                 // second delay's first channel is labelled "Ch 17".
-                var offset = type == DelayType.Delay1 ? 0 : 16;
+                var offset = type == DelayType.Group1 ? 0 : 16;
                 // Each channel delay is edited as an offset relative to the shared Master value.
                 Slaves = model.Channels
                     .Select((val, index) => new OffsetDecimalToMenuViewModel(val, model.Master, $"Ch {index + 1 + offset}"))
@@ -40,14 +40,14 @@ namespace EventEditor.UserControls.Audios
         /// </summary>
         private string CreateHeader(DelayType type)
         {
-            return type == DelayType.Delay1 ? "1 - 16" : "17 - 32";
+            return type == DelayType.Group1 ? "1 - 16" : "17 - 32";
         }
     }
 
     public class InputDelayControlViewModelDesignTime : InputDelayControlViewModel
     {
         public InputDelayControlViewModelDesignTime() 
-            : base(CoreModel.Get.Param.Audio.Delays, DelayType.Delay1)
+            : base(CoreModel.Get.Param.Audio.Delays, DelayType.Group1)
         {
         }
     }

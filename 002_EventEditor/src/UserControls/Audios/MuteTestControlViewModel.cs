@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Windows;
 using EventEditor.Core.Models;
 using EventEditor.Core.Models.FaParameters.Audios;
-using EventEditor.UserControls.Outputs;
 using EventEditor.UserControls.ParamControls;
 using EventEditor.ViewModels;
 using FenveLia.FA9600.Enums.Audio;

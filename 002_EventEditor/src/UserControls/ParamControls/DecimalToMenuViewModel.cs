@@ -44,7 +44,7 @@ namespace EventEditor.UserControls.ParamControls
                             {
                                 // Shown only when the current command version is listed in
                                 // ExistVersion; an empty list keeps the control collapsed.
-                                return param.ExistVersion.Contains(val) ? Visibility.Visible : Visibility.Collapsed;
+                                return param.ExistVersion.Contains(val) ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
                             })
                             .ToReadOnlyReactivePropertySlim();
 
@@ -73,7 +73,7 @@ namespace EventEditor.UserControls.ParamControls
                             .ObserveProperty(m => m.Value, true)
                             .Select(val =>
                             {
-                                return param.ExistVersion.Contains(val) ? Visibility.Visible : Visibility.Collapsed;
+                                return param.ExistVersion.Contains(val) ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
                             })
                             .ToReadOnlyReactivePropertySlim();
 

@@ -56,7 +56,7 @@ namespace EventEditor.UserControls.ParamControls
                             {
                                 var str = param.SerializeWithoutParameter();
                                 var a = str.Contains("Load");
-                                return param.ExistVersion.Contains( val) ? Visibility.Visible : Visibility.Collapsed;
+                                return param.ExistVersion.Contains( val) ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
                             })
                             .ToReadOnlyReactivePropertySlim();
         }

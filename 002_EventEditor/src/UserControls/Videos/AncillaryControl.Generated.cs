@@ -48,7 +48,7 @@ namespace EventEditor.UserControls.Videos
             // from the choices for them.
             selector.CommandVer.Subscribe(val =>
             {
-                var v = val < CommandVersion.VER9_5_0
+                var v = val < CommandVersion.Ver5Rev2
                     ? drScCollection.Where(mode => mode != VpidEmbeddedMode.DrLine)
                     : drScCollection;
                 DrCsMode.ChangeCollection(v);
@@ -66,8 +66,8 @@ namespace EventEditor.UserControls.Videos
             // the same time code parameters.
             TimeCodeGens = new List<TimeCodeGenControlViewModel>
             {
-                new TimeCodeGenControlViewModel(i.TimeCodes,TimeCodeType.Time),
-                new TimeCodeGenControlViewModel(i.TimeCodes,TimeCodeType.Date)
+                new TimeCodeGenControlViewModel(i.TimeCodes,TimeCodeType.Ltc),
+                new TimeCodeGenControlViewModel(i.TimeCodes,TimeCodeType.Vitc)
             };
             UserPacket = new EnumToMenuViewModel<UserPacketEnable>(i.VAnc.UserPacketEnabled, "Mode");
 
@@ -112,6 +112,6 @@ namespace EventEditor.UserControls.Videos
     /// </summary>
     public class AncillaryControlViewModelDesignTime : AncillaryControlViewModel
     {
-        public AncillaryControlViewModelDesignTime() : base(CoreModel.Get.Param.Video.Individuals, new VisibilitySelector(CoreModel.Get.Param), TargetType.Program) { }
+        public AncillaryControlViewModelDesignTime() : base(CoreModel.Get.Param.Video.Individuals, new VisibilitySelector(CoreModel.Get.Param), TargetType.Fs1) { }
     }
 }

@@ -22,7 +22,7 @@ using System.Windows;
 /// </summary>
 public class ColorProcessorControlViewModelDesignTime : ColorProcessorControlViewModel
 {
-    public ColorProcessorControlViewModelDesignTime() : base(CoreModel.Get.Param.Video.Individuals, new(CoreModel.Get.Param), TargetType.A)
+    public ColorProcessorControlViewModelDesignTime() : base(CoreModel.Get.Param.Video.Individuals, new(CoreModel.Get.Param), TargetType.Fs1)
     {
     }
 }
@@ -39,10 +39,10 @@ public class ConverterControlViewModel
         var c = parameters[type].Converter;
         // Fixed at construction time, because the target does not change for the life of this view
         // model.
-        IsFs1 = new ReactivePropertySlim<bool>(type == TargetType.A);
+        IsFs1 = new ReactivePropertySlim<bool>(type == TargetType.Fs1);
         // True only for target A while the operation mode is Frame2. It updates whenever
         // selector.Operation emits.
-        IsConverter1Source = selector.Operation.Select(val => val == SystemMode.Frame2 && type == TargetType.A).ToReadOnlyReactivePropertySlim();
+        IsConverter1Source = selector.Operation.Select(val => val == SystemMode.SimulModeUhd && type == TargetType.Fs1).ToReadOnlyReactivePropertySlim();
         ConverterSource = new(c.ConverterSource, "Converter Source");
         ConvertMode = new(c.ConvertMode, "Mode");
         Standard = new(c.Format.Standard, "Standard");
@@ -83,7 +83,7 @@ public class ConverterControlViewModel
         NrB = new(c.NrBLevel, "Blue");
         // Target B offers every standard except UD50. This must run after Standard is created,
         // because it replaces that item's choice list.
-        if (type == TargetType.B)
+        if (type == TargetType.Fs2)
         {
             Standard.ChangeCollection(EnumUtility.GetCollection<FormatStandard>().Where(val => val != FormatStandard.UD50));
         }
@@ -144,7 +144,7 @@ public class ConverterControlViewModelDesignTime : ConverterControlViewModel
     /// <summary>
     /// Uses target B, so previews show the restricted Standard list.
     /// </summary>
-    public ConverterControlViewModelDesignTime() : base(CoreModel.Get.Param.Video.Individuals, new(CoreModel.Get.Param), TargetType.B)
+    public ConverterControlViewModelDesignTime() : base(CoreModel.Get.Param.Video.Individuals, new(CoreModel.Get.Param), TargetType.Fs2)
     {
     }
 }
@@ -170,7 +170,7 @@ public class DifferentialControlViewModel
             // earlier.
             selector.CommandVer.Subscribe(val =>
             {
-                var isNormal = val >= CommandVersion.VIDEO_Set_ver7_0;
+                var isNormal = val >= CommandVersion.Ver5Rev2;
                 var step = isNormal ? 0.1M : 0.5M;
                 Ry.Step.Value = step;
                 Gy.Step.Value = step;
@@ -219,7 +219,7 @@ public class DifferentialControlViewModelDesignTime : DifferentialControlViewMod
     /// <summary>
     /// Uses the "White Level" header so the preview includes the version-dependent step.
     /// </summary>
-    public DifferentialControlViewModelDesignTime() : base(CoreModel.Get.Param.Video.Individuals[TargetType.A].ColorProcess.Differential.White, "White Level", new(CoreModel.Get.Param))
+    public DifferentialControlViewModelDesignTime() : base(CoreModel.Get.Param.Video.Individuals[TargetType.Fs1].ColorProcess.Differential.White, "White Level", new(CoreModel.Get.Param))
     {
     }
 }
@@ -251,7 +251,7 @@ public class OotfForHlgControlViewModel
 
 public class OotfForHlgControlViewModelDesignTime : OotfForHlgControlViewModel
 {
-    public OotfForHlgControlViewModelDesignTime() : base(CoreModel.Get.Param.Video.Individuals[TargetType.A].ColorProcess.DynamicRange, new(CoreModel.Get.Param), DynamicRangeConvIo.Input)
+    public OotfForHlgControlViewModelDesignTime() : base(CoreModel.Get.Param.Video.Individuals[TargetType.Fs1].ColorProcess.DynamicRange, new(CoreModel.Get.Param), DynamicRangeConvIo.Input)
     {
     }
 }
@@ -294,7 +294,7 @@ public class ProcessAmpControlViewModel
 
 public class ProcessAmpControlViewModelDesignTime : ProcessAmpControlViewModel
 {
-    public ProcessAmpControlViewModelDesignTime() : base(CoreModel.Get.Param.Video.Individuals[TargetType.A].ColorProcess.ProcessAmp, ProcessAmpOrders.Front)
+    public ProcessAmpControlViewModelDesignTime() : base(CoreModel.Get.Param.Video.Individuals[TargetType.Fs1].ColorProcess.ProcessAmp, ProcessAmpOrders.Pre)
     {
     }
 }

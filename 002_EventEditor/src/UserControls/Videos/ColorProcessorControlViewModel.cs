@@ -119,8 +119,8 @@ namespace EventEditor.UserControls.Videos
             var balances = ctrl.Balance.Control;
             Balances = new List<BalanceControlViewModel>()
             {
-                new BalanceControlViewModel(balances, BalanceType.Low, selector),
-                new BalanceControlViewModel(balances, BalanceType.High, selector),
+                new BalanceControlViewModel(balances, BalanceType.Pre, selector),
+                new BalanceControlViewModel(balances, BalanceType.Post, selector),
             };
             Differential = new List<DifferentialControlViewModel>()
             {
@@ -170,12 +170,12 @@ namespace EventEditor.UserControls.Videos
                 {
                     // Moving from AmtAndV234 to V30 or later carries Gain into DrcGain, so the
                     // value and its writability survive the switch between the two parameters.
-                    if (arg.OldValue == CommandVersion.AmtAndV234 && (int)arg.NewValue >= (int) CommandVersion.V30)
+                    if (arg.OldValue == CommandVersion.Ver2 && (int)arg.NewValue >= (int) CommandVersion.Ver3)
                     {
                         DrcGain.IsWritable.Value = Gain.IsWritable.Value;
                         DrcGain.Value.Value = Gain.Value.Value;
                     }
-                    if ((int)arg.OldValue >= (int) CommandVersion.V30 && arg.NewValue == CommandVersion.AmtAndV234)
+                    if ((int)arg.OldValue >= (int) CommandVersion.Ver3 && arg.NewValue == CommandVersion.Ver2)
                     {
                         Gain.IsWritable.Value = DrcGain.IsWritable.Value;
                         // Going back to AmtAndV234 keeps one decimal. Math.Round on decimal rounds
@@ -185,26 +185,26 @@ namespace EventEditor.UserControls.Videos
 
                     // Each knee copy runs only when the change crosses the V34/V36 boundary in
                     // that direction. Changes within one side leave the values alone.
-                    if ((int)arg.OldValue <= (int) CommandVersion.V34 && (int)arg.NewValue >= (int) CommandVersion.V36)
+                    if ((int)arg.OldValue <= (int) CommandVersion.Ver3Rev6 && (int)arg.NewValue >= (int) CommandVersion.Ver3Rev8)
                     {
                         knee.CopyFrom36to38();
                     }
 
-                    if ((int)arg.OldValue >= (int) CommandVersion.V36 && (int)arg.NewValue <= (int) CommandVersion.V34)
+                    if ((int)arg.OldValue >= (int) CommandVersion.Ver3Rev8 && (int)arg.NewValue <= (int) CommandVersion.Ver3Rev6)
                     {
                         knee.CopyFrom38to36();
                     }
 
                     // The YCbCr clip and both process amps cross the V36/V38 boundary together, so
                     // they always stay on the same side.
-                    if ((int)arg.OldValue <= (int) CommandVersion.V36 && (int)arg.NewValue >= (int) CommandVersion.V38)
+                    if ((int)arg.OldValue <= (int) CommandVersion.Ver3Rev8 && (int)arg.NewValue >= (int) CommandVersion.Ver3Rev9)
                     {
                         ycbcr.CopyFrom38To39();
                         preProcessAmp.CopyFrom38To39();
                         postProcessAmp.CopyFrom38To39();
                     }
 
-                    if ((int)arg.OldValue >= (int) CommandVersion.V38 && (int)arg.NewValue <= (int) CommandVersion.V36)
+                    if ((int)arg.OldValue >= (int) CommandVersion.Ver3Rev9 && (int)arg.NewValue <= (int) CommandVersion.Ver3Rev8)
                     {
                         ycbcr.CopyFrom39To38();
                         preProcessAmp.CopyFrom39To38();
@@ -216,7 +216,7 @@ namespace EventEditor.UserControls.Videos
             // steps, and the current values are snapped so they lie on the coarse grid.
             selector.CommandVer.Subscribe(val =>
             {
-                var flag = (int) val >= (int) CommandVersion.V34;
+                var flag = (int) val >= (int) CommandVersion.Ver3Rev6;
                 var minStep = flag ? 0.01m : 0.05m;
                 KneeSlope.Step.Value = minStep;
                 var levelStep = flag ? 1m : 10m;
@@ -255,7 +255,7 @@ namespace EventEditor.UserControls.Videos
                     // An enum's GetHashCode returns its underlying value, so this is the same
                     // ordering as the int casts above. RGB clip is hidden only for SR-Live at V34
                     // or earlier.
-                    if (ver.GetHashCode() <= CommandVersion.V34.GetHashCode() && operation == SystemMode.SrLive)
+                    if (ver.GetHashCode() <= CommandVersion.Ver3Rev6.GetHashCode() && operation == SystemMode.SrLive)
                     {
                         return Visibility.Collapsed;
                     }
@@ -313,7 +313,7 @@ namespace EventEditor.UserControls.Videos
         {
             // Up to V38Beta2, the entries from HlgLive38To36 onward are dropped. That relies on
             // the GammaCurve3D enum order.
-            if (ver <= CommandVersion.V38Beta2)
+            if (ver <= CommandVersion.Ver3Rev8)
             {
                 return collection.Where(val => (int)val < (int)GammaCurve3D.HlgLive38To36);
             }

@@ -40,6 +40,6 @@ namespace EventEditor.UserControls.Videos
     /// </summary>
     public class EnhancerControlViewModelDesignTime : EnhancerControlViewModel
     {
-        public EnhancerControlViewModelDesignTime() : base(CoreModel.Get.Param.Video.Individuals[TargetType.Program].Converter.EnhancerH, "Horizontal Enhancer") { }
+        public EnhancerControlViewModelDesignTime() : base(CoreModel.Get.Param.Video.Individuals[TargetType.Fs1].Converter.EnhancerH, "Horizontal Enhancer") { }
     }
 }

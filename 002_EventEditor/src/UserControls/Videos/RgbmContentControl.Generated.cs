@@ -64,6 +64,6 @@ namespace EventEditor.UserControls.Videos
     }
     public class RgbmContentControlViewModelDesignTime : RgbmContentControlViewModel
     {
-        public RgbmContentControlViewModelDesignTime() : base(CoreModel.Get.Param.Video.Individuals[TargetType.Program].ColorProcess.Balance.Control[BalanceType.ProgramOut].WhiteLevel) { }
+        public RgbmContentControlViewModelDesignTime() : base(CoreModel.Get.Param.Video.Individuals[TargetType.Fs1].ColorProcess.Balance.Control[BalanceType.Post].WhiteLevel) { }
     }
 }

@@ -24,6 +24,6 @@ namespace EventEditor.UserControls.Videos
         /// Design-time instance only; it reads the live core model, so FS1 and the white-level
         /// balance control must exist when the designer loads.
         /// </summary>
-        public RgbmControlViewModelDesignTime() : base(Core.Models.CoreModel.Get.Param.Video.Individuals[TargetType.FS1].ColorProcess.Balance.Control[BalanceType.WhiteLevel].WhiteLevel, "White Level") { }
+        public RgbmControlViewModelDesignTime() : base(Core.Models.CoreModel.Get.Param.Video.Individuals[TargetType.Fs1].ColorProcess.Balance.Control[BalanceType.Pre].WhiteLevel, "White Level") { }
     }
 }

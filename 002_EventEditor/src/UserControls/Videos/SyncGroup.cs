@@ -19,7 +19,7 @@ namespace EventEditor.UserControls.Videos
             // built.
             var m = parameters[type].Synchronizer;
             // Fixed at construction from the target type; it never changes later.
-            IsFs1 = new ReactivePropertySlim<bool>(type == TargetType.FS1);
+            IsFs1 = new ReactivePropertySlim<bool>(type == TargetType.Fs1);
             Source = new EnumToMenuViewModel<InputSources>(m.InputSource, "Source Select");
             // Only the four HDMI inputs get a relabelled entry; the SDI inputs keep their default
             // label. Any other enum value throws, so a value added to InputSources must be handled
@@ -67,7 +67,7 @@ namespace EventEditor.UserControls.Videos
             // On FS2 the loss-mode menu drops Mute and DelayedMute, and the standard menu drops
             // HdDuo60. This runs after construction, so the menus start with the full enum list
             // and are then narrowed.
-            if (type == TargetType.FS2)
+            if (type == TargetType.Fs2)
             {
                 LossMode.ChangeCollection(EnumUtility.GetCollection<LossModes>().Where(val => val != LossModes.Mute && val != LossModes.DelayedMute));
                 Standard.ChangeCollection(EnumUtility.GetCollection<FormatStandard>().Where(val => val != FormatStandard.HdDuo60));
@@ -118,6 +118,6 @@ namespace EventEditor.UserControls.Videos
             CoreModel.Get.Param.Video.Individuals,
             CoreModel.Get.Param.Video.Common,
             new VisibilitySelector(CoreModel.Get.Param),
-            TargetType.FS2) { }
+            TargetType.Fs2) { }
     }
 }

@@ -51,7 +51,7 @@ namespace EventEditor.UserControls.Videos
         /// model.
         /// </summary>
         public TimeCodeGenControlViewModelDesignTime() : base(
-            Core.Models.CoreModel.Get.Param.Video.Individuals[TargetType.FS1].Ancillary.TimeCodes,
+            Core.Models.CoreModel.Get.Param.Video.Individuals[TargetType.Fs1].Ancillary.TimeCodes,
             TimeCodeType.Ltc) { }
     }
 }

@@ -31,19 +31,19 @@ namespace EventEditor.UserControls.Videos
         private Dictionary<SystemMode, Dictionary<SFPC4OutputUhdLink, string>> SFPC4LinkName { get; } =
             new Dictionary<SystemMode, Dictionary<SFPC4OutputUhdLink, string>>()
             {
-                [SystemMode.Single] = new Dictionary<SFPC4OutputUhdLink, string>()
+                [SystemMode.CubeLutMode] = new Dictionary<SFPC4OutputUhdLink, string>()
                 {
                     [SFPC4OutputUhdLink.SingleLink] = "Single Link",
                     [SFPC4OutputUhdLink.DualLink] = "Dual Link",
                     [SFPC4OutputUhdLink.QuadLink] = "Quad Link"
                 },
-                [SystemMode.Dual] = new Dictionary<SFPC4OutputUhdLink, string>()
+                [SystemMode.DualMode] = new Dictionary<SFPC4OutputUhdLink, string>()
                 {
                     [SFPC4OutputUhdLink.SingleLink] = "Single Link",
                     [SFPC4OutputUhdLink.DualLink] = "Not Used",
                     [SFPC4OutputUhdLink.QuadLink] = "Not Used"
                 },
-                [SystemMode.FourK] = new Dictionary<SFPC4OutputUhdLink, string>()
+                [SystemMode.SimulModeUhd] = new Dictionary<SFPC4OutputUhdLink, string>()
                 {
                     [SFPC4OutputUhdLink.SingleLink] = "Single Link",
                     [SFPC4OutputUhdLink.DualLink] = "Dual Link",
@@ -60,7 +60,7 @@ namespace EventEditor.UserControls.Videos
         private Dictionary<SystemMode, Dictionary<SFPC4OutputUhdLink, Dictionary<SFPC4OutputSource, string>>>
             SFPC4Out12Name { get; } = new Dictionary<SystemMode, Dictionary<SFPC4OutputUhdLink, Dictionary<SFPC4OutputSource, string>>>()
             {
-                [SystemMode.Single] = new Dictionary<SFPC4OutputUhdLink, Dictionary<SFPC4OutputSource, string>>()
+                [SystemMode.CubeLutMode] = new Dictionary<SFPC4OutputUhdLink, Dictionary<SFPC4OutputSource, string>>()
                 {
                     [SFPC4OutputUhdLink.SingleLink] = new Dictionary<SFPC4OutputSource, string>()
                     {
@@ -84,7 +84,7 @@ namespace EventEditor.UserControls.Videos
                         [SFPC4OutputSource.SingleLinkProc2Proc1] = "Not Used"
                     }
                 },
-                [SystemMode.Dual] = new Dictionary<SFPC4OutputUhdLink, Dictionary<SFPC4OutputSource, string>>()
+                [SystemMode.DualMode] = new Dictionary<SFPC4OutputUhdLink, Dictionary<SFPC4OutputSource, string>>()
                 {
                     [SFPC4OutputUhdLink.SingleLink] = new Dictionary<SFPC4OutputSource, string>()
                     {
@@ -108,7 +108,7 @@ namespace EventEditor.UserControls.Videos
                         [SFPC4OutputSource.SingleLinkProc2Proc1] = "Not Used"
                     }
                 },
-                [SystemMode.FourK] = new Dictionary<SFPC4OutputUhdLink, Dictionary<SFPC4OutputSource, string>>()
+                [SystemMode.SimulModeUhd] = new Dictionary<SFPC4OutputUhdLink, Dictionary<SFPC4OutputSource, string>>()
                 {
                     [SFPC4OutputUhdLink.SingleLink] = new Dictionary<SFPC4OutputSource, string>()
                     {
@@ -141,7 +141,7 @@ namespace EventEditor.UserControls.Videos
         private Dictionary<SystemMode, Dictionary<SFPC4OutputUhdLink, Dictionary<SFPC4OutputSource, string>>>
             SFPC4Out34Name { get; } = new Dictionary<SystemMode, Dictionary<SFPC4OutputUhdLink, Dictionary<SFPC4OutputSource, string>>>()
             {
-                [SystemMode.Single] = new Dictionary<SFPC4OutputUhdLink, Dictionary<SFPC4OutputSource, string>>()
+                [SystemMode.CubeLutMode] = new Dictionary<SFPC4OutputUhdLink, Dictionary<SFPC4OutputSource, string>>()
                 {
                     [SFPC4OutputUhdLink.SingleLink] = new Dictionary<SFPC4OutputSource, string>()
                     {
@@ -165,7 +165,7 @@ namespace EventEditor.UserControls.Videos
                         [SFPC4OutputSource.SingleLinkProc2Proc1] = "Not Used"
                     }
                 },
-                [SystemMode.Dual] = new Dictionary<SFPC4OutputUhdLink, Dictionary<SFPC4OutputSource, string>>()
+                [SystemMode.DualMode] = new Dictionary<SFPC4OutputUhdLink, Dictionary<SFPC4OutputSource, string>>()
                 {
                     [SFPC4OutputUhdLink.SingleLink] = new Dictionary<SFPC4OutputSource, string>()
                     {
@@ -189,7 +189,7 @@ namespace EventEditor.UserControls.Videos
                         [SFPC4OutputSource.SingleLinkProc2Proc1] = "Not Used"
                     }
                 },
-                [SystemMode.FourK] = new Dictionary<SFPC4OutputUhdLink, Dictionary<SFPC4OutputSource, string>>()
+                [SystemMode.SimulModeUhd] = new Dictionary<SFPC4OutputUhdLink, Dictionary<SFPC4OutputSource, string>>()
                 {
                     [SFPC4OutputUhdLink.SingleLink] = new Dictionary<SFPC4OutputSource, string>()
                     {
@@ -258,35 +258,35 @@ namespace EventEditor.UserControls.Videos
             SdiOut2Plus.Collection.ForEach((val) => val.Label = EnumUtility.GetAlias(val.Index, 1));
             // The HDMI output offers only inputs 1 and 2. Every other ExOutputSource value is
             // filtered out before the menu is built.
-            var hdmiSources = EnumUtility.GetCollection<ExOutputSource>().Where(val => (val == ExOutputSource.In1) || (val == ExOutputSource.In2));
+            var hdmiSources = EnumUtility.GetCollection<ExOutputSource>().Where(val => (val == ExOutputSource.Sdi1) || (val == ExOutputSource.Sdi2));
             HdmiOut = new EnumToMenuViewModel<ExOutputSource>(parameters.Outputs[VideoTerminal.Hdmi], "HDMI OUT", hdmiSources);
             // Applied after the menu is built, so only the two filtered HDMI sources are
             // relabelled.
             HdmiOut.Collection.ForEach((val) => val.Label = EnumUtility.GetAlias(val.Index, 2));
 
             // EX3G-44 out
-            Ex3GOut1Plus = new EnumToMenuViewModel<ExOutputSource>(parameters.Ex3G44.UhdOutputs[Ex3G44Terminal.Out1], "SDI OUT 1 (EX3G)");
+            Ex3GOut1Plus = new EnumToMenuViewModel<ExOutputSource>(parameters.Ex3G44.UhdOutputs[Ex3G44Terminal.Sdi1], "SDI OUT 1 (EX3G)");
             // Each EX3G output passes its own alias selector, from 3 for Out1 up to 6 for Out4, so
             // the four menus can label the same sources differently.
             Ex3GOut1Plus.Collection.ForEach((val) => val.Label = EnumUtility.GetAlias(val.Index, 3));
-            Ex3GOut2Plus = new EnumToMenuViewModel<ExOutputSource>(parameters.Ex3G44.UhdOutputs[Ex3G44Terminal.Out2], "SDI OUT 2 (EX3G)");
+            Ex3GOut2Plus = new EnumToMenuViewModel<ExOutputSource>(parameters.Ex3G44.UhdOutputs[Ex3G44Terminal.Sdi2], "SDI OUT 2 (EX3G)");
             Ex3GOut2Plus.Collection.ForEach((val) => val.Label = EnumUtility.GetAlias(val.Index, 4));
-            Ex3GOut3Plus = new EnumToMenuViewModel<ExOutputSource>(parameters.Ex3G44.UhdOutputs[Ex3G44Terminal.Out3], "SDI OUT 3 (EX3G)");
+            Ex3GOut3Plus = new EnumToMenuViewModel<ExOutputSource>(parameters.Ex3G44.UhdOutputs[Ex3G44Terminal.Sdi3], "SDI OUT 3 (EX3G)");
             Ex3GOut3Plus.Collection.ForEach((val) => val.Label = EnumUtility.GetAlias(val.Index, 5));
-            Ex3GOut4Plus = new EnumToMenuViewModel<ExOutputSource>(parameters.Ex3G44.UhdOutputs[Ex3G44Terminal.Out4], "SDI OUT 4 (EX3G)");
+            Ex3GOut4Plus = new EnumToMenuViewModel<ExOutputSource>(parameters.Ex3G44.UhdOutputs[Ex3G44Terminal.Sdi4], "SDI OUT 4 (EX3G)");
             Ex3GOut4Plus.Collection.ForEach((val) => val.Label = EnumUtility.GetAlias(val.Index, 6));
 
             // EX12G-06 out
-            Ex12GOut1Plus = new EnumToMenuViewModel<ExOutputSource>(parameters.Ex12G06.UhdOutputs[Ex12G06Terminal.Out1], "SDI OUT 1a/1b/2 (EX12G)");
+            Ex12GOut1Plus = new EnumToMenuViewModel<ExOutputSource>(parameters.Ex12G06.UhdOutputs[Ex12G06Terminal.Sdi1], "SDI OUT 1a/1b/2 (EX12G)");
             // The EX12G outputs use alias selectors 7 and 8. Keep them distinct from the EX3G
             // selectors.
             Ex12GOut1Plus.Collection.ForEach((val) => val.Label = EnumUtility.GetAlias(val.Index, 7));
-            Ex12GOut2Plus = new EnumToMenuViewModel<ExOutputSource>(parameters.Ex12G06.UhdOutputs[Ex12G06Terminal.Out2], "SDI OUT 3a/3b/4 (EX12G)");
+            Ex12GOut2Plus = new EnumToMenuViewModel<ExOutputSource>(parameters.Ex12G06.UhdOutputs[Ex12G06Terminal.Sdi2], "SDI OUT 3a/3b/4 (EX12G)");
             Ex12GOut2Plus.Collection.ForEach((val) => val.Label = EnumUtility.GetAlias(val.Index, 8));
 
             // SFPC4
-            SFPC4Out12 = new EnumToMenuViewModel<SFPC4OutputSource>(parameters.SFPC4.Outputs[SFPC4Terminal.Out1_2], "TX 1/2 (SFPC4)");
-            SFPC4Out34 = new EnumToMenuViewModel<SFPC4OutputSource>(parameters.SFPC4.Outputs[SFPC4Terminal.Out3_4], "TX 3/4 (SFPC4)");
+            SFPC4Out12 = new EnumToMenuViewModel<SFPC4OutputSource>(parameters.SFPC4.Outputs[SFPC4Terminal.Tx12], "TX 1/2 (SFPC4)");
+            SFPC4Out34 = new EnumToMenuViewModel<SFPC4OutputSource>(parameters.SFPC4.Outputs[SFPC4Terminal.Tx34], "TX 3/4 (SFPC4)");
             // The link menu must exist before the subscriptions below, which read its collection
             // and its current selection.
             SFPC4Link = new EnumToMenuViewModel<SFPC4OutputUhdLink>(parameters.SFPC4.Link, "Output Link (SFPC4)");
@@ -297,7 +297,7 @@ namespace EventEditor.UserControls.Videos
             // construction onward.
             var operationMode = CoreModel.Get.Param.OperationMode
                                          .ObserveProperty(m => m.Value, true)
-                                         .ToReadOnlyReactivePropertySlim(SystemMode.Single);
+                                         .ToReadOnlyReactivePropertySlim(SystemMode.CubeLutMode);
             // The subscription is not kept or disposed. It lives as long as the core model's
             // property holds a reference to this view model.
             operationMode.Subscribe(
@@ -342,10 +342,10 @@ namespace EventEditor.UserControls.Videos
             // SDI 1 bypass uses ActiveBypass, while SDI 2 and the EX3G bypasses use RelayBypass,
             // so their menus offer different choices.
             BypassS2 = new EnumToMenuViewModel<RelayBypass>(parameters.Sdi2Bypass, "SDI IN 2 - OUT 2a Bypass");
-            BypassA1 = new EnumToMenuViewModel<RelayBypass>(parameters.Ex3G44.Bypasses[Ex3G44Terminal.Out1], "SDI IN 1 - OUT 1 Bypass (EX3G)");
-            BypassA2 = new EnumToMenuViewModel<RelayBypass>(parameters.Ex3G44.Bypasses[Ex3G44Terminal.Out2], "SDI IN 2 - OUT 2 Bypass (EX3G)");
-            BypassA3 = new EnumToMenuViewModel<RelayBypass>(parameters.Ex3G44.Bypasses[Ex3G44Terminal.Out3], "SDI IN 3 - OUT 3 Bypass (EX3G)");
-            BypassA4 = new EnumToMenuViewModel<RelayBypass>(parameters.Ex3G44.Bypasses[Ex3G44Terminal.Out4], "SDI IN 4 - OUT 4 Bypass (EX3G)");
+            BypassA1 = new EnumToMenuViewModel<RelayBypass>(parameters.Ex3G44.Bypasses[Ex3G44Terminal.Sdi1], "SDI IN 1 - OUT 1 Bypass (EX3G)");
+            BypassA2 = new EnumToMenuViewModel<RelayBypass>(parameters.Ex3G44.Bypasses[Ex3G44Terminal.Sdi2], "SDI IN 2 - OUT 2 Bypass (EX3G)");
+            BypassA3 = new EnumToMenuViewModel<RelayBypass>(parameters.Ex3G44.Bypasses[Ex3G44Terminal.Sdi3], "SDI IN 3 - OUT 3 Bypass (EX3G)");
+            BypassA4 = new EnumToMenuViewModel<RelayBypass>(parameters.Ex3G44.Bypasses[Ex3G44Terminal.Sdi4], "SDI IN 4 - OUT 4 Bypass (EX3G)");
 
             // The LTC output source is bound to the Din4 output-source parameter.
             Din4 = new EnumToMenuViewModel<LtcOutputSource>(parameters.Din4OutSource, "LTC Output Source");

@@ -9,6 +9,6 @@ namespace EventEditor.UserControls.Videos
 	/// </summary>
 	public class VideoIndividualControlViewModelDesignTime : VideoIndividualControlViewModel
 	{
-		public VideoIndividualControlViewModelDesignTime() : base(CoreModel.Get.Param.Video.Individuals, CoreModel.Get.Param.Video.Common, new VisibilitySelector(CoreModel.Get.Param), TargetType.Program1) { }
+		public VideoIndividualControlViewModelDesignTime() : base(CoreModel.Get.Param.Video.Individuals, CoreModel.Get.Param.Video.Common, new VisibilitySelector(CoreModel.Get.Param), TargetType.Fs1) { }
 	}
 }
