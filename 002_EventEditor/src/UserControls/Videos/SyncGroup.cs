@@ -21,8 +21,8 @@ namespace EventEditor.UserControls.Videos
             // Fixed at construction from the target type; it never changes later.
             IsFs1 = new ReactivePropertySlim<bool>(type == TargetType.Fs1);
             Source = new EnumToMenuViewModel<InputSources>(m.InputSource, "Source Select");
-            // Only the four HDMI inputs get a relabelled entry; the SDI inputs keep their default
-            // label. Any other enum value throws, so a value added to InputSources must be handled
+            // Only the four HDMI inputs get a relabelled entry; the SDI inputs and Genlock keep
+            // their default label. Any other enum value throws, so a value added to InputSources must be handled
             // here or building the menu fails.
             Source.Collection.ForEach(item =>
             {
@@ -43,6 +43,7 @@ namespace EventEditor.UserControls.Videos
                     case InputSources.Sdi1:
                     case InputSources.Sdi2:
                     case InputSources.Sdi3:
+                    case InputSources.Genlock:
                         break;
                     default:
                         throw new System.ArgumentOutOfRangeException();
