@@ -102,13 +102,14 @@ namespace EventEditor.Core.Models.Parameters
 
         private bool AnalizeDataMultipul(IList<CsvData> datas)
         {
-            // Any() stops at the first element. Only the first duplicate line is warned about and
-            // parsed, and the result is true whatever that parse returned.
+            // Only the first duplicate line is warned about and parsed, and the result is true
+            // whatever that parse returned. Take(1).ToList() runs the selector: Any() alone would
+            // count the array without running it.
             return datas.Select(data =>
             {
                 AddInformations(data.LineNumber, "\"" + _command + "\" was detected on multiple lines.", InfoType.Warning);
                 return AnalizeDataSingle(data);
-            }).Any();
+            }).Take(1).ToList().Any();
         }
 
         private bool AnalizeDataSingle(CsvData data)

@@ -40,6 +40,8 @@ namespace EventEditor.HttpConnection {
                 List<Parameters.CsvData> csv = str.Replace("\r\n", "\n").Split('\n').Select((value, line) => new Parameters.CsvData(line, value)).ToList();
                 bool sync = csv.Select(item => item.Command).Contains("Sync,FS1,Input Source,9");
                 CoreModel.Get.Container.ForEach(item => item.Deserialize(csv));
+                // Both knee sets share their commands and the older set reads them: hand them on.
+                CoreModel.Get.Param.Video.Individuals.Values.ForEach(item => item.ColorProcess.Knee.CopyFrom36to38ForImport());
                 CoreModel.Get.LogCollection.Clear();
                 // This runs after Deserialize, so the forced input source and UHD link overwrite
                 // whatever the CSV set.
