@@ -4,7 +4,7 @@ namespace FenveLia.FA9600.Enums.Ancillary
     public enum AribB37Embedded
     {
         [Alias("Disable")] Disable = 0,
-        [Alias("Packet Embedded"), Ignore] PacketEmbedded = 1
+        [Ignore] [Alias("Packet Embedded")] PacketEmbedded = 1
     }
 
     /// <summary>Audio mode data of ARIB STD-B39.</summary>
