@@ -50,7 +50,9 @@ public static class StandIn
         app.MapGet("/event.cgi", (HttpRequest request) =>
         {
             if (!int.TryParse(request.Query["enum"].ToString(), out int num)) { return Results.BadRequest(); }
-            return files.TryGetValue(num, out byte[] data) ? Results.Bytes(data, "text/plain; charset=utf-8") : Results.NotFound();
+            // The unit always holds events 1..EventCount: one never saved reads as an empty file.
+            if (!files.TryGetValue(num, out byte[] data) && num >= 1 && num <= EventCount) { data = Array.Empty<byte>(); }
+            return data != null ? Results.Bytes(data, "text/plain; charset=utf-8") : Results.NotFound();
         });
 
         app.MapGet("/get_event_name.cgi", () =>

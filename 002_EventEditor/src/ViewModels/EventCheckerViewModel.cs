@@ -211,8 +211,8 @@ namespace EventEditor.ViewModels
                         return;
                     }
 
-                    // CsvData receives the zero-based index of each line.
-                    var csv = File.ReadAllLines(path).Select((val, line) => new CsvData(line, val));
+                    // Line numbers here are one-based, as in GetCsvBuffer, so the first line is 1.
+                    var csv = File.ReadAllLines(path).Select((val, line) => new CsvData((line + 1), val));
                     var logs = new List<LocalEventDataLog>();
                     // Every check item is tested against every line. A line matching several items
                     // is logged once per item, and results are grouped by check-item order.

@@ -40,7 +40,7 @@ namespace EventEditor.Tests.Program
             Assert.Equal(12, Fs1.Synchronizer.HPhase.Value);
             Assert.True(Fs1.Synchronizer.HPhase.IsWritable);
             Assert.Contains(Core.LogCollection, l => l.EndsWith("\"Sync,FS1,Sync H Phase,12\" has been read."));
-            await Assert.ThrowsAsync<FileNotFoundException>(() => HttpClientSingleton.Get.GetEventData(_address, 6));
+            await Assert.ThrowsAsync<FileNotFoundException>(() => HttpClientSingleton.Get.GetEventData(_address, 181));
 
             // The loaded event saves back to the same lines.
             await HttpClientSingleton.Get.GetEventData(_address, 5);
