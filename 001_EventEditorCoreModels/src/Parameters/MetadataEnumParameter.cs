@@ -99,15 +99,22 @@ namespace EventEditor.Core.Models.Parameters
             foreach (var item in data)
             {
                 // With duplicate lines, each one is applied in turn, so the last matching line
-                // decides Value. Every line gets a warning.
+                // decides Value. Every line read gets a warning.
                 var text = item.Command.Replace(_command + ",", "");
-                Value = GetAliasToEnum(text);
+                // A whole-number payload is looked up with one decimal, as for a single line.
+                if (int.TryParse(text, out int val)) { text = val.ToString("#.0"); }
+                if (GetAliasToEnum(text) is not TEnum value)
+                {
+                    AddInformation(item.LineNumber, "Failed to read \"" + item.Command + "\". (Failed Analysis)", InfoType.Error);
+                    continue;
+                }
+                Value = value;
                 AddInformation(item.LineNumber, _command + " was detected on multiple lines. (\"" + item.Command + "\" has been read.)", InfoType.Warning);
             }
         }
 
 
-        private static TEnum GetAliasToEnum(string text)
+        private static TEnum? GetAliasToEnum(string text)
         {
 
             foreach (var val in Enum.GetValues(typeof(TEnum)).Cast<TEnum>())
@@ -117,8 +124,8 @@ namespace EventEditor.Core.Models.Parameters
                     return val;
                 }
             }
-            // An alias that matches no member falls back to default(TEnum). No error is recorded.
-            return default(TEnum);
+            // An alias that matches no member gives null: Value is kept and the line is reported.
+            return null;
         }
 
         private void AnalyzeDataSingle(CsvData data)
@@ -131,7 +138,12 @@ namespace EventEditor.Core.Models.Parameters
                 // For example, "5" becomes "5.0", so an alias written as "5" would not match here.
                 text = val.ToString("#.0");
             }
-            Value = GetAliasToEnum(text);
+            if (GetAliasToEnum(text) is not TEnum value)
+            {
+                AddInformation(data.LineNumber, "Failed to read \"" + data.Command + "\". (Failed Analysis)", InfoType.Error);
+                return;
+            }
+            Value = value;
             AddInformation(data.LineNumber, "\"" + data.Command + "\" has been read.", InfoType.Information);
         }
 

@@ -59,9 +59,9 @@ namespace EventEditor.Core.Models.Parameters
 
         private decimal OnValueChanging(decimal value)
         {
-            // Snaps to the nearest multiple of Step at DecimalPlace precision, then clamps to
-            // Min..Max. For example, with Step 0.5, 1.3 becomes 1.5 (1.3/0.5 = 2.6, rounded to 3).
-            var step = Math.Round(value/Step, DecimalPlace)*Step;
+            // Snaps to the nearest multiple of Step, then clamps to Min..Max. For example, with
+            // Step 0.5, 1.3 becomes 1.5 (1.3/0.5 = 2.6, rounded to 3).
+            var step = Math.Round(value/Step)*Step;
             if (step < Min)
             {
                 return Min;

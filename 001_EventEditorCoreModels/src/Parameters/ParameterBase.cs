@@ -102,14 +102,14 @@ namespace EventEditor.Core.Models.Parameters
 
         private bool AnalizeDataMultipul(IList<CsvData> datas)
         {
-            // Only the first duplicate line is warned about and parsed, and the result is true
-            // whatever that parse returned. Take(1).ToList() runs the selector: Any() alone would
-            // count the array without running it.
+            // Every duplicate line is warned about and parsed in turn, so the last line read
+            // decides the value; the result is true when any line was read. ToList() runs the
+            // selector: Any() alone would count the array without running it.
             return datas.Select(data =>
             {
                 AddInformations(data.LineNumber, "\"" + _command + "\" was detected on multiple lines.", InfoType.Warning);
                 return AnalizeDataSingle(data);
-            }).Take(1).ToList().Any();
+            }).ToList().Any(result => result);
         }
 
         private bool AnalizeDataSingle(CsvData data)
@@ -143,7 +143,7 @@ namespace EventEditor.Core.Models.Parameters
 
             if (_type == ParameterType.Decimal
                 ? int.TryParse(text, out value)
-                : int.TryParse(text.Substring(2),
+                : text.Length >= 2 && int.TryParse(text.Substring(2),
                     System.Globalization.NumberStyles.HexNumber, new System.Globalization.CultureInfo("en-US"), out value))
             {
                 if (OnBaseValueChanging(value))

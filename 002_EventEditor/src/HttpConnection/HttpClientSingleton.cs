@@ -93,7 +93,8 @@ namespace EventEditor.HttpConnection {
             // MultipartFormDataContent adds.
             NameValueHeaderValue? boundary = content.Headers.ContentType.Parameters.First(o => o.Name == "boundary");
             boundary.Value = boundary.Value.Replace("\"", string.Empty);
-            _ = await this._client.PostAsync("http://" + address + "/event.cgi", content).ConfigureAwait(false);
+            // An error status throws, so the caller reports the save as failed.
+            (await this._client.PostAsync("http://" + address + "/event.cgi", content).ConfigureAwait(false)).EnsureSuccessStatusCode();
         }
 
         private HttpClientSingleton() {

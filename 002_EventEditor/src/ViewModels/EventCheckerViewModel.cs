@@ -199,6 +199,8 @@ namespace EventEditor.ViewModels
             var checkList = GetCheckList();
 
             CancellationTokenSource = new CancellationTokenSource();
+            // This run's own token: a later run replaces CancellationTokenSource.
+            var token = CancellationTokenSource.Token;
 
             Observable.Create<(int, IEnumerable<LocalEventDataLog>)>(async (o) =>
             {
@@ -206,7 +208,7 @@ namespace EventEditor.ViewModels
                 {
                     // Cancellation is checked only between files; a file already being read is
                     // finished first.
-                    if (CancellationTokenSource.IsCancellationRequested)
+                    if (token.IsCancellationRequested)
                     {
                         return;
                     }
@@ -222,7 +224,7 @@ namespace EventEditor.ViewModels
                     await Task.Delay(1);
                     o.OnNext((index + 1, logs));
                 }
-            }).Subscribe(x =>
+            }).TakeWhile(_ => !token.IsCancellationRequested).Subscribe(x =>
             {
                 Progress.Value = x.Item1;
                 // AddRangeOnScheduler posts the additions to the collection's scheduler rather
@@ -238,7 +240,7 @@ namespace EventEditor.ViewModels
                     // NotificationMessageBoxViewModel.OnDialogOpened.
                     DialogService.ShowDialog("NotificationMessageBox", new DialogParameters { { "title", "Search finish" }, { "message", "Event search finished." } }, _ => { });
                 }
-            });
+            }, SearchError);
         }
 
         private void SearchRemote()
@@ -250,6 +252,8 @@ namespace EventEditor.ViewModels
             var checkedList = GetCheckList();
 
             CancellationTokenSource = new CancellationTokenSource();
+            // This run's own token: a later run replaces CancellationTokenSource.
+            var token = CancellationTokenSource.Token;
 
             Observable.Create<(int, IEnumerable<RemoteEventDataLog>, bool)>(async o =>
             {
@@ -257,22 +261,22 @@ namespace EventEditor.ViewModels
                 {
                     try
                     {
-                        var csv = await HttpClientSingleton.Get.GetCsvBuffer(Address.Value, index, CancellationTokenSource.Token);
+                        var csv = await HttpClientSingleton.Get.GetCsvBuffer(Address.Value, index, token);
                         var logs = new List<RemoteEventDataLog>();
                         checkedList.ForEach((tgt) => csv.ForEach((item) => { if (item.Command.Contains(tgt)) { logs.Add(new RemoteEventDataLog(index, item.LineNumber, item.Command)); } }));
                         o.OnNext((index, logs, true));
                     }
-                    catch (TaskCanceledException)
+                    catch (TaskCanceledException) when (token.IsCancellationRequested)
                     {
-                        // A cancelled request sends null logs with a false flag. The subscriber
-                        // then updates progress only.
+                        // A cancelled request sends null logs with a false flag. The run is over
+                        // then, so TakeWhile drops them before the subscriber.
                         o.OnNext((index, null, false));
                     }
                 }
-            }).Subscribe(x =>
+            }).TakeWhile(_ => !token.IsCancellationRequested).Subscribe(x =>
             {
                 Progress.Value = x.Item1;
-                // The flag guards against the null logs sent fenvelia cancelled request.
+                // The flag guards against the null logs sent for a cancelled request.
                 if (x.Item3)
                 {
                     RemoteEventLogs.AddRangeOnScheduler(x.Item2);
@@ -284,7 +288,17 @@ namespace EventEditor.ViewModels
                         DialogService.ShowDialog("NotificationMessageBox", new DialogParameters { { "title", "Search finish" }, { "message", "Event search finished." } }, _ => { });
                     }
                 }
-            });
+            }, SearchError);
+        }
+
+        /// <summary>
+        /// A file that can't be read or an event that can't be fetched (a timeout included) ends
+        /// the run and is shown.
+        /// </summary>
+        private void SearchError(Exception ex)
+        {
+            Executing.Value = false;
+            DialogService.ShowDialog("NotificationMessageBox", new DialogParameters { { "title", "Error" }, { "message", ex.Message } }, _ => { });
         }
 
         private void Close()

@@ -25,9 +25,8 @@ namespace EventEditor.ViewModels
                 return 1;
             }
 
-            int val1 = x.FileNum * 1000 + x.LineNum;
-            int val2 = y.FileNum * 1000 + y.LineNum;
-            return val1.CompareTo(val2);
+            // By event number, then by line number.
+            return (x.FileNum, x.LineNum).CompareTo((y.FileNum, y.LineNum));
         }
     }
 }

@@ -42,6 +42,20 @@ namespace EventEditor.Tests.Core
             Assert.Equal(command + "," + text, p.Serialize());
         }
 
+        [Fact]
+        public void TypedValuesSnapToTheStepSoTheSavedLineReadsBack()
+        {
+            var hue = (NumberParameter)Param("Process Amp,FS1,Pre Hue");   // 0.2 step, 1 place
+
+            hue.Value = 1.3m;
+            var saved = hue.Serialize();
+            hue.Reset();
+            Load(saved);
+
+            Assert.Equal(1.2m, hue.Value);
+            Assert.True(hue.IsWritable);
+        }
+
         [Theory]
         [InlineData("Event,COM,EventName", 15)]       // MetadataStringParameter
         [InlineData("Event,COM,LongEventName", 63)]   // StringParameter
@@ -65,6 +79,7 @@ namespace EventEditor.Tests.Core
         [InlineData("H,0x0A", true, 10)]
         [InlineData("H,0x100", false, 0)]   // over max 255
         [InlineData("H,0xZZ", false, 0)]
+        [InlineData("H,A", false, 0)]        // shorter than the 0x prefix
         public void HexadecimalParametersReadAndWriteTheHexForm(string line, bool read, int value)
         {
             // No registered parameter is hexadecimal, so one is made here.
@@ -109,6 +124,7 @@ namespace EventEditor.Tests.Core
         [InlineData("Event,COM,LongEventName", "A", "B")]    // StringParameter
         [InlineData("Event,COM,EventName", "A", "B")]        // MetadataStringParameter
         [InlineData("$$operation", "DualMode", "3D-LUTMode")] // MetadataEnumParameter
+        [InlineData("Sync,FS1,Sync H Phase", "10", "20")]     // NumberParameter
         public void DuplicateLinesAreAllWarnedAndTheLastIsKept(string command, string first, string last)
         {
             var (log, _) = Load(command + "," + first, command + "," + last);
@@ -117,13 +133,15 @@ namespace EventEditor.Tests.Core
             Assert.Contains(command + "," + last, Save());
         }
 
-        [Fact]
-        public void DuplicateNumberLinesWarnAndReadTheFirst()
+        [Theory]
+        [InlineData(10, true, "10", "x")]       // a later line that fails keeps the one read
+        [InlineData(0, false, "x", "9999")]     // no line read: the item is not written
+        public void DuplicateNumberLinesThatFailAreNotRead(int value, bool written, string first, string last)
         {
-            var (log, _) = Load("Sync,FS1,Sync H Phase,10", "Sync,FS1,Sync H Phase,20");
+            Load("Sync,FS1,Sync H Phase," + first, "Sync,FS1,Sync H Phase," + last);
 
-            Assert.Equal(10m, Fs1.Synchronizer.HPhase.Value);
-            Assert.Equal(new[] { 1 }, log.Where(i => i.Message.Contains("was detected on multiple lines.")).Select(i => i.LineNumber));
+            Assert.Equal(value, Fs1.Synchronizer.HPhase.Value);
+            Assert.Equal(written, Writes("Sync,FS1,Sync H Phase"));
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net.Http;
 using System.Threading;
 using System.Threading.Tasks;
 using EventEditor.HttpConnection;
@@ -41,6 +42,8 @@ namespace EventEditor.Tests.Program
             Assert.True(Fs1.Synchronizer.HPhase.IsWritable);
             Assert.Contains(Core.LogCollection, l => l.EndsWith("\"Sync,FS1,Sync H Phase,12\" has been read."));
             await Assert.ThrowsAsync<FileNotFoundException>(() => HttpClientSingleton.Get.GetEventData(_address, 181));
+            // An error status from the unit is not taken for a save.
+            await Assert.ThrowsAsync<HttpRequestException>(() => HttpClientSingleton.Get.SetEventData(_address + "/none", 5));
 
             // The loaded event saves back to the same lines.
             await HttpClientSingleton.Get.GetEventData(_address, 5);

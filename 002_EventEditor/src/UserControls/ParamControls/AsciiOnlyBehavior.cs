@@ -58,7 +58,7 @@ namespace EventEditor.UserControls.ParamControls
         /// Checks the text as it would read after the keystroke. Setting Handled drops the input.
         /// </summary>
         private void OnPreviewTextInput(object sender, TextCompositionEventArgs e)
-            => e.Handled = !IsValid(AssociatedObject.SelectedText.IsEmpty() ? AssociatedObject.Text.Insert(AssociatedObject.CaretIndex, e.Text) : AssociatedObject.Text.Replace(AssociatedObject.SelectedText, e.Text));
+            => e.Handled = !IsValid(AssociatedObject.SelectedText.IsEmpty() ? AssociatedObject.Text.Insert(AssociatedObject.CaretIndex, e.Text) : AssociatedObject.Text.Remove(AssociatedObject.SelectionStart, AssociatedObject.SelectionLength).Insert(AssociatedObject.SelectionStart, e.Text));
 
         private void OnPaste(object sender, DataObjectPastingEventArgs e)
         {

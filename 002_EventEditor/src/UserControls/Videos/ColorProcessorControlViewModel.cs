@@ -99,6 +99,7 @@ namespace EventEditor.UserControls.Videos
                     InputColorSpace.Collection[index + 2].Label = $"User {index + 1}:{value}";
                     OutputColorSpace.Collection[index + 2].Label = $"User {index + 1}:{value}";
                 });
+                _lut3Ds = model.Lut3Ds;
                 model.Lut3Ds.ForEach((value, index) =>
                 {
                     CubeLutCurve.Collection[index].Label = $"User {index + 1}:{value}";
@@ -306,7 +307,12 @@ namespace EventEditor.UserControls.Videos
             CubeLutCurve.Collection[10].Label = "HLG-Live >> SDR_2.2 BT.709 (require AHDR2)";
             CubeLutCurve.Collection[11].Label = "SDR_2.2 BT.709 >> HLG-Live (require AHDR2)";
             CubeLutCurve.Collection[12].Label = "S-Log 3 (Live HDR) >> HLG BT.2100 (require AHDR2)";
+            // The unit's user names, once received, stay on the rebuilt collection.
+            _lut3Ds?.ForEach((value, index) => CubeLutCurve.Collection[index].Label = $"User {index + 1}:{value}");
         }
+
+        /// <summary>The user 3D-LUT names last received from the unit.</summary>
+        private List<string> _lut3Ds;
 
         private IEnumerable<GammaCurve3D> CreateCubeLutCurveCollectionVer(IEnumerable<GammaCurve3D> collection, 
             CommandVersion ver)

@@ -56,9 +56,9 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Synchronizers
             // spans -563 to 563.
             this.HPhase            = container.CreateParameter(commandBase     + "Sync H Phase", -2750.0M, 2750.0M, 0.0M, 1.0M, 0, tags, vers);
             this.VPhase            = container.CreateParameter(commandBase     + "Sync V Phase",  -563.0M, 563.0M, 0.0M, 1.0M, 0, tags, vers);
-            // Frame Delay is left out for Ver1 and Ver2 and gets an extra version tag. The other
+            // Frame Delay is left out before Ver3Rev3, as its extra version tag says. The other
             // parameters keep the plain tag and version set.
-            this.FrameDelay        = container.CreateParameter(commandBase     + "Frame Delay",  NormalFrameDelay.Disable, Tag.CreateTags(tags, Tag.Versions.GreaterThanOrEqualVer3Rev3), VersionUtility.VersionExcept(vers, CommandVersion.Ver1, CommandVersion.Ver2));
+            this.FrameDelay        = container.CreateParameter(commandBase     + "Frame Delay",  NormalFrameDelay.Disable, Tag.CreateTags(tags, Tag.Versions.GreaterThanOrEqualVer3Rev3), VersionUtility.VersionExcept(vers, CommandVersion.Ver1, CommandVersion.Ver2, CommandVersion.Ver3));
         }
 
         public EnumParameter<InputSources>      InputSource      { get; }
