@@ -272,6 +272,11 @@ namespace EventEditor.ViewModels
                         // then, so TakeWhile drops them before the subscriber.
                         o.OnNext((index, null, false));
                     }
+                    catch (TaskCanceledException ex)
+                    {
+                        // A timeout is an error: thrown on as a cancel, its message would be lost.
+                        throw new TimeoutException(ex.Message, ex);
+                    }
                 }
             }).TakeWhile(_ => !token.IsCancellationRequested).Subscribe(x =>
             {
