@@ -45,7 +45,7 @@ namespace EventEditor.UserControls.Audios
         public AesControlViewModel(AudioParams param, AudioType type)
         {
             Header = new ReactivePropertySlim<string>($"{type.DisplayName()} IN");
-            // AES uses AesSetting; any other type reads the AesUbl settings instead.
+            // AES uses AesSetting and the shared Polarities; any other type reads the AesUbl settings instead.
             if (type == AudioType.Aes)
             {
                 Terminal = new AesTerminalControlViewModel(param.AesSetting.Terminal);

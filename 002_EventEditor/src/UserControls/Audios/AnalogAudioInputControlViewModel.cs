@@ -10,7 +10,7 @@ namespace EventEditor.UserControls.Audios
     {
         public AnalogAudioInputControlViewModel(Dictionary<AudioType, AnalogAudio> param, AudioType type)
         {
-            // Any type other than AnalogAudioB gets the option C header.
+            // Any type other than AnalogB gets the option C header.
             Header = new ReactivePropertySlim<string>(type == AudioType.AnalogB ? "OPTION B(ANA) IN" : "OPTION C(ANA) IN");
             // Throws if the dictionary has no entry for type.
             var data = param[type];

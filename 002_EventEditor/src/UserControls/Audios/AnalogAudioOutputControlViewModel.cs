@@ -22,7 +22,7 @@ namespace EventEditor.UserControls.Audios
     {
         public AnalogAudioOutputControlViewModel(IReadOnlyDictionary<Core.Models.FaParameters.Audios.AudioType, Core.Models.FaParameters.Audios.AnalogAudio> param, Core.Models.FaParameters.Audios.AudioType type)
         {
-            // Any type other than AnalogAudioB gets the option C header, so passing a non-analog
+            // Any type other than AnalogB gets the option C header, so passing a non-analog
             // type still yields "OPTION C".
             this.Header = new ReactivePropertySlim<string>((type == Core.Models.FaParameters.Audios.AudioType.AnalogB)
                 ? "OPTION B(ANA) OUT" :"OPTION C(ANA) OUT");

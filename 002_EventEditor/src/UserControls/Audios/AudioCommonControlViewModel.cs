@@ -72,7 +72,7 @@ namespace EventEditor.UserControls.Audios
                 new DownmixControlViewModel(param.DownMixs, DownMixType.DownMix2, selector),
             };
             
-            // Multiplex, channel memory and AES remaps come from the shared Mappings dictionary;
+            // Emb1, Emb2 and AES remaps come from the shared Mappings dictionary;
             // the rest come from each interface's own model. List order sets display order and
             // matches the gain list below.
             this.Remaps = new List<RemapControlViewModel>
@@ -110,7 +110,7 @@ namespace EventEditor.UserControls.Audios
             };
 
             // Output delay, source select, downmixes and mute test take the selector, so their
-            // visibility can follow the setting version.
+            // visibility or choices can follow the command version.
             this.OutputDelay = new OutputDelayControlViewModel(param.OutputDelay,
                 selector);
             this.System = new AudioSystemControlViewModel(param.AudioSystem);

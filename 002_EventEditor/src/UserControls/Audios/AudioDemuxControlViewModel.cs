@@ -6,7 +6,6 @@ using EventEditor.UserControls.ParamControls;
 using EventEditor.Utility;
 using FenveLia.FA9600.Enums.Audio;
 using Reactive.Bindings;
-using CombineModel = EventEditor.Core.Models.FaParameters.Audios.Demux;
 
 namespace EventEditor.UserControls.Audios
 {
@@ -23,7 +22,7 @@ namespace EventEditor.UserControls.Audios
 
     public class AudioDemuxControlViewModel
     {
-        public AudioDemuxControlViewModel(IReadOnlyDictionary<DemuxType, CombineModel> parameters, DemuxType type)
+        public AudioDemuxControlViewModel(IReadOnlyDictionary<DemuxType, Demux> parameters, DemuxType type)
         {
             // Every instance is named "Demux" whatever its type.
             this.Name = new ReactivePropertySlim<string>("Demux");
@@ -39,7 +38,7 @@ namespace EventEditor.UserControls.Audios
         }
 
         /// <summary>
-        /// Maps Embedded1 to "Embedded 1" and every other type to "Embedded 2"; the constructor
+        /// Maps Dmx1 to "Embedded 1" and every other type to "Embedded 2"; the constructor
         /// does not call it.
         /// </summary>
         private static string CreateName(DemuxType type) =>

@@ -6,7 +6,6 @@ using EventEditor.Core.Models.FaParameters.Audios;
 using EventEditor.UserControls.ParamControls;
 using EventEditor.Utility;
 using Reactive.Bindings;
-using CombineModel = EventEditor.Core.Models.FaParameters.Audios.AudioGain;
 
 namespace EventEditor.UserControls.Audios
 {
@@ -20,7 +19,7 @@ namespace EventEditor.UserControls.Audios
 
     public class AudioGainControlViewModel
     {
-        public AudioGainControlViewModel(Dictionary<AudioType, CombineModel> models, AudioType type)
+        public AudioGainControlViewModel(Dictionary<AudioType, AudioGain> models, AudioType type)
         {
             // The header is derived from the type's display name, for example "<display name>
             // Gain".

@@ -5,7 +5,7 @@ using EventEditor.UserControls.ParamControls;
 namespace EventEditor.UserControls.Audios
 {
     /// <summary>
-    /// Design-time view model that shows the A1A2 multiplex's first component, read from the shared
+    /// Design-time view model that shows the Emb1 multiplex's first component, read from the shared
     /// core model.
     /// </summary>
     public class AudioMuxComponentControlViewModelDesignTime : AudioMuxComponentControlViewModel

@@ -5,7 +5,7 @@ using EventEditor.Core.Models.FaParameters.Audios;
 namespace EventEditor.UserControls.Audios
 {
     /// <summary>
-    /// Design-time instance bound to the A1A2 multiplex of the shared core model.
+    /// Design-time instance bound to the Emb1 multiplex of the shared core model.
     /// </summary>
     public class AudioMuxControlViewModelDesignTime : AudioMuxControlViewModel
     {

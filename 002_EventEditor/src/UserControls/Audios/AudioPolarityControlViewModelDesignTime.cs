@@ -5,7 +5,7 @@ using EventEditor.Core.Models.FaParameters.Audios;
 namespace EventEditor.UserControls.Audios
 {
     /// <summary>
-    /// Design-time instance showing the A1A2 polarity of the shared core model.
+    /// Design-time instance showing the Emb1 polarity of the shared core model.
     /// </summary>
     public class AudioPolarityControlViewModelDesignTime : AudioPolarityControlViewModel
     {

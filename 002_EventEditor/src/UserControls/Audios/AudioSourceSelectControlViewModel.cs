@@ -81,14 +81,14 @@ namespace EventEditor.UserControls.Audios
             };
 
             // The queries are lazy, so the filters run each time a menu enumerates its collection.
-            var tmp = filteredCollection.ElementAt(1)
+            var upperCollection = filteredCollection.ElementAt(1)
                 .Where(v => !EnumUtility.GetFilters(v).Contains("Upper"));
 
 
             return new List<IEnumerable<AudioSource>>
             {
                 filteredCollection.ElementAt(0),
-                tmp
+                upperCollection
             };
         }
 
@@ -101,7 +101,7 @@ namespace EventEditor.UserControls.Audios
             CommandVersion ver
         )
         {
-            // Versions BE20_V1-V6 have no "FA-96MADI" sources.
+            // Versions 1.0 to 3.5 (Ver1 to Ver3Rev5) have no "FA-96MADI" sources.
             var filteredCollection = ver switch
             {
                 (CommandVersion.Ver1)
@@ -114,7 +114,7 @@ namespace EventEditor.UserControls.Audios
                 _ => collection,
             };
 
-            // MADI_Input5 is dropped from both lists only for BE20_V1 and V2.
+            // MADI_Input5 is dropped from both lists only for Ver1 and Ver2.
             filteredCollection = ver switch
             {
                 (CommandVersion.Ver1) or (CommandVersion.Ver2) =>
@@ -122,7 +122,7 @@ namespace EventEditor.UserControls.Audios
                 _ => filteredCollection
             };
 
-            // "FA-96DNT" sources are supported from BE20_V10 onward; BE20_V7-V9 are included here,
+            // "FA-96DNT" sources are supported from Ver5 onward; Ver3Rev6 to Ver3Rev9 are included here,
             // unlike the MADI rule.
             filteredCollection = ver switch
             {
@@ -140,7 +140,7 @@ namespace EventEditor.UserControls.Audios
             };
 
             // For the MADI-less versions, MADI_Input5 is also removed from the second list.
-            var tmp = ver switch
+            var secondCollection = ver switch
             {
                 (CommandVersion.Ver1)
                     or (CommandVersion.Ver2)
@@ -156,12 +156,12 @@ namespace EventEditor.UserControls.Audios
             return new List<IEnumerable<AudioSource>>
             {
                 filteredCollection.ElementAt(0),
-                tmp
+                secondCollection
             };
         }
 
         /// <summary>
-        /// Builds a menu fenvelia group of four channels; for example, index 1 is labelled "Ch 5 -
+        /// Builds a menu for a group of four channels; for example, index 1 is labelled "Ch 5 -
         /// 8".
         /// </summary>
         private EnumToMenuViewModel<AudioSource> CreateViewModel(EnumParameter<AudioSource> param, int index)

@@ -47,7 +47,7 @@ namespace EventEditor.UserControls.Audios
                 SourceLs = new EnumToMenuViewModel<SingleChannel>(model.Ls, "Ls Source", srcItemsSource);
                 SourceRs = new EnumToMenuViewModel<SingleChannel>(model.Rs, "Rs Source", srcItemsSource);
 
-                // Reruns on each command version change: Version2 offers every source, while
+                // Reruns on each command version change: Ver5Rev2 offers every source, while
                 // earlier versions drop channels tagged with the "Downmix" filter, so a downmix
                 // cannot take a downmix output as its source.
                 selector.CommandVer.Subscribe(val =>

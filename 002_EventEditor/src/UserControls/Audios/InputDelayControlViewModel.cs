@@ -25,7 +25,7 @@ namespace EventEditor.UserControls.Audios
             var model = models[type];
             {
                 Master = new DecimalToMenuViewModel(model.Master, "Master");
-                // Delay1 covers channels 1-16, any other type 17-32, so with an offset of 16 the
+                // Group1 covers channels 1-16, any other type 17-32, so with an offset of 16 the
                 // second delay's first channel is labelled "Ch 17".
                 var offset = type == DelayType.Group1 ? 0 : 16;
                 // Each channel delay is edited as an offset relative to the shared Master value.
@@ -36,7 +36,7 @@ namespace EventEditor.UserControls.Audios
         }
 
         /// <summary>
-        /// Any type other than Delay1 is labelled "17 - 32".
+        /// Any type other than Group1 is labelled "17 - 32".
         /// </summary>
         private string CreateHeader(DelayType type)
         {

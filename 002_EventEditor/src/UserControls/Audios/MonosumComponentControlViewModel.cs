@@ -16,8 +16,8 @@ namespace EventEditor.UserControls.Audios
             // The index is zero-based, so index 0 gives "Mono Sum 1".
             var title = $"Mono Sum {index + 1}";
 
-            // Mono sum inputs are limited to channels whose enum value is below 64, a narrower
-            // list than the one downmix offers.
+            // Mono sum inputs are limited to channels whose enum value is below 64; downmix
+            // allows values below 80.
             var itemSource = EnumUtility
                 .GetCollection<SingleChannel>()
                 .Where(val => (int) val < 64)

@@ -10,7 +10,7 @@ using Reactive.Bindings.Extensions;
 namespace EventEditor.UserControls.ParamControls
 {
     /// <summary>
-    /// View model fenvelia numeric parameter shown as a picker with a reset command and
+    /// View model for a numeric parameter shown as a picker with a reset command and
     /// version-dependent visibility.
     /// </summary>
     public class DecimalToMenuViewModel

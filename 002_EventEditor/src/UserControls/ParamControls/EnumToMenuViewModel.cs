@@ -24,13 +24,12 @@ namespace EventEditor.UserControls.ParamControls
             Name = new ReactivePropertySlim<string>(name);
             IsWritable = param.ToReactivePropertyAsSynchronized(p => p.IsWritable);
             // With no source given, every value of TEnum is offered.
-            var em = (collectionSource??EnumUtility.GetCollection<TEnum>()).Select(m => new ComboBoxElement<TEnum>(m));
-            var arry = em as ComboBoxElement<TEnum>[] ?? em.ToArray();
+            var elements = (collectionSource??EnumUtility.GetCollection<TEnum>()).Select(m => new ComboBoxElement<TEnum>(m)).ToArray();
             Collection = new ReactiveCollection<ComboBoxElement<TEnum>>();    
-            Collection.AddRange(arry);
+            Collection.AddRange(elements);
             // Throws if the parameter's current value is not among the offered items, so the
             // source must contain it.
-            Current = new ReactivePropertySlim<ComboBoxElement<TEnum>>(arry.First(val => val.Index.Equals(param.Value)));
+            Current = new ReactivePropertySlim<ComboBoxElement<TEnum>>(elements.First(val => val.Index.Equals(param.Value)));
 
             Current.Subscribe(val =>
             {
@@ -54,8 +53,6 @@ namespace EventEditor.UserControls.ParamControls
                             .ObserveProperty(m => m.Value, true)
                             .Select(val =>
                             {
-                                var str = param.SerializeWithoutParameter();
-                                var a = str.Contains("Load");
                                 return param.ExistVersion.Contains( val) ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
                             })
                             .ToReadOnlyReactivePropertySlim();
@@ -66,15 +63,14 @@ namespace EventEditor.UserControls.ParamControls
         /// </summary>
         public void ChangeCollection(IEnumerable<TEnum> source)
         {
-            var c = source.Select(m => new ComboBoxElement<TEnum>(m));
             var oldCurrent = Current.Value.Index;
-            var enumerable = c as ComboBoxElement<TEnum>[] ?? c.ToArray();
-            var cur = enumerable.FirstOrDefault(item => item.Index.Equals(oldCurrent)) ?? enumerable.First();
+            var elements = source.Select(m => new ComboBoxElement<TEnum>(m)).ToArray();
+            var newCurrent = elements.FirstOrDefault(item => item.Index.Equals(oldCurrent)) ?? elements.First();
             // The new selection is set only after the list is refilled, so it always points at an
             // item in Collection.
             Collection.Clear();
-            Collection.AddRange(enumerable); 
-            Current.Value = cur;
+            Collection.AddRange(elements); 
+            Current.Value = newCurrent;
         }
         public IReadOnlyReactiveProperty<string> Name { get; }
         public IReactiveProperty<bool> IsWritable { get; }

@@ -45,10 +45,8 @@ namespace EventEditor.UserControls.ParamControls
 		/// </summary>
 		public void ChangeCollection(IEnumerable<TEnum> source)
 		{
-			var initList = source.Select(m => new ComboBoxElement<TEnum>(m));
-
 			var oldCurrent = Current.Value.Index;
-			var initArray  = initList as ComboBoxElement<TEnum>[] ?? initList.ToArray();
+			var initArray  = source.Select(m => new ComboBoxElement<TEnum>(m)).ToArray();
 			// Worked out before Clear, because clearing the list can set Current to null and its
 			// old Index would be lost.
 			var newCurrent = initArray.FirstOrDefault(item => item.Index.Equals(oldCurrent)) ?? initArray.First();

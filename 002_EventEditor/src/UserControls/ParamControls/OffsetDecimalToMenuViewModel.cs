@@ -33,7 +33,7 @@ namespace EventEditor.UserControls.ParamControls
 			Value.Subscribe(ConvertBack);
 			Init                 = param.Initial;
 			ResetCommand         = new ReactiveCommand();
-			ResetCommand.Subscribe(Rest);
+			ResetCommand.Subscribe(Reset);
 		}
 
 		public ReactiveCommand ResetCommand { get; }
@@ -41,11 +41,11 @@ namespace EventEditor.UserControls.ParamControls
 		/// Reset restores the stored value, not the displayed one; the display then becomes offset
 		/// + Init.
 		/// </summary>
-		private void Rest() => SourceValue.Value = Init;
+		private void Reset() => SourceValue.Value = Init;
 		
-		private void ConvertBack(decimal slave)
+		private void ConvertBack(decimal value)
 		{
-			SourceValue.Value = slave - OffsetValue.Value;
+			SourceValue.Value = value - OffsetValue.Value;
 		}
 
 		private static decimal Convert(decimal slave, decimal master)
