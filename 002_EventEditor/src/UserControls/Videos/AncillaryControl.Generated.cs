@@ -28,48 +28,48 @@ namespace EventEditor.UserControls.Videos
     {
         public AncillaryControlViewModel(IReadOnlyDictionary<TargetType, VideoIndividual> parameters, VisibilitySelector selector, TargetType type)
         {
-            var i = parameters[type].Ancillary;
+            var ancillary = parameters[type].Ancillary;
 
-            HorizontalMux = new EnumToMenuViewModel<HorizontalMuxMode>(i.HAnc.MuxMode, "ANC MUX Mode");
-            PayloadId = new EnumToMenuViewModel<PayloadId>(i.HAnc.Payload, "Payload ID");
-            HdPayloadId = new EnumToMenuViewModel<VpidHdMode>(i.HAnc.PyloadHd, "HD Payload ID");
-            LtcOutputEnabled = new EnumToMenuViewModel<DisableEnable>(i.HAnc.LtcOut, "LTC Output");
-            VitcOutputEnabled = new EnumToMenuViewModel<DisableEnable>(i.HAnc.VitcOut, "VITC Output");
-            DvitcOutputEnabled = new EnumToMenuViewModel<DisableEnable>(i.HAnc.DvitcOut, "DVITC Output");
+            HorizontalMux = new EnumToMenuViewModel<HorizontalMuxMode>(ancillary.HAnc.MuxMode, "ANC MUX Mode");
+            PayloadId = new EnumToMenuViewModel<PayloadId>(ancillary.HAnc.Payload, "Payload ID");
+            HdPayloadId = new EnumToMenuViewModel<VpidHdMode>(ancillary.HAnc.PyloadHd, "HD Payload ID");
+            LtcOutputEnabled = new EnumToMenuViewModel<DisableEnable>(ancillary.HAnc.LtcOut, "LTC Output");
+            VitcOutputEnabled = new EnumToMenuViewModel<DisableEnable>(ancillary.HAnc.VitcOut, "VITC Output");
+            DvitcOutputEnabled = new EnumToMenuViewModel<DisableEnable>(ancillary.HAnc.DvitcOut, "DVITC Output");
 
             // The full embedding-mode list is taken once so each command version change can filter
             // it again rather than narrow an already filtered list.
-            var drScCollection = EnumUtility.GetCollection<VpidEmbeddedMode>().ToArray();
-            DrCsMode = new EnumToMenuViewModel<VpidEmbeddedMode>(i.HAnc.DrCsMode, "CS / DR Embedded");
-            CsForVpid = new EnumToMenuViewModel<Colorimetry>(i.HAnc.ColorimetryType, "Color Space");
-            DrForVpid = new EnumToMenuViewModel<TransferCharacteristics>(i.HAnc.TransferCharacteristicsType, "Dynamic Range");
-            VpidLinkageForSmpte = new EnumToMenuViewModel<DisableEnable>(i.HAnc.VpidLinkageSmpte, "Link (SMPTE)");
-            // Devices below command version 9.5.0 do not offer the DR line mode, so it is hidden
+            var drCsModes = EnumUtility.GetCollection<VpidEmbeddedMode>().ToArray();
+            DrCsMode = new EnumToMenuViewModel<VpidEmbeddedMode>(ancillary.HAnc.DrCsMode, "CS / DR Embedded");
+            CsForVpid = new EnumToMenuViewModel<Colorimetry>(ancillary.HAnc.ColorimetryType, "Color Space");
+            DrForVpid = new EnumToMenuViewModel<TransferCharacteristics>(ancillary.HAnc.TransferCharacteristicsType, "Dynamic Range");
+            VpidLinkageForSmpte = new EnumToMenuViewModel<DisableEnable>(ancillary.HAnc.VpidLinkageSmpte, "Link (SMPTE)");
+            // Command versions below Ver5Rev2 do not offer the DR line mode, so it is hidden
             // from the choices for them.
             selector.CommandVer.Subscribe(val =>
             {
-                var v = val < CommandVersion.Ver5Rev2
-                    ? drScCollection.Where(mode => mode != VpidEmbeddedMode.DrLine)
-                    : drScCollection;
-                DrCsMode.ChangeCollection(v);
+                var modes = val < CommandVersion.Ver5Rev2
+                    ? drCsModes.Where(mode => mode != VpidEmbeddedMode.DrLine)
+                    : drCsModes;
+                DrCsMode.ChangeCollection(modes);
             });
 
-            VerticalMux = new EnumToMenuViewModel<VerticalMuxMode>(i.VAnc.MuxMode, "ANC MUX Mode");
+            VerticalMux = new EnumToMenuViewModel<VerticalMuxMode>(ancillary.VAnc.MuxMode, "ANC MUX Mode");
             // Packet embedding is never offered for ARIB STD-B37, whatever the command version.
-            AribB37 = new EnumToMenuViewModel<AribB37Embedded>(i.VAnc.AribB37, "ARIB STD-B37",
+            AribB37 = new EnumToMenuViewModel<AribB37Embedded>(ancillary.VAnc.AribB37, "ARIB STD-B37",
                 EnumUtility.GetCollection<AribB37Embedded>().Where(val => val!= AribB37Embedded.PacketEmbedded));
-            AribB39 = new EnumToMenuViewModel<AribB39Embedded>(i.VAnc.AribB39, "ARIB STD-B39");
-            AribB39AudioEnabled = new EnumToMenuViewModel<AribB39AudioModeEnabled>(i.VAnc.AribB39AudioModeEnable, "ARIB STD-B39 Audio Method");
-            AribB39Audio= new EnumToMenuViewModel<AribB39AudioMode>(i.VAnc.AribB39AudioMode, "ARIB STD-B39 Audio Mode Data");
-            VpidLinkageForArib = new EnumToMenuViewModel<DisableEnable>(i.VAnc.AribLinkage, "Link (ARIB)");
-            // One generator entry for the time value and one for the date value, both driven by
-            // the same time code parameters.
+            AribB39 = new EnumToMenuViewModel<AribB39Embedded>(ancillary.VAnc.AribB39, "ARIB STD-B39");
+            AribB39AudioEnabled = new EnumToMenuViewModel<AribB39AudioModeEnabled>(ancillary.VAnc.AribB39AudioModeEnable, "ARIB STD-B39 Audio Method");
+            AribB39Audio= new EnumToMenuViewModel<AribB39AudioMode>(ancillary.VAnc.AribB39AudioMode, "ARIB STD-B39 Audio Mode Data");
+            VpidLinkageForArib = new EnumToMenuViewModel<DisableEnable>(ancillary.VAnc.AribLinkage, "Link (ARIB)");
+            // One generator entry for LTC and one for VITC/DVITC, each bound to its own entry of
+            // the time code parameters.
             TimeCodeGens = new List<TimeCodeGenControlViewModel>
             {
-                new TimeCodeGenControlViewModel(i.TimeCodes,TimeCodeType.Ltc),
-                new TimeCodeGenControlViewModel(i.TimeCodes,TimeCodeType.Vitc)
+                new TimeCodeGenControlViewModel(ancillary.TimeCodes,TimeCodeType.Ltc),
+                new TimeCodeGenControlViewModel(ancillary.TimeCodes,TimeCodeType.Vitc)
             };
-            UserPacket = new EnumToMenuViewModel<UserPacketEnable>(i.VAnc.UserPacketEnabled, "Mode");
+            UserPacket = new EnumToMenuViewModel<UserPacketEnable>(ancillary.VAnc.UserPacketEnabled, "Mode");
 
             // Shared from the selector so this view follows the same version gate as the rest of
             // the editor.
@@ -107,7 +107,7 @@ namespace EventEditor.UserControls.Videos
         public IReadOnlyReactiveProperty<Visibility> ShowGreaterThanVer3Rev5 { get; }
     }
     /// <summary>
-    /// Design-time preview bound to the program channel, with a selector built from the live
+    /// Design-time preview bound to FS1, with a selector built from the live
     /// parameters.
     /// </summary>
     public class AncillaryControlViewModelDesignTime : AncillaryControlViewModel

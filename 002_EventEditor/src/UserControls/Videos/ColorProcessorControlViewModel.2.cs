@@ -18,7 +18,7 @@ using System.Reactive.Linq;
 using System.Windows;
 
 /// <summary>
-/// Design-time preview that binds to target A of the live core model.
+/// Design-time preview that binds to FS1 of the live core model.
 /// </summary>
 public class ColorProcessorControlViewModelDesignTime : ColorProcessorControlViewModel
 {
@@ -36,52 +36,52 @@ public class ConverterControlViewModel
     public ConverterControlViewModel(IReadOnlyDictionary<TargetType, VideoIndividual> parameters, VisibilitySelector selector, TargetType type)
     {
         // Throws KeyNotFoundException if parameters has no entry for type.
-        var c = parameters[type].Converter;
+        var converter = parameters[type].Converter;
         // Fixed at construction time, because the target does not change for the life of this view
         // model.
         IsFs1 = new ReactivePropertySlim<bool>(type == TargetType.Fs1);
-        // True only for target A while the operation mode is Frame2. It updates whenever
+        // True only for FS1 while the operation mode is SimulModeUhd. It updates whenever
         // selector.Operation emits.
         IsConverter1Source = selector.Operation.Select(val => val == SystemMode.SimulModeUhd && type == TargetType.Fs1).ToReadOnlyReactivePropertySlim();
-        ConverterSource = new(c.ConverterSource, "Converter Source");
-        ConvertMode = new(c.ConvertMode, "Mode");
-        Standard = new(c.Format.Standard, "Standard");
-        FrameRate = new(c.Format.FrameRate, "Frame Rate");
+        ConverterSource = new(converter.ConverterSource, "Converter Source");
+        ConvertMode = new(converter.ConvertMode, "Mode");
+        Standard = new(converter.Format.Standard, "Standard");
+        FrameRate = new(converter.Format.FrameRate, "Frame Rate");
         // None is removed from Level and Division, so these menus cannot select it, even though
         // the enum defines it.
-        Level = new(c.Format.Level, "Level", EnumUtility.GetCollection<FormatMappingStructure>().Where(val => val != FormatMappingStructure.None));
-        Division = new(c.Format.Division, "Division (UHD)", EnumUtility.GetCollection<FormatDivision>().Where(val => val != FormatDivision.None));
-        DelayMode = new(c.DelayMode, "Mode");
-        Delay = new(c.FrameDelay, "Frame Delay");
-        HorizontalDelayAdjust = new(c.AdjustH, "H Timing");
-        VerticalDelayAdjust = new(c.AdjustV, "V Timing");
-        HdToSdAspect = new(c.SdOutAspect, "SD Output");
-        SdToHdAspect = new(c.HdOutAspect, "HD Output");
-        SdInputAspect = new(c.SdInAspect, "SD Input");
-        Scaling = new(c.Scaling, "Enabled");
-        HSize = new(c.HSize, "Horizontal Size");
-        VSize = new(c.VSize, "Vertical Size");
-        HPos = new(c.HPos, "Horizontal Position");
-        VPos = new(c.VPos, "vertical Position");
-        CropL = new(c.CropL, "Crop Left");
-        CropR = new(c.CropR, "Crop Right");
-        CropT = new(c.CropT, "Crop Top");
-        CropB = new(c.CropB, "Crop Bottom");
-        MotionSense = new(c.MotionSense, "Motion Sense");
-        HdSdDetail = new(c.HdSdDetail, "HD/SD Detail");
-        AntiAliasH = new(c.AntiAliasH, "Horizontal");
-        AntiAliasV = new(c.AntiAliasV, "Vertical");
-        AdvancedAntialiasH = new(c.AdvancedAntiAliasH, "Horizontal Anti Alias");
-        AdvancedAntialiasV = new(c.AdvancedAntiAliasV, "Vertical Anti Alias");
-        EnhancerH = new(c.EnhancerH, "Horizontal Enhancer");
-        EnhancerV = new(c.EnhancerV, "Vertical Enhancer");
-        DirectionalEnabled = new(c.Interpolation, "Enabled");
-        EdgeDetection = new(c.EdgeDetectLevel, "Edge Detection Level");
-        NrEnabled = new(c.NrEnable, "Enabled");
-        NrR = new(c.NrRLevel, "Red");
-        NrG = new(c.NrGLevel, "Green");
-        NrB = new(c.NrBLevel, "Blue");
-        // Target B offers every standard except UD50. This must run after Standard is created,
+        Level = new(converter.Format.Level, "Level", EnumUtility.GetCollection<FormatMappingStructure>().Where(val => val != FormatMappingStructure.None));
+        Division = new(converter.Format.Division, "Division (UHD)", EnumUtility.GetCollection<FormatDivision>().Where(val => val != FormatDivision.None));
+        DelayMode = new(converter.DelayMode, "Mode");
+        Delay = new(converter.FrameDelay, "Frame Delay");
+        HorizontalDelayAdjust = new(converter.AdjustH, "H Timing");
+        VerticalDelayAdjust = new(converter.AdjustV, "V Timing");
+        HdToSdAspect = new(converter.SdOutAspect, "SD Output");
+        SdToHdAspect = new(converter.HdOutAspect, "HD Output");
+        SdInputAspect = new(converter.SdInAspect, "SD Input");
+        Scaling = new(converter.Scaling, "Enabled");
+        HSize = new(converter.HSize, "Horizontal Size");
+        VSize = new(converter.VSize, "Vertical Size");
+        HPos = new(converter.HPos, "Horizontal Position");
+        VPos = new(converter.VPos, "vertical Position");
+        CropL = new(converter.CropL, "Crop Left");
+        CropR = new(converter.CropR, "Crop Right");
+        CropT = new(converter.CropT, "Crop Top");
+        CropB = new(converter.CropB, "Crop Bottom");
+        MotionSense = new(converter.MotionSense, "Motion Sense");
+        HdSdDetail = new(converter.HdSdDetail, "HD/SD Detail");
+        AntiAliasH = new(converter.AntiAliasH, "Horizontal");
+        AntiAliasV = new(converter.AntiAliasV, "Vertical");
+        AdvancedAntialiasH = new(converter.AdvancedAntiAliasH, "Horizontal Anti Alias");
+        AdvancedAntialiasV = new(converter.AdvancedAntiAliasV, "Vertical Anti Alias");
+        EnhancerH = new(converter.EnhancerH, "Horizontal Enhancer");
+        EnhancerV = new(converter.EnhancerV, "Vertical Enhancer");
+        DirectionalEnabled = new(converter.Interpolation, "Enabled");
+        EdgeDetection = new(converter.EdgeDetectLevel, "Edge Detection Level");
+        NrEnabled = new(converter.NrEnable, "Enabled");
+        NrR = new(converter.NrRLevel, "Red");
+        NrG = new(converter.NrGLevel, "Green");
+        NrB = new(converter.NrBLevel, "Blue");
+        // FS2 offers every standard except UD50. This must run after Standard is created,
         // because it replaces that item's choice list.
         if (type == TargetType.Fs2)
         {
@@ -142,7 +142,7 @@ public class ConverterControlViewModel
 public class ConverterControlViewModelDesignTime : ConverterControlViewModel
 {
     /// <summary>
-    /// Uses target B, so previews show the restricted Standard list.
+    /// Uses FS2, so previews show the restricted Standard list.
     /// </summary>
     public ConverterControlViewModelDesignTime() : base(CoreModel.Get.Param.Video.Individuals, new(CoreModel.Get.Param), TargetType.Fs2)
     {
@@ -165,7 +165,7 @@ public class DifferentialControlViewModel
         // default step of its menu items.
         if (Header.Value == "White Level")
         {
-            // This runs again on every command-version change. Moving from an older version to 7.0
+            // This runs again on every command-version change. Moving from an older version to Ver5Rev2
             // or later restores the 0.1 step but does not restore values that were rounded
             // earlier.
             selector.CommandVer.Subscribe(val =>
@@ -188,7 +188,7 @@ public class DifferentialControlViewModel
     }
 
     /// <summary>
-    /// Snaps a White Level component onto the coarse grid used before VIDEO_Set_ver7_0, so a value
+    /// Snaps a White Level component onto the coarse grid used before Ver5Rev2, so a value
     /// entered at the 0.1 step does not stay off-grid when the step becomes 0.5.
     /// </summary>
     private decimal ConversionValue(decimal value)

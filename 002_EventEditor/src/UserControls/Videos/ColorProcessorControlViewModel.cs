@@ -39,18 +39,18 @@ namespace EventEditor.UserControls.Videos
                     : EnumUtility.GetCollection<ColorProcessorSources>();
                 Source.ChangeCollection(sources);
             });
-            var ctrl = individual.ColorProcess;
-            var preProcessAmp = ctrl.ProcessAmp.Control[ProcessAmpOrders.Pre];
-            var postProcessAmp = ctrl.ProcessAmp.Control[ProcessAmpOrders.Post];
-            ProcessAmpMode = new EnumToMenuViewModel<ProcessAmpOrders>(ctrl.ProcessAmp.ControlSelect, "Control Select");
+            var colorProcess = individual.ColorProcess;
+            var preProcessAmp = colorProcess.ProcessAmp.Control[ProcessAmpOrders.Pre];
+            var postProcessAmp = colorProcess.ProcessAmp.Control[ProcessAmpOrders.Post];
+            ProcessAmpMode = new EnumToMenuViewModel<ProcessAmpOrders>(colorProcess.ProcessAmp.ControlSelect, "Control Select");
             ProcessAmps = new List<ProcessAmpControlViewModel>()
             {
-                new ProcessAmpControlViewModel(ctrl.ProcessAmp, ProcessAmpOrders.Pre),
-                new ProcessAmpControlViewModel(ctrl.ProcessAmp, ProcessAmpOrders.Post),
+                new ProcessAmpControlViewModel(colorProcess.ProcessAmp, ProcessAmpOrders.Pre),
+                new ProcessAmpControlViewModel(colorProcess.ProcessAmp, ProcessAmpOrders.Post),
             };
-            MarkerColor = new EnumToMenuViewModel<MarkerColor>(ctrl.AreaMarker.Color, "Color");
-            MarkerBlink = new EnumToMenuViewModel<DisableEnable>(ctrl.AreaMarker.Blink, "Blink");
-            var drc = ctrl.DynamicRange;
+            MarkerColor = new EnumToMenuViewModel<MarkerColor>(colorProcess.AreaMarker.Color, "Color");
+            MarkerBlink = new EnumToMenuViewModel<DisableEnable>(colorProcess.AreaMarker.Blink, "Blink");
+            var drc = colorProcess.DynamicRange;
             DynamicRangeMode =
                 new EnumToMenuViewModel<DynamicRangeOperation>(drc.Operation, "Dynamic Range Conv");
             // NoEntry is removed before the gamma menus are built, so the indexes used for labels
@@ -117,7 +117,7 @@ namespace EventEditor.UserControls.Videos
             HdrBlackCompression =
                 new EnumToMenuViewModel<HdrBlackCompression>(drc.HdrBlackComp, "HDR Black Compression");
 
-            var balances = ctrl.Balance.Control;
+            var balances = colorProcess.Balance.Control;
             Balances = new List<BalanceControlViewModel>()
             {
                 new BalanceControlViewModel(balances, BalanceType.Pre, selector),
@@ -125,10 +125,10 @@ namespace EventEditor.UserControls.Videos
             };
             Differential = new List<DifferentialControlViewModel>()
             {
-                new DifferentialControlViewModel(ctrl.Differential.White, "White Level", selector),
-                new DifferentialControlViewModel(ctrl.Differential.Black, "Black Level", selector),
+                new DifferentialControlViewModel(colorProcess.Differential.White, "White Level", selector),
+                new DifferentialControlViewModel(colorProcess.Differential.Black, "Black Level", selector),
             };
-            var knee = ctrl.Knee;
+            var knee = colorProcess.Knee;
             KneeSlope = new DecimalToMenuViewModel(knee.Slope, "Knee Slope");
             KneePoint = new DecimalToMenuViewModel(knee.Point, "Knee Point");
             KneeWhiteClipEnable = new EnumToMenuViewModel<DisableEnable>(knee.WhiteClipEnable, "White Clip Enable");
@@ -148,7 +148,7 @@ namespace EventEditor.UserControls.Videos
             KneeSaturationLevelVer38 = new DecimalToMenuViewModel(knee.SaturationLevelVer38, "Knee Saturation Level");
             KneeTypeVer38 = new EnumToMenuViewModel<ClipMode>(knee.KneeTypeVer38, "Knee Type");
             SonyKnee = new EnumToMenuViewModel<SonyKnee>(knee.PreKnee, "SONY Knee");
-            var ycbcr = ctrl.YCbCr;
+            var ycbcr = colorProcess.YCbCr;
             OldYCbCrClipEnable = new EnumToMenuViewModel<DisableEnable>(ycbcr.OldClipEnable, "Clip Enable");
             OldYCbCrWhiteClip = new DecimalToMenuViewModel(ycbcr.OldWhite, "White Clip");
             OldYCbCrBlackClip = new DecimalToMenuViewModel(ycbcr.OldBlack, "Black Clip");
@@ -164,48 +164,48 @@ namespace EventEditor.UserControls.Videos
             
             // Zipping the stream with itself shifted by one gives (previous, current) pairs. The
             // first pair only appears on the first change, so the starting version never triggers
-            // a copy. The comparisons use int casts, so they depend on CommandVersion being
-            // declared in ascending version order.
+            // a copy. The comparisons depend on CommandVersion values rising in release
+            // order.
             selector.CommandVer.Zip(selector.CommandVer.Skip(1), (o, n) => new {OldValue = o, NewValue = n})
                 .Subscribe(arg =>
                 {
-                    // Moving from AmtAndV234 to V30 or later carries Gain into DrcGain, so the
+                    // Moving from Ver2 to Ver3 or later carries Gain into DrcGain, so the
                     // value and its writability survive the switch between the two parameters.
-                    if (arg.OldValue == CommandVersion.Ver2 && (int)arg.NewValue >= (int) CommandVersion.Ver3)
+                    if (arg.OldValue == CommandVersion.Ver2 && arg.NewValue >= CommandVersion.Ver3)
                     {
                         DrcGain.IsWritable.Value = Gain.IsWritable.Value;
                         DrcGain.Value.Value = Gain.Value.Value;
                     }
-                    if ((int)arg.OldValue >= (int) CommandVersion.Ver3 && arg.NewValue == CommandVersion.Ver2)
+                    if (arg.OldValue >= CommandVersion.Ver3 && arg.NewValue == CommandVersion.Ver2)
                     {
                         Gain.IsWritable.Value = DrcGain.IsWritable.Value;
-                        // Going back to AmtAndV234 keeps one decimal. Math.Round on decimal rounds
+                        // Going back to Ver2 keeps one decimal. Math.Round on decimal rounds
                         // halves to even, so 1.27 becomes 1.3 and 1.25 becomes 1.2.
                         Gain.Value.Value = Math.Round(DrcGain.Value.Value * 10) / 10;
                     }
 
-                    // Each knee copy runs only when the change crosses the V34/V36 boundary in
+                    // Each knee copy runs only when the change crosses the Ver3Rev6/Ver3Rev8 boundary in
                     // that direction. Changes within one side leave the values alone.
-                    if ((int)arg.OldValue <= (int) CommandVersion.Ver3Rev6 && (int)arg.NewValue >= (int) CommandVersion.Ver3Rev8)
+                    if (arg.OldValue <= CommandVersion.Ver3Rev6 && arg.NewValue >= CommandVersion.Ver3Rev8)
                     {
                         knee.CopyFrom36to38();
                     }
 
-                    if ((int)arg.OldValue >= (int) CommandVersion.Ver3Rev8 && (int)arg.NewValue <= (int) CommandVersion.Ver3Rev6)
+                    if (arg.OldValue >= CommandVersion.Ver3Rev8 && arg.NewValue <= CommandVersion.Ver3Rev6)
                     {
                         knee.CopyFrom38to36();
                     }
 
-                    // The YCbCr clip and both process amps cross the V36/V38 boundary together, so
+                    // The YCbCr clip and both process amps cross the Ver3Rev8/Ver3Rev9 boundary together, so
                     // they always stay on the same side.
-                    if ((int)arg.OldValue <= (int) CommandVersion.Ver3Rev8 && (int)arg.NewValue >= (int) CommandVersion.Ver3Rev9)
+                    if (arg.OldValue <= CommandVersion.Ver3Rev8 && arg.NewValue >= CommandVersion.Ver3Rev9)
                     {
                         ycbcr.CopyFrom38To39();
                         preProcessAmp.CopyFrom38To39();
                         postProcessAmp.CopyFrom38To39();
                     }
 
-                    if ((int)arg.OldValue >= (int) CommandVersion.Ver3Rev9 && (int)arg.NewValue <= (int) CommandVersion.Ver3Rev8)
+                    if (arg.OldValue >= CommandVersion.Ver3Rev9 && arg.NewValue <= CommandVersion.Ver3Rev8)
                     {
                         ycbcr.CopyFrom39To38();
                         preProcessAmp.CopyFrom39To38();
@@ -213,23 +213,23 @@ namespace EventEditor.UserControls.Videos
                     }
                 });
 
-            // From V34 on, the knee and clip controls use fine steps. Below V34 they use coarse
+            // From Ver3Rev6 on, the knee and clip controls use fine steps. Below it they use coarse
             // steps, and the current values are snapped so they lie on the coarse grid.
             selector.CommandVer.Subscribe(val =>
             {
-                var flag = (int) val >= (int) CommandVersion.Ver3Rev6;
-                var minStep = flag ? 0.01m : 0.05m;
-                KneeSlope.Step.Value = minStep;
-                var levelStep = flag ? 1m : 10m;
+                var isFineStep = val >= CommandVersion.Ver3Rev6;
+                var slopeStep = isFineStep ? 0.01m : 0.05m;
+                KneeSlope.Step.Value = slopeStep;
+                var levelStep = isFineStep ? 1m : 10m;
                 KneeSaturationLevel.Step.Value = levelStep;
-                var clipStep = flag ? 0.1m : 0.5m;
+                var clipStep = isFineStep ? 0.1m : 0.5m;
                 KneeBlackClip.Step.Value = clipStep;
                 KneeWhiteClip.Step.Value = clipStep;
                 KneePoint.Step.Value = clipStep;
                 YCbCrWhiteClip.Step.Value = clipStep;
                 YCbCrBlackClip.Step.Value = clipStep;
                 YCbCrChromaClip.Step.Value = clipStep;
-                if (!flag)
+                if (!isFineStep)
                 {
                     // ConversionValue keeps values already on a 0.5 grid (one place) or 0.05 grid
                     // (two places). Other values are rounded to one fewer place, for example 12.3
@@ -253,10 +253,8 @@ namespace EventEditor.UserControls.Videos
             ShowRgbClip = selector.Operation
                 .CombineLatest(selector.CommandVer, (operation, ver) =>
                 {
-                    // An enum's GetHashCode returns its underlying value, so this is the same
-                    // ordering as the int casts above. RGB clip is hidden only for SR-Live at V34
-                    // or earlier.
-                    if (ver.GetHashCode() <= CommandVersion.Ver3Rev6.GetHashCode() && operation == SystemMode.SrLive)
+                    // RGB clip is hidden only for SR-Live at Ver3Rev6 or earlier.
+                    if (ver <= CommandVersion.Ver3Rev6 && operation == SystemMode.SrLive)
                     {
                         return Visibility.Collapsed;
                     }
@@ -266,7 +264,7 @@ namespace EventEditor.UserControls.Videos
         }
 
         /// <summary>
-        /// Snaps a value toward the coarse step used before V34. Values whose scaled form is a
+        /// Snaps a value toward the coarse step used before Ver3Rev6. Values whose scaled form is a
         /// multiple of 5 are returned unchanged. Every other value is rounded with Math.Round,
         /// which on decimal rounds halves to even.
         /// </summary>
@@ -288,7 +286,7 @@ namespace EventEditor.UserControls.Videos
         /// </summary>
         private decimal ConversionValueLevel(decimal value)
         {
-            if ((value * 1) % 10 == 0)
+            if (value % 10 == 0)
             {
                 return value;
             }
@@ -317,11 +315,11 @@ namespace EventEditor.UserControls.Videos
         private IEnumerable<GammaCurve3D> CreateCubeLutCurveCollectionVer(IEnumerable<GammaCurve3D> collection, 
             CommandVersion ver)
         {
-            // Up to V38Beta2, the entries from HlgLive38To36 onward are dropped. That relies on
+            // Up to Ver3Rev8, the entries from HlgLive38To36 onward are dropped. That relies on
             // the GammaCurve3D enum order.
             if (ver <= CommandVersion.Ver3Rev8)
             {
-                return collection.Where(val => (int)val < (int)GammaCurve3D.HlgLive38To36);
+                return collection.Where(val => val < GammaCurve3D.HlgLive38To36);
             }
 
             return collection;

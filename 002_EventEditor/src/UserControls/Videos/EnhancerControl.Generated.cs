@@ -35,7 +35,7 @@ namespace EventEditor.UserControls.Videos
     }
 
     /// <summary>
-    /// Design-time preview only: binds to the live program-channel horizontal enhancer so the
+    /// Design-time preview only: binds to the live FS1 horizontal enhancer so the
     /// designer shows real menu state.
     /// </summary>
     public class EnhancerControlViewModelDesignTime : EnhancerControlViewModel

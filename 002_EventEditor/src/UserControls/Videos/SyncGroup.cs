@@ -17,10 +17,10 @@ namespace EventEditor.UserControls.Videos
         {
             // The type must be a key in parameters, or the indexer throws before any menu is
             // built.
-            var m = parameters[type].Synchronizer;
+            var synchronizer = parameters[type].Synchronizer;
             // Fixed at construction from the target type; it never changes later.
             IsFs1 = new ReactivePropertySlim<bool>(type == TargetType.Fs1);
-            Source = new EnumToMenuViewModel<InputSources>(m.InputSource, "Source Select");
+            Source = new EnumToMenuViewModel<InputSources>(synchronizer.InputSource, "Source Select");
             // Only the four HDMI inputs get a relabelled entry; the SDI inputs and Genlock keep
             // their default label. Any other enum value throws, so a value added to InputSources must be handled
             // here or building the menu fails.
@@ -52,18 +52,18 @@ namespace EventEditor.UserControls.Videos
             // UhdLink is bound to the shared common parameters, not the per-channel ones, so every
             // channel's view edits the same value.
             UhdLink = new EnumToMenuViewModel<InputUhdLink>(comParameters.UhdLink, "Input Link (UHD)");
-            LossMode = new EnumToMenuViewModel<LossModes>(m.LossMode, "Loss Mode");
-            LossColor = new EnumToMenuViewModel<LossColorMode>(m.LossColorMode, "Loss Color");
-            DetectMode = new EnumToMenuViewModel<FormatDetectMode>(m.DetectMode, "Detection Mode");
-            Standard = new EnumToMenuViewModel<FormatStandard>(m.Format.Standard, "Standard");
-            FrameRate = new EnumToMenuViewModel<FormatFrameRate>(m.Format.FrameRate, "Frame Rate");
-            Level = new EnumToMenuViewModel<FormatMappingStructure>(m.Format.Level, "Level");
-            Division = new EnumToMenuViewModel<FormatDivision>(m.Format.Division, "Division (UHD)");
-            SynchronizerMode = new EnumToMenuViewModel<SynchronizerMode>(m.SyncMode, "Synchronizer Mode");
-            HAdjust = new DecimalToMenuViewModel(m.HPhase, "H Timing");
-            VAdjust = new DecimalToMenuViewModel(m.VPhase, "V Timing");
-            FreezeMode = new EnumToMenuViewModel<FreezeMode>(m.FreezeMode, "Mode");
-            FrameDelay = new EnumToMenuViewModel<NormalFrameDelay>(m.FrameDelay, "Frame Delay");
+            LossMode = new EnumToMenuViewModel<LossModes>(synchronizer.LossMode, "Loss Mode");
+            LossColor = new EnumToMenuViewModel<LossColorMode>(synchronizer.LossColorMode, "Loss Color");
+            DetectMode = new EnumToMenuViewModel<FormatDetectMode>(synchronizer.DetectMode, "Detection Mode");
+            Standard = new EnumToMenuViewModel<FormatStandard>(synchronizer.Format.Standard, "Standard");
+            FrameRate = new EnumToMenuViewModel<FormatFrameRate>(synchronizer.Format.FrameRate, "Frame Rate");
+            Level = new EnumToMenuViewModel<FormatMappingStructure>(synchronizer.Format.Level, "Level");
+            Division = new EnumToMenuViewModel<FormatDivision>(synchronizer.Format.Division, "Division (UHD)");
+            SynchronizerMode = new EnumToMenuViewModel<SynchronizerMode>(synchronizer.SyncMode, "Synchronizer Mode");
+            HAdjust = new DecimalToMenuViewModel(synchronizer.HPhase, "H Timing");
+            VAdjust = new DecimalToMenuViewModel(synchronizer.VPhase, "V Timing");
+            FreezeMode = new EnumToMenuViewModel<FreezeMode>(synchronizer.FreezeMode, "Mode");
+            FrameDelay = new EnumToMenuViewModel<NormalFrameDelay>(synchronizer.FrameDelay, "Frame Delay");
 
             // On FS2 the loss-mode menu drops Mute and DelayedMute, and the standard menu drops
             // HdDuo60. This runs after construction, so the menus start with the full enum list
@@ -78,7 +78,6 @@ namespace EventEditor.UserControls.Videos
             HiddenDualHdMode = selector.HideDualHdMode;
             ShowGreaterThanVer3 = selector.ShowGreaterThanVer3;
             ShowGreaterThanVer3Rev3 = selector.ShowGreaterThanVer3Rev3;
-            var isVAnk = parameters[type].Ancillary.VAnc;
             ShowGreaterThanVer3Rev5 = selector.ShowGreaterThanVer3Rev5;
         }
 

@@ -15,18 +15,18 @@ namespace EventEditor.UserControls.Videos
         {
             // The header is fixed when the view model is built, e.g. Ltc gives "Generator (LTC)".
             Header = new ReactivePropertySlim<string>("Generator (" + CreateHeader(type) + ")");
-            var m = models[type];
-            SourceSelect = new EnumToMenuViewModel<TimeCodeSource>(m.Source, "Source Select");
-            Loss = new EnumToMenuViewModel<TimeCodeSourceLossMode>(m.LossMode, "Loss Mode");
-            Run = new EnumToMenuViewModel<TimeCodeToggleSwitch>(m.Run, "Start / Stop");
-            Adjust = new DecimalToMenuViewModel(m.FrameAdjust, "Frame Adjust");
+            var timeCode = models[type];
+            SourceSelect = new EnumToMenuViewModel<TimeCodeSource>(timeCode.Source, "Source Select");
+            Loss = new EnumToMenuViewModel<TimeCodeSourceLossMode>(timeCode.LossMode, "Loss Mode");
+            Run = new EnumToMenuViewModel<TimeCodeToggleSwitch>(timeCode.Run, "Start / Stop");
+            Adjust = new DecimalToMenuViewModel(timeCode.FrameAdjust, "Frame Adjust");
             // The four preset fields map to HH, MM, SS and FF in that order; each is edited on its
             // own, and nothing here checks the combined time.
-            Hour = new DecimalToMenuViewModel(m.PresetHH, "HH");
-            Min = new DecimalToMenuViewModel(m.PresetMM, "MM");
-            Sec = new DecimalToMenuViewModel(m.PresetSS, "SS");
-            Frame = new DecimalToMenuViewModel(m.PresetFF, "FF");
-            DropFrame = new EnumToMenuViewModel<TimeCodeFrameType>(m.DropFrame, "Drop Frame");
+            Hour = new DecimalToMenuViewModel(timeCode.PresetHH, "HH");
+            Min = new DecimalToMenuViewModel(timeCode.PresetMM, "MM");
+            Sec = new DecimalToMenuViewModel(timeCode.PresetSS, "SS");
+            Frame = new DecimalToMenuViewModel(timeCode.PresetFF, "FF");
+            DropFrame = new EnumToMenuViewModel<TimeCodeFrameType>(timeCode.DropFrame, "Drop Frame");
         }
 
         /// <summary>

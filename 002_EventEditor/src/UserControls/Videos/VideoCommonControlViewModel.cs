@@ -292,7 +292,7 @@ namespace EventEditor.UserControls.Videos
             SFPC4Link = new EnumToMenuViewModel<SFPC4OutputUhdLink>(parameters.SFPC4.Link, "Output Link (SFPC4)");
 
             // Watches the operation mode held in the shared core model and emits the current value
-            // at once, because the second argument is true. Single is only the seed used until
+            // at once, because the second argument is true. CubeLutMode is only the seed used until
             // that first value arrives. The labels below therefore match the mode from
             // construction onward.
             var operationMode = CoreModel.Get.Param.OperationMode
@@ -323,12 +323,12 @@ namespace EventEditor.UserControls.Videos
                     {
                         // Both TX menus are relabelled from the latest mode and link together. The
                         // observable only fires once each source has a value. That happens at
-                        // once, because both read-only properties start with Single and SingleLink
-                        // and replay them. For example, Single plus QuadLink shows "QL L1 / L2
+                        // once, because both read-only properties start with CubeLutMode and SingleLink
+                        // and replay them. For example, CubeLutMode plus QuadLink shows "QL L1 / L2
                         // (Proc.1)" here.
                         SFPC4Out12.Collection.ForEach(item => item.Label = SFPC4Out12Name[res.mode][res.link][item.Index]);
                         // TX 3/4 uses its own table because the quad link splits across the pair.
-                        // Single plus QuadLink reads "QL L3 / L4 (Proc.1)" here and "QL L1 / L2
+                        // CubeLutMode plus QuadLink reads "QL L3 / L4 (Proc.1)" here and "QL L1 / L2
                         // (Proc.1)" on TX 1/2.
                         SFPC4Out34.Collection.ForEach(item => item.Label = SFPC4Out34Name[res.mode][res.link][item.Index]);
                     }

@@ -4,7 +4,7 @@ using EventEditor.ViewModels;
 namespace EventEditor.UserControls.Videos
 {
 	/// <summary>
-	/// Design-time instance bound to TargetType.Program1 so the designer has a concrete target to
+	/// Design-time instance bound to TargetType.Fs1 so the designer has a concrete target to
 	/// show.
 	/// </summary>
 	public class VideoIndividualControlViewModelDesignTime : VideoIndividualControlViewModel
