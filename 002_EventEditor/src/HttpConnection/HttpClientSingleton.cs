@@ -20,7 +20,7 @@ namespace EventEditor.HttpConnection {
         public void Dispose() => this._client?.Dispose();
 
         public async Task<EventNameModel> GetEventName(string address) {
-            HttpResponseMessage? responce = await this._client.GetAsync("http://" + address + "/get_event_name.cgi").ConfigureAwait(false);
+            HttpResponseMessage responce = await this._client.GetAsync("http://" + address + "/get_event_name.cgi").ConfigureAwait(false);
             if (responce.IsSuccessStatusCode) {
                 // A null deserialization result becomes a NullReferenceException, and a
                 // non-success status throws.
@@ -30,14 +30,14 @@ namespace EventEditor.HttpConnection {
             }
         }
 
-        public async Task GetEventData(string address, int num) {
-            HttpResponseMessage? responce = await this._client.GetAsync($"http://{address}/event.cgi?enum={num}").ConfigureAwait(false);
+        public async Task GetEventData(string address, int eventNumber) {
+            HttpResponseMessage responce = await this._client.GetAsync($"http://{address}/event.cgi?enum={eventNumber}").ConfigureAwait(false);
             if (responce.IsSuccessStatusCode) {
-                string? str = await responce.Content.ReadAsStringAsync().ConfigureAwait(false);
+                string body = await responce.Content.ReadAsStringAsync().ConfigureAwait(false);
                 // Old messages are cleared first, so the log only lists problems from this
                 // download.
                 CoreModel.Get.Container.ForEach(item => item.InformationClear());
-                List<Parameters.CsvData> csv = str.Replace("\r\n", "\n").Split('\n').Select((value, line) => new Parameters.CsvData(line, value)).ToList();
+                List<Parameters.CsvData> csv = body.Replace("\r\n", "\n").Split('\n').Select((value, line) => new Parameters.CsvData(line, value)).ToList();
                 bool sync = csv.Select(item => item.Command).Contains("Sync,FS1,Input Source,9");
                 CoreModel.Get.Container.ForEach(item => item.Deserialize(csv));
                 // Both knee sets share their commands and the older set reads them: hand them on.
@@ -61,37 +61,37 @@ namespace EventEditor.HttpConnection {
             }
         }
 
-        public async Task<IEnumerable<Parameters.CsvData>> GetCsvBuffer(string address, int num, CancellationToken token) {
-            HttpResponseMessage? responce = await this._client.GetAsync($"http://{address}/event.cgi?enum={num}", token).ConfigureAwait(false);
+        public async Task<IEnumerable<Parameters.CsvData>> GetCsvBuffer(string address, int eventNumber, CancellationToken token) {
+            HttpResponseMessage responce = await this._client.GetAsync($"http://{address}/event.cgi?enum={eventNumber}", token).ConfigureAwait(false);
             if (responce.IsSuccessStatusCode) {
-                string? str = await responce.Content.ReadAsStringAsync().ConfigureAwait(false);
+                string body = await responce.Content.ReadAsStringAsync().ConfigureAwait(false);
                 // Line numbers here are one-based, so the first response line is 1.
-                return str.Replace("\r\n", "\n").Split('\n').Select((value, line) => new Parameters.CsvData((line + 1), value));
+                return body.Replace("\r\n", "\n").Split('\n').Select((value, line) => new Parameters.CsvData((line + 1), value));
             } else {
                 throw new FileNotFoundException();
             }
         }
 
-        public async Task SetEventData(string address, int num) {
-            List<string>? buffers = CoreModel.Get.GetWritableList().Select(item => item.Serialize()).ToList();
+        public async Task SetEventData(string address, int eventNumber) {
+            List<string> lines = CoreModel.Get.GetWritableList().Select(item => item.Serialize()).ToList();
             // Every serialized line ends with CRLF, so ["a","b"] becomes "a\r\nb\r\n" after the
             // header. An empty list sends only the header.
-            string texts = CoreModel.Header + buffers.Aggregate(string.Empty, (val, next) => {
+            string csvText = CoreModel.Header + lines.Aggregate(string.Empty, (val, next) => {
                 return val.IsEmpty() ? next + "\r\n" : val + next + "\r\n";
             });
-            MultipartFormDataContent? content = new();
-            StringContent? content1 = new($"{num}");
-            content1.Headers.Remove("Content-Type");
-            content.Add(content1, "\"inum\"");
-            StreamContent? content2 = new(new MemoryStream(Encoding.UTF8.GetBytes(texts)));
-            content2.Headers.Remove("Content-Disposition");
-            // For example, num 5 gives the filename fa9600_event005.csv.
-            content2.Headers.Add("Content-Disposition", $"form-data; name=\"ifile\"; filename=\"fa9600_event{num:D3}.csv\"");
-            content2.Headers.ContentType = MediaTypeHeaderValue.Parse("application/octet-stream");
-            content.Add(content2);
+            MultipartFormDataContent content = new();
+            StringContent numberContent = new($"{eventNumber}");
+            numberContent.Headers.Remove("Content-Type");
+            content.Add(numberContent, "\"inum\"");
+            StreamContent fileContent = new(new MemoryStream(Encoding.UTF8.GetBytes(csvText)));
+            fileContent.Headers.Remove("Content-Disposition");
+            // For example, event 5 gives the filename fa9600_event005.csv.
+            fileContent.Headers.Add("Content-Disposition", $"form-data; name=\"ifile\"; filename=\"fa9600_event{eventNumber:D3}.csv\"");
+            fileContent.Headers.ContentType = MediaTypeHeaderValue.Parse("application/octet-stream");
+            content.Add(fileContent);
             // The multipart boundary parameter is sent without the quotes that
             // MultipartFormDataContent adds.
-            NameValueHeaderValue? boundary = content.Headers.ContentType.Parameters.First(o => o.Name == "boundary");
+            NameValueHeaderValue boundary = content.Headers.ContentType.Parameters.First(o => o.Name == "boundary");
             boundary.Value = boundary.Value.Replace("\"", string.Empty);
             // An error status throws, so the caller reports the save as failed.
             (await this._client.PostAsync("http://" + address + "/event.cgi", content).ConfigureAwait(false)).EnsureSuccessStatusCode();

@@ -1,5 +1,3 @@
-using Microsoft.WindowsAPICodePack.Dialogs;
-
 using Prism.Mvvm;
 using Prism.Services.Dialogs;
 
@@ -14,7 +12,7 @@ namespace EventEditor.ViewModels
     public class AboutViewModel : BindableBase, IDialogAware
     {
         #region Command...
-        public ReactiveCommand Command { get; } = new ReactiveCommand();
+        public ReactiveCommand CloseCommand { get; } = new ReactiveCommand();
         #endregion
 
         #region method...
@@ -22,7 +20,7 @@ namespace EventEditor.ViewModels
         {
             // Closing reports OK to the dialog service through RequestClose. The null check covers
             // the case where nothing has subscribed to RequestClose yet.
-            Command.Subscribe(_ => {
+            CloseCommand.Subscribe(_ => {
                 RequestClose?.Invoke(new DialogResult(ButtonResult.OK));
             });
 

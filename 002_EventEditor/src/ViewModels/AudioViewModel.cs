@@ -15,8 +15,8 @@ namespace EventEditor.ViewModels
         {
             // The selector gets the whole shared parameter object, while the audio control gets
             // only its Audio part. Both refer to the same CoreModel instance.
-            var tmp = new VisibilitySelector(EventEditor.Core.Models.CoreModel.Get.Param);
-            Common = new AudioCommonControlViewModel(EventEditor.Core.Models.CoreModel.Get.Param.Audio, tmp);
+            var selector = new VisibilitySelector(EventEditor.Core.Models.CoreModel.Get.Param);
+            Common = new AudioCommonControlViewModel(EventEditor.Core.Models.CoreModel.Get.Param.Audio, selector);
         }
         #endregion
 

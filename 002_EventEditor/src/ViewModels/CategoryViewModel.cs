@@ -15,7 +15,7 @@ namespace EventEditor.ViewModels
         {
             // The order of this list is the order shown in the picker. The first entry becomes the
             // initial selection. Each label is displayed exactly as written.
-            var tmp = new List<ComboBoxElement<CategoryType>>{
+            var categories = new List<ComboBoxElement<CategoryType>>{
                 new ComboBoxElement<CategoryType>{Index = CategoryType.Event, Label="Event"},
                 new ComboBoxElement<CategoryType>{Index = CategoryType.Fs1Format, Label="FS 1 Format"},
                 new ComboBoxElement<CategoryType>{Index = CategoryType.Fs1Colorimetry, Label="FS 1 Colorimetry"},
@@ -28,10 +28,10 @@ namespace EventEditor.ViewModels
             };
 
             Collection = new ReactiveCollection<ComboBoxElement<CategoryType>>();
-            Collection.AddRange(tmp);
+            Collection.AddRange(categories);
             // The selection starts on Event, the first entry in the list above. It starts on an
             // item from the list rather than an empty value.
-            Current = new ReactivePropertySlim<ComboBoxElement<CategoryType>>(tmp.First());
+            Current = new ReactivePropertySlim<ComboBoxElement<CategoryType>>(categories.First());
 
         }
         #endregion

@@ -202,7 +202,7 @@ namespace EventEditor.ViewModels
             // This run's own token: a later run replaces CancellationTokenSource.
             var token = CancellationTokenSource.Token;
 
-            Observable.Create<(int, IEnumerable<LocalEventDataLog>)>(async (o) =>
+            Observable.Create<(int Progress, IEnumerable<LocalEventDataLog> Logs)>(async (o) =>
             {
                 foreach ((int index, string path) in files)
                 {
@@ -226,14 +226,14 @@ namespace EventEditor.ViewModels
                 }
             }).TakeWhile(_ => !token.IsCancellationRequested).Subscribe(x =>
             {
-                Progress.Value = x.Item1;
+                Progress.Value = x.Progress;
                 // AddRangeOnScheduler posts the additions to the collection's scheduler rather
                 // than adding them directly.
-                LocalEventLogs.AddRangeOnScheduler(x.Item2);
-                LogMessages.AddRangeOnScheduler(x.Item2.Select((val) => val.ToString()));
+                LocalEventLogs.AddRangeOnScheduler(x.Logs);
+                LogMessages.AddRangeOnScheduler(x.Logs.Select((val) => val.ToString()));
                 // Only the last file ends the run. A cancelled run never gets here; Cancel resets
                 // Executing itself.
-                if (x.Item1 == last)
+                if (x.Progress == last)
                 {
                     Executing.Value = false;
                     // The key names match those read by
@@ -249,13 +249,13 @@ namespace EventEditor.ViewModels
             // Remote events are numbered 1 to 100, so progress counts event numbers directly.
             ProgressMaxValue.Value = 100;
 
-            var checkedList = GetCheckList();
+            var checkList = GetCheckList();
 
             CancellationTokenSource = new CancellationTokenSource();
             // This run's own token: a later run replaces CancellationTokenSource.
             var token = CancellationTokenSource.Token;
 
-            Observable.Create<(int, IEnumerable<RemoteEventDataLog>, bool)>(async o =>
+            Observable.Create<(int EventNumber, IEnumerable<RemoteEventDataLog> Logs, bool Fetched)>(async o =>
             {
                 foreach (int index in Enumerable.Range(1, 100))
                 {
@@ -263,7 +263,7 @@ namespace EventEditor.ViewModels
                     {
                         var csv = await HttpClientSingleton.Get.GetCsvBuffer(Address.Value, index, token);
                         var logs = new List<RemoteEventDataLog>();
-                        checkedList.ForEach((tgt) => csv.ForEach((item) => { if (item.Command.Contains(tgt)) { logs.Add(new RemoteEventDataLog(index, item.LineNumber, item.Command)); } }));
+                        checkList.ForEach((tgt) => csv.ForEach((item) => { if (item.Command.Contains(tgt)) { logs.Add(new RemoteEventDataLog(index, item.LineNumber, item.Command)); } }));
                         o.OnNext((index, logs, true));
                     }
                     catch (TaskCanceledException) when (token.IsCancellationRequested)
@@ -280,14 +280,14 @@ namespace EventEditor.ViewModels
                 }
             }).TakeWhile(_ => !token.IsCancellationRequested).Subscribe(x =>
             {
-                Progress.Value = x.Item1;
+                Progress.Value = x.EventNumber;
                 // The flag guards against the null logs sent for a cancelled request.
-                if (x.Item3)
+                if (x.Fetched)
                 {
-                    RemoteEventLogs.AddRangeOnScheduler(x.Item2);
-                    LogMessages.AddRangeOnScheduler(x.Item2.Select((val) => val.ToString()));
+                    RemoteEventLogs.AddRangeOnScheduler(x.Logs);
+                    LogMessages.AddRangeOnScheduler(x.Logs.Select((val) => val.ToString()));
                     // The finish dialog appears only when event 100 is fetched successfully.
-                    if (x.Item1 == 100)
+                    if (x.EventNumber == 100)
                     {
                         Executing.Value = false;
                         DialogService.ShowDialog("NotificationMessageBox", new DialogParameters { { "title", "Search finish" }, { "message", "Event search finished." } }, _ => { });
@@ -348,11 +348,11 @@ namespace EventEditor.ViewModels
 
             if (dialog.ShowDialog() == CommonFileDialogResult.Ok)
             {
-                var temp = RemoteEventLogs.Select(item => item.ToString(LogOutputMode.Csv)).ToList();
-                temp.Insert(0, "Event No.,Line No.,Command");
+                var lines = RemoteEventLogs.Select(item => item.ToString(LogOutputMode.Csv)).ToList();
+                lines.Insert(0, "Event No.,Line No.,Command");
                 try
                 {
-                    File.WriteAllLines(dialog.FileName, temp);
+                    File.WriteAllLines(dialog.FileName, lines);
                 }
                 catch (Exception ex)
                 {
@@ -372,13 +372,13 @@ namespace EventEditor.ViewModels
 
             if (dialog.ShowDialog() == CommonFileDialogResult.Ok)
             {
-                var temp = LocalEventLogs.Select(item => item.ToString(LogOutputMode.Csv)).ToList();
+                var lines = LocalEventLogs.Select(item => item.ToString(LogOutputMode.Csv)).ToList();
                 // The header order matches ToString(LogOutputMode.Csv): path, line number,
                 // command.
-                temp.Insert(0, "File Name,Line No.,Command");
+                lines.Insert(0, "File Name,Line No.,Command");
                 try
                 {
-                    File.WriteAllLines(dialog.FileName, temp);
+                    File.WriteAllLines(dialog.FileName, lines);
                 }
                 catch (Exception ex)
                 {
@@ -400,27 +400,27 @@ namespace EventEditor.ViewModels
     /// </summary>
     public class LocalEventDataLog
     {
-        public LocalEventDataLog(string fileName, int lineNum, string message)
+        public LocalEventDataLog(string filePath, int lineNum, string message)
         {
-            FileName = fileName;
+            FilePath = filePath;
             LineNum = lineNum;
             Message = message;
         }
 
-        public string FileName { get; }
+        public string FilePath { get; }
         public int LineNum { get; }
         public string Message { get; }
         /// <summary>
         /// Display form: file name only, line number padded to three digits (7 becomes "Line:007").
         /// The CSV form keeps the full path and the unpadded number.
         /// </summary>
-        public override string ToString() => $"{Path.GetFileName(FileName)}, Line:{LineNum:D3}, {Message}";
+        public override string ToString() => $"{Path.GetFileName(FilePath)}, Line:{LineNum:D3}, {Message}";
         public string ToString(LogOutputMode mode)
         {
             switch (mode)
             {
                 case LogOutputMode.Csv:
-                    return $"{FileName},{LineNum},{Message}";
+                    return $"{FilePath},{LineNum},{Message}";
                 default:
                     return ToString();
             }

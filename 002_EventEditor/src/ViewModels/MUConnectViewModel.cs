@@ -88,57 +88,57 @@ namespace EventEditor.ViewModels
             Fs1Colorimetry = new ComboBoxViewModel(ColorimetryLabels
                 .Select(val => new UserControls.ParamControls.ComboBoxElement<int>
                 {
-                    Index = val.Item1 + 180,
-                    Label = "FS 1 " + val.Item2,
+                    Index = val.value + 180,
+                    Label = "FS 1 " + val.label,
                 }));
             Fs1TransferCharacteristics = new ComboBoxViewModel(TransferCharacteristicsLabels
                 .Select(val => new UserControls.ParamControls.ComboBoxElement<int>
                 {
-                    Index = val.Item1 + 180,
-                    Label = "FS 1 " + val.Item2,
+                    Index = val.value + 180,
+                    Label = "FS 1 " + val.label,
                 }));
             // FS 1 formats map to 201–204.
             Fs1Format = new ComboBoxViewModel(FormatLabels
                 .Select(val => new UserControls.ParamControls.ComboBoxElement<int>
                 {
-                    Index = val.Item1 + 200,
-                    Label = "FS 1 " + val.Item2,
+                    Index = val.value + 200,
+                    Label = "FS 1 " + val.label,
                 }));
             // FS 1 audio maps to 102–148; value 28 has no entry, so 128 never occurs.
             Fs1AribB39Audio = new ComboBoxViewModel(AribB39AudioLabels
                 .Select(val => new UserControls.ParamControls.ComboBoxElement<int>
                 {
-                    Index = val.Item1 + 100,
-                    Label = "FS 1 " + val.Item2,
+                    Index = val.value + 100,
+                    Label = "FS 1 " + val.label,
                 }));
             // FS 2 reuses the same tables with offsets 200 higher for colorimetry, transfer and
             // format (Rec.709 is 381), and 300 for audio.
             Fs2Colorimetry = new ComboBoxViewModel(ColorimetryLabels
-                .Select((val, index) => new UserControls.ParamControls.ComboBoxElement<int>
+                .Select(val => new UserControls.ParamControls.ComboBoxElement<int>
                 {
-                    Index = val.Item1 + 380,
-                    Label = "FS 2 " + val.Item2,
+                    Index = val.value + 380,
+                    Label = "FS 2 " + val.label,
                 }));
             Fs2TransferCharacteristics = new ComboBoxViewModel(TransferCharacteristicsLabels
-                .Select((val, index) => new UserControls.ParamControls.ComboBoxElement<int>
+                .Select(val => new UserControls.ParamControls.ComboBoxElement<int>
                 {
-                    Index = val.Item1 + 380,
-                    Label = "FS 2 " + val.Item2,
+                    Index = val.value + 380,
+                    Label = "FS 2 " + val.label,
                 }));
             // FS 2 offers no 2160 format, so only 401–403 exist.
             Fs2Format = new ComboBoxViewModel(FormatLabels
-                .Where(val => val.Item2 != "2160")
+                .Where(val => val.label != "2160")
                 .Select(val => new UserControls.ParamControls.ComboBoxElement<int>
                 {
-                    Index = val.Item1 + 400,
-                    Label = "FS 2 " + val.Item2,
+                    Index = val.value + 400,
+                    Label = "FS 2 " + val.label,
                 }));
             // FS 2 audio maps to 302–348.
             Fs2AribB39Audio = new ComboBoxViewModel(AribB39AudioLabels
                 .Select(val => new UserControls.ParamControls.ComboBoxElement<int>
                 {
-                    Index = val.Item1 + 300,
-                    Label = "FS 2 " + val.Item2,
+                    Index = val.value + 300,
+                    Label = "FS 2 " + val.label,
                 }));
 
             LoadCommand.Subscribe(Load);

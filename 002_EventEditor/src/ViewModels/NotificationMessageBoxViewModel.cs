@@ -35,13 +35,13 @@ namespace EventEditor.ViewModels
         /// </summary>
         public void OnDialogOpened(IDialogParameters parameters)
         {
-            if (parameters.TryGetValue<string>("title", out string _title))
+            if (parameters.TryGetValue<string>("title", out string title))
             {
-                Title = _title;
+                Title = title;
             }
-            if (parameters.TryGetValue<string>("message", out string _msg))
+            if (parameters.TryGetValue<string>("message", out string message))
             {
-                Message.Value = _msg;
+                Message.Value = message;
             }
         }
     }

@@ -15,7 +15,7 @@ namespace EventEditor.ViewModels
         {
             // Both view models and the loss-mode remapping below share these model instances, so
             // edits made through any of them act on the same settings.
-            var individual = CoreModel.Get.Param.Video.Individuals;
+            var individuals = CoreModel.Get.Param.Video.Individuals;
             var common     = CoreModel.Get.Param.Video.Common;
 
             // One selector is shared so that every panel reacts to the same version and mode
@@ -23,8 +23,8 @@ namespace EventEditor.ViewModels
             var selector = new VisibilitySelector(CoreModel.Get.Param);
             Individuals = new List<VideoIndividualControlViewModel>()
             {
-                new VideoIndividualControlViewModel(individual, common, selector, TargetType.Fs1),
-                new VideoIndividualControlViewModel(individual, common, selector, TargetType.Fs2),
+                new VideoIndividualControlViewModel(individuals, common, selector, TargetType.Fs1),
+                new VideoIndividualControlViewModel(individuals, common, selector, TargetType.Fs2),
             };
 
             Common = new VideoCommonControlViewModel(common, selector);
@@ -43,13 +43,13 @@ namespace EventEditor.ViewModels
                     })
                 .Subscribe(arg =>
                 {
-                    // Only TypeI's loss mode is remapped; TypeII keeps its value across version
+                    // Only FS1's loss mode is remapped; FS2 keeps its value across version
                     // changes.
-                    var lossMode = individual[TargetType.Fs1].Synchronizer.LossMode;
+                    var lossMode = individuals[TargetType.Fs1].Synchronizer.LossMode;
 
                     if (arg.OldValue != CommandVersion.Ver5 && arg.NewValue == CommandVersion.Ver5)
                     {
-                        // Entering Ver4 moves the until-recovery choice to the 30-second variant.
+                        // Entering Ver5 moves the until-recovery choice to the 30-second variant.
                         // Other values stay as they are.
                         if (lossMode.Value == LossModes.LossPreviousVideoUntilSyncRecovery)
                         {
@@ -58,8 +58,8 @@ namespace EventEditor.ViewModels
                     }
                     if (arg.OldValue == CommandVersion.Ver5 && arg.NewValue != CommandVersion.Ver5)
                     {
-                        // Leaving Ver4, both 30-second choices collapse to until-recovery.
-                        // Switching to Ver4 and back can therefore change BlackFor30s into
+                        // Leaving Ver5, both 30-second choices collapse to until-recovery.
+                        // Switching to Ver5 and back can therefore change BlackFor30s into
                         // LossPreviousVideoUntilSyncRecovery.
                         if (lossMode.Value == LossModes.LossPreviousVideoFor30s ||
                             lossMode.Value == LossModes.BlackFor30s)

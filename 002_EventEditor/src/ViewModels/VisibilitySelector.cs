@@ -23,38 +23,37 @@ namespace EventEditor.ViewModels
                 .ObserveProperty(m => m.Value)
                 .ToReadOnlyReactivePropertySlim(default(CommandVersion));
 
-            // The bounds are inclusive: Ver2 itself counts as "less than", so these settings stay
-            // visible at Ver2.
+            // The bounds are inclusive, so these settings stay visible at Ver2.
             ShowLessThanVer2 = CommandVer
-                .Select(val => LessThan(val, CommandVersion.Ver2))
+                .Select(val => LessThanOrEqual(val, CommandVersion.Ver2))
                 .ToReadOnlyReactivePropertySlim();
 
             // The bound is inclusive: the settings already show at Ver3 itself, not only above it.
             ShowGreaterThanVer3 = CommandVer
-                .Select(val => GreaterThan(val, CommandVersion.Ver3))
+                .Select(val => GreaterThanOrEqual(val, CommandVersion.Ver3))
                 .ToReadOnlyReactivePropertySlim();
 
             ShowGreaterThanVer3Rev3 = CommandVer
-                .Select(val => GreaterThan(val, CommandVersion.Ver3Rev3))
+                .Select(val => GreaterThanOrEqual(val, CommandVersion.Ver3Rev3))
                 .ToReadOnlyReactivePropertySlim();
 
             ShowGreaterThanVer3Rev5 = CommandVer
-                .Select(val => GreaterThan(val, CommandVersion.Ver3Rev5))
+                .Select(val => GreaterThanOrEqual(val, CommandVersion.Ver3Rev5))
                 .ToReadOnlyReactivePropertySlim();
 
             ShowGreaterThanVer3Rev6 = CommandVer
-                .Select(val => GreaterThan(val, CommandVersion.Ver3Rev6))
+                .Select(val => GreaterThanOrEqual(val, CommandVersion.Ver3Rev6))
                 .ToReadOnlyReactivePropertySlim();
 
             ShowGreaterThanVer3Rev9 = CommandVer
-                .Select(val => GreaterThan(val, CommandVersion.Ver3Rev9))
+                .Select(val => GreaterThanOrEqual(val, CommandVersion.Ver3Rev9))
                 .ToReadOnlyReactivePropertySlim();
 
             ShowGreaterThanVer5 = CommandVer
-                .Select(val => GreaterThan(val, CommandVersion.Ver5))
+                .Select(val => GreaterThanOrEqual(val, CommandVersion.Ver5))
                 .ToReadOnlyReactivePropertySlim();
 
-            // Defaults to Normal, so before the model reports a mode both the Cube and Dual panels
+            // Defaults to SimulModeUhd, so before the model reports a mode both the Cube and Dual panels
             // start collapsed and their counterparts visible.
             Operation = param.OperationMode
                 .ObserveProperty(m => m.Value)
@@ -98,14 +97,14 @@ namespace EventEditor.ViewModels
             return BooleanToVisibility(version == compare);
         }
 
-        private static Visibility LessThan(CommandVersion version, CommandVersion compare)
+        private static Visibility LessThanOrEqual(CommandVersion version, CommandVersion compare)
         {
             // The comparison depends on the declared order of the CommandVersion members;
             // reordering the enum changes which settings appear.
             return BooleanToVisibility(version <= compare);
         }
 
-        private static Visibility GreaterThan(CommandVersion version, CommandVersion compare)
+        private static Visibility GreaterThanOrEqual(CommandVersion version, CommandVersion compare)
         {
             return BooleanToVisibility(version >= compare);
         }
