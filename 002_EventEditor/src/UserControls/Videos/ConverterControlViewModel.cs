@@ -2,7 +2,6 @@ namespace EventEditor.UserControls.Videos;
 
 using EventEditor.Core.Models;
 using EventEditor.Core.Models.FaParameters.Videos;
-using EventEditor.Core.Models.FaParameters.Videos.ColorProcesses;
 using EventEditor.Core.Models.FaParameters.Videos.Converters;
 using EventEditor.Core.Utility;
 using EventEditor.UserControls.ParamControls;
@@ -10,22 +9,10 @@ using EventEditor.ViewModels;
 using FenveLia.FA9600.Enums.Common;
 using FenveLia.FA9600.Enums.Video;
 using Reactive.Bindings;
-using Reactive.Bindings.Extensions;
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reactive.Linq;
 using System.Windows;
-
-/// <summary>
-/// Design-time preview that binds to FS1 of the live core model.
-/// </summary>
-public class ColorProcessorControlViewModelDesignTime : ColorProcessorControlViewModel
-{
-    public ColorProcessorControlViewModelDesignTime() : base(CoreModel.Get.Param.Video.Individuals, new(CoreModel.Get.Param), TargetType.Fs1)
-    {
-    }
-}
 
 /// <summary>
 /// Exposes one target's converter settings as labelled menu items. The visibility flags are shared
@@ -145,156 +132,6 @@ public class ConverterControlViewModelDesignTime : ConverterControlViewModel
     /// Uses FS2, so previews show the restricted Standard list.
     /// </summary>
     public ConverterControlViewModelDesignTime() : base(CoreModel.Get.Param.Video.Individuals, new(CoreModel.Get.Param), TargetType.Fs2)
-    {
-    }
-}
-
-public class DifferentialControlViewModel
-{
-    /// <summary>
-    /// Wraps the three colour-difference components of one level under a display header.
-    /// </summary>
-    public DifferentialControlViewModel(DifferentialComponent component, string header, VisibilitySelector selector)
-    {
-        Header = new ReactivePropertySlim<string>(header);
-        Ry = new DecimalToMenuViewModel(component.Ry, "R - Y");
-        Gy = new DecimalToMenuViewModel(component.Gy, "G - Y");
-        By = new DecimalToMenuViewModel(component.By, "B - Y");
-
-        // Only the White Level instance follows the command version; every other header keeps the
-        // default step of its menu items.
-        if (Header.Value == "White Level")
-        {
-            // This runs again on every command-version change. Moving from an older version to Ver5Rev2
-            // or later restores the 0.1 step but does not restore values that were rounded
-            // earlier.
-            selector.CommandVer.Subscribe(val =>
-            {
-                var isNormal = val >= CommandVersion.Ver5Rev2;
-                var step = isNormal ? 0.1M : 0.5M;
-                Ry.Step.Value = step;
-                Gy.Step.Value = step;
-                By.Step.Value = step;
-                // Step is set before the values are rewritten, so every rewritten value already
-                // matches the new step.
-                if (!isNormal)
-                {
-                    Ry.Value.Value = ConversionValue(Ry.Value.Value);
-                    Gy.Value.Value = ConversionValue(Gy.Value.Value);
-                    By.Value.Value = ConversionValue(By.Value.Value);
-                }
-            });
-        }
-    }
-
-    /// <summary>
-    /// Snaps a White Level component onto the coarse grid used before Ver5Rev2, so a value
-    /// entered at the 0.1 step does not stay off-grid when the step becomes 0.5.
-    /// </summary>
-    private decimal ConversionValue(decimal value)
-    {
-        // Values already on a 0.5 grid are kept; e.g. 1.5 gives 15, and 15 % 5 == 0, so 1.5 stays
-        // 1.5.
-        if ((value * 10) % 5 == 0)
-        {
-            return value;
-        }
-        else
-        {
-            // Any other value is rounded to a whole number, not to the nearest 0.5; e.g. 1.3
-            // becomes 1 and 1.7 becomes 2. Math.Round uses banker's rounding, so only a value that
-            // is exactly x.5 would be affected, and those are returned above.
-            return Math.Round(value);
-        }
-    }
-
-    public IReadOnlyReactiveProperty<string> Header { get; }
-    public DecimalToMenuViewModel Ry { get; }
-    public DecimalToMenuViewModel Gy { get; }
-    public DecimalToMenuViewModel By { get; }
-}
-
-public class DifferentialControlViewModelDesignTime : DifferentialControlViewModel
-{
-    /// <summary>
-    /// Uses the "White Level" header so the preview includes the version-dependent step.
-    /// </summary>
-    public DifferentialControlViewModelDesignTime() : base(CoreModel.Get.Param.Video.Individuals[TargetType.Fs1].ColorProcess.Differential.White, "White Level", new(CoreModel.Get.Param))
-    {
-    }
-}
-
-public class OotfForHlgControlViewModel
-{
-    public OotfForHlgControlViewModel(DynamicRange parameters, VisibilitySelector selector, DynamicRangeConvIo io)
-    {
-        // The header is fixed for the lifetime of the view model, because io does not change after
-        // construction.
-        Header = Observable.Return(io.GetAlias() + " (OOTF for HLG)").ToReadOnlyReactiveProperty();
-        // Throws KeyNotFoundException if OotfForHlg has no entry for io.
-        var ootfForHlg = parameters.OotfForHlg[io];
-        // Input offers every mode except Inverse; output offers every mode except Normal. The Mode
-        // label changes to match.
-        var list = EnumUtility.GetCollection<OotfMode>().Where(val => io == DynamicRangeConvIo.Input ? val != OotfMode.Inverse : val != OotfMode.Normal).ToList();
-        Mode = new(ootfForHlg.Mode, io == DynamicRangeConvIo.Input ? "OOTF" : "Inverse OOTF", list);
-        SystemGamma = new(ootfForHlg.SystemGamma, "System Gamma");
-        DisplayPeak = new(ootfForHlg.DisplayPeak, "Display Peak");
-        DisplayBlack = new(ootfForHlg.DisplayBlack, "Display Black");
-    }
-
-    public ReadOnlyReactiveProperty<string> Header { get; }
-    public EnumToMenuViewModel<OotfMode> Mode { get; }
-    public DecimalToMenuViewModel SystemGamma { get; }
-    public DecimalToMenuViewModel DisplayPeak { get; }
-    public DecimalToMenuViewModel DisplayBlack { get; }
-}
-
-public class OotfForHlgControlViewModelDesignTime : OotfForHlgControlViewModel
-{
-    public OotfForHlgControlViewModelDesignTime() : base(CoreModel.Get.Param.Video.Individuals[TargetType.Fs1].ColorProcess.DynamicRange, new(CoreModel.Get.Param), DynamicRangeConvIo.Input)
-    {
-    }
-}
-
-public class ProcessAmpControlViewModel
-{
-    public ProcessAmpControlViewModel(ProcessAmp parameters, ProcessAmpOrders orders)
-    {
-        // The order alias and the suffix form a fixed title, for example "<alias> Amplifier".
-        Name = Observable.Return($"{orders.GetAlias()} Amplifier").ToReadOnlyReactiveProperty();
-        // The Old* items and the current items are bound to separate fields of the same control
-        // entry but share their labels. The view decides which set is shown.
-        var control = parameters.Control[orders];
-        OldVideoLevel = new(control.OldVideoLevel, "Video Level");
-        OldYLevel = new(control.OldYLevel, "Y Level");
-        OldChromaLevel = new(control.OldChromaLevel, "Chroma Level");
-        OldSetupBlackLevel = new(control.OldBlackLevel, "Setup Level");
-        OldHue = new(control.OldHue, "Hue");
-
-        VideoLevel = new(control.VideoLevel, "Video Level");
-        YLevel = new(control.YLevel, "Y Level");
-        ChromaLevel = new(control.ChromaLevel, "Chroma Level");
-        SetupBlackLevel = new(control.BlackLevel, "Setup Level");
-        Hue = new(control.Hue, "Hue");
-    }
-
-    public IReadOnlyReactiveProperty<string> Name { get; }
-    public DecimalToMenuViewModel OldVideoLevel { get; }
-    public DecimalToMenuViewModel OldYLevel { get; }
-    public DecimalToMenuViewModel OldChromaLevel { get; }
-    public DecimalToMenuViewModel OldSetupBlackLevel { get; }
-    public DecimalToMenuViewModel OldHue { get; }
-
-    public DecimalToMenuViewModel VideoLevel { get; }
-    public DecimalToMenuViewModel YLevel { get; }
-    public DecimalToMenuViewModel ChromaLevel { get; }
-    public DecimalToMenuViewModel SetupBlackLevel { get; }
-    public DecimalToMenuViewModel Hue { get; }
-}
-
-public class ProcessAmpControlViewModelDesignTime : ProcessAmpControlViewModel
-{
-    public ProcessAmpControlViewModelDesignTime() : base(CoreModel.Get.Param.Video.Individuals[TargetType.Fs1].ColorProcess.ProcessAmp, ProcessAmpOrders.Pre)
     {
     }
 }

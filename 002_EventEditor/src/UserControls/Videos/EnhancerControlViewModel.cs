@@ -3,7 +3,6 @@ using EventEditor.Core.Models.FaParameters.Videos;
 using EventEditor.Core.Utility;
 using EventEditor.UserControls.ParamControls;
 using FenveLia.FA9600.Enums;
-using Prism.Mvvm;
 using Reactive.Bindings;
 using Reactive.Bindings.Extensions;
 using System;

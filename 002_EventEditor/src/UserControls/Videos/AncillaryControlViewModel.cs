@@ -4,7 +4,6 @@ using EventEditor.Core.Models.FaParameters.Videos.Ancillaries;
 using EventEditor.Core.Utility;
 using EventEditor.UserControls.ParamControls;
 using EventEditor.ViewModels;
-using Prism.Mvvm;
 using Reactive.Bindings;
 using Reactive.Bindings.Extensions;
 using System;
