@@ -46,8 +46,6 @@ namespace EventEditor.Core.Models
         /// <summary>シングルトンとして動作させるため、外部からのインスタンス生成を禁止します。</summary>
         private CoreModel()
         {
-            // Set before the other members because the property initialiser of Get runs this
-            // constructor while the type is being initialised.
             AppSettings = new ApplicationSettings();
             
             var container = new List<IParameter>();

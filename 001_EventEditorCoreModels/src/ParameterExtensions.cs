@@ -63,8 +63,8 @@ namespace EventEditor.Core.Models
         /// <returns>生成したパラメータ。</returns>
         public static EnumParameter<TEnum> CreateParameter<TEnum>(this ICollection<IParameter> container, string command, List<string> aliasCommands,TEnum init, IEnumerable<string> tags, IEnumerable<CommandVersion> existVersion) where TEnum : struct
         {
-            // aliasCommands is passed through without copying, so later changes to that list reach
-            // the parameter.
+            // aliasCommands is passed on as it is; ParameterBase copies it, so later changes to the
+            // caller's list do not reach the parameter.
             var p = new EnumParameter<TEnum>(command, aliasCommands, init, tags.CreateTags(), existVersion.VersionCopy(), ParameterType.Decimal);
 
             container.Add(p);
@@ -188,8 +188,7 @@ namespace EventEditor.Core.Models
         /// <returns>生成したパラメータ。</returns>
         public static NumberParameter CreateParameter(this ICollection<IParameter> container, string command, List<string> aliasCommands,decimal min, decimal max, decimal init, decimal step, int decimalPlace, IEnumerable<string> tags, IEnumerable<CommandVersion> existVersion)
         {
-            // Passes 1 as confidential, so alias-carrying number parameters differ in that from
-            // the plain overload.
+            // Passes 1 as confidential, the same default the plain overload gets.
             var p = new NumberParameter(command,
                                         aliasCommands, 
                                         min, max,

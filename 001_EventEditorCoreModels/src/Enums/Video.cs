@@ -282,7 +282,7 @@ namespace FenveLia.FA9600.Enums.Video
     }
 
     /// <summary>
-    /// Behaviour on input loss. From Ver4 on, the until-recovery choice (9) is replaced by the
+    /// Behaviour on input loss. At Ver5, the until-recovery choice (9) is replaced by the
     /// 30-second ones (11 and 12).
     /// </summary>
     public enum LossModes

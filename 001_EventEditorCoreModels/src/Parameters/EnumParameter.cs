@@ -122,9 +122,6 @@ namespace EventEditor.Core.Models.Parameters
             Value = _initial;
         }
 
-        /// <summary>
-        /// Despite its name this is true when the value equals the initial value.
-        /// </summary>
-        public bool DifferenceInit => Value.Equals(_initial);
+        public bool IsInitial => Value.Equals(_initial);
     }
 }

@@ -27,7 +27,7 @@ namespace EventEditor.Core.Models.Parameters
         IReadOnlyList<string> Tags { get; }
 
         /// <summary>
-        /// Gets or sets the diagnostic informations.
+        /// Gets the diagnostic informations.
         /// </summary>
         /// <value>
         /// The diagnostic informations.
@@ -43,12 +43,12 @@ namespace EventEditor.Core.Models.Parameters
         bool IsEnabled { get; set; }
 
         /// <summary>
-        /// Gets a value indicating whether [difference initialise].
+        /// Gets a value indicating whether the value equals its initial value.
         /// </summary>
         /// <value>
-        ///   <c>true</c> if [difference initialize]; otherwise, <c>false</c>.
+        ///   <c>true</c> if the value equals its initial value; otherwise, <c>false</c>.
         /// </value>
-        bool DifferenceInit { get; }
+        bool IsInitial { get; }
 
         /// <summary>
         /// Gets or sets a value indicating whether this instance is writable.
@@ -77,7 +77,7 @@ namespace EventEditor.Core.Models.Parameters
         void Deserialize(IList<CsvData> data);
 
         /// <summary>
-        /// Informations the clear.
+        /// Clears the diagnostic informations.
         /// </summary>
         void InformationClear();
 

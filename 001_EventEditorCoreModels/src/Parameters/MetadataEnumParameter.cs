@@ -15,7 +15,7 @@ namespace EventEditor.Core.Models.Parameters
         private readonly List<Information> _informations;
         private TEnum _value;
 
-        public IReadOnlyList<CommandVersion> ExistVersion { get; } = new List<CommandVersion>();
+        public IReadOnlyList<CommandVersion> ExistVersion { get; }
 
         public IReadOnlyList<string> Tags { get; } = new List<string>();
 
@@ -45,7 +45,7 @@ namespace EventEditor.Core.Models.Parameters
             set { }
         }
 
-        public bool DifferenceInit
+        public bool IsInitial
         {
             get { return false; }
         }
@@ -73,11 +73,8 @@ namespace EventEditor.Core.Models.Parameters
         {
             if (data.Count > 0)
             {
-                var datas = data.Where(item => _regex.IsMatch(item.Command));
-
-                // The Where result is a lazy query, never an array, so this always materializes
-                // it. That has to happen before RemoveData edits the source list.
-                var csvDatas = datas as CsvData[] ?? datas.ToArray();
+                // The matches are materialized before RemoveData edits the source list.
+                var csvDatas = data.Where(item => _regex.IsMatch(item.Command)).ToArray();
                 if (csvDatas.Any())
                 {
                     AnalyzeData(csvDatas);
@@ -117,11 +114,11 @@ namespace EventEditor.Core.Models.Parameters
         private static TEnum? GetAliasToEnum(string text)
         {
 
-            foreach (var val in Enum.GetValues(typeof(TEnum)).Cast<TEnum>())
+            foreach (var member in Enum.GetValues(typeof(TEnum)).Cast<TEnum>())
             {
-                if (((Enum)(object)val).GetAlias().Equals(text))
+                if (((Enum)(object)member).GetAlias().Equals(text))
                 {
-                    return val;
+                    return member;
                 }
             }
             // An alias that matches no member gives null: Value is kept and the line is reported.
@@ -147,10 +144,10 @@ namespace EventEditor.Core.Models.Parameters
             AddInformation(data.LineNumber, "\"" + data.Command + "\" has been read.", InfoType.Information);
         }
 
-        private void AddInformation(int lineNumber, string command, InfoType type)
+        private void AddInformation(int lineNumber, string message, InfoType type)
         {
             // Line numbers are stored one higher than CsvData.LineNumber.
-            _informations.Add(new Information(lineNumber + 1, command, type));
+            _informations.Add(new Information(lineNumber + 1, message, type));
         }
 
         private static void RemoveData(ICollection<CsvData> original, IEnumerable<CsvData> datas)

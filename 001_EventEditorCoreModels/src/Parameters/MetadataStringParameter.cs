@@ -14,7 +14,7 @@ namespace EventEditor.Core.Models.Parameters
         private string _value;
         private bool _isImport;
 
-        public IReadOnlyList<CommandVersion> ExistVersion { get; } = new List<CommandVersion>();
+        public IReadOnlyList<CommandVersion> ExistVersion { get; }
 
         public IReadOnlyList<string> Tags { get; } = new List<string>();
 
@@ -46,7 +46,7 @@ namespace EventEditor.Core.Models.Parameters
             set { }
         }
 
-        public bool DifferenceInit
+        public bool IsInitial
         {
             get { return false; }
         }
@@ -82,9 +82,7 @@ namespace EventEditor.Core.Models.Parameters
         {
             if (data.Count > 0)
             {
-                var datas = data.Where(item => _regex.IsMatch(item.Command));
-
-                var csvDatas = datas as CsvData[] ?? datas.ToArray();
+                var csvDatas = data.Where(item => _regex.IsMatch(item.Command)).ToArray();
                 if (csvDatas.Any())
                 {
                     AnalyzeData(csvDatas);
@@ -134,9 +132,9 @@ namespace EventEditor.Core.Models.Parameters
             IsImport = true;
         }
 
-        private void AddInformation(int lineNumber, string command, InfoType type)
+        private void AddInformation(int lineNumber, string message, InfoType type)
         {
-            _informationList.Add(new Information(lineNumber + 1, command, type));
+            _informationList.Add(new Information(lineNumber + 1, message, type));
         }
 
         private static void RemoveData(ICollection<CsvData> original, IEnumerable<CsvData> data)

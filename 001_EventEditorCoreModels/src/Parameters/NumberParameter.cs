@@ -6,7 +6,7 @@ namespace EventEditor.Core.Models.Parameters
 {
     public class NumberParameter : ParameterBase, ISearchTargetParameter
     {
-        private readonly decimal _decimalDigit;
+        private readonly decimal _decimalScale;
         private decimal _value;
         private bool _isEnabled = true;
         private bool _isWritable = true;
@@ -28,7 +28,7 @@ namespace EventEditor.Core.Models.Parameters
             _value = initial;
             DecimalPlace = decimalPlace;
             Confidential = confidential;
-            _decimalDigit = (decimal) Math.Pow(10, decimalPlace);
+            _decimalScale = (decimal) Math.Pow(10, decimalPlace);
             Tags = tags == null ? new List<string>() : new List<string>(tags);
             ExistVersion = existVersion == null ? new List<CommandVersion>() : new List<CommandVersion>(existVersion);
         }
@@ -61,35 +61,35 @@ namespace EventEditor.Core.Models.Parameters
         {
             // Snaps to the nearest multiple of Step, then clamps to Min..Max. For example, with
             // Step 0.5, 1.3 becomes 1.5 (1.3/0.5 = 2.6, rounded to 3).
-            var step = Math.Round(value/Step)*Step;
-            if (step < Min)
+            var snapped = Math.Round(value/Step)*Step;
+            if (snapped < Min)
             {
                 return Min;
             }
-            if (step > Max)
+            if (snapped > Max)
             {
                 return Max;
             }
-            return step;
+            return snapped;
         }
 
         private void OnValueChanged(decimal value)
         {
             // The decimal-to-int cast truncates toward zero, so digits beyond DecimalPlace are
             // dropped.
-            BaseValue = (int) (value*_decimalDigit/Confidential);
+            BaseValue = (int) (value*_decimalScale/Confidential);
         }
 
         protected override void OnBaseValueChanged(int baseValue)
         {
             // This runs when BaseValue changes, and the Value set here calls back into
             // OnValueChanged. That call returns quietly once the values agree.
-            Value = (decimal)baseValue /_decimalDigit * Confidential;
+            Value = (decimal)baseValue /_decimalScale * Confidential;
         }
 
         protected override bool OnBaseValueChanging(int baseValue)
         {
-            var value = (decimal) baseValue/_decimalDigit*Confidential;
+            var value = (decimal) baseValue/_decimalScale*Confidential;
             // A value read from text is accepted only if it is in range and an exact multiple of
             // Step. A misaligned value is rejected rather than snapped.
             return Min <= value && value <= Max && value%Step == 0;
@@ -143,7 +143,7 @@ namespace EventEditor.Core.Models.Parameters
             Value = Initial;
         }
 
-        public bool DifferenceInit
+        public bool IsInitial
         {
             get { return Value == Initial; }
         }

@@ -14,7 +14,7 @@ namespace EventEditor.Core.Models.Parameters
         private readonly List<Regex> _aliasRegex;
         private readonly ParameterType _type;
         private int _baseValue;
-        private bool _isChanged = true;
+        private bool _isChangedSuccess = true;
 
         protected ParameterBase(string command, IReadOnlyCollection<string> aliasCommands, int initial, ParameterType type)
         {
@@ -23,8 +23,8 @@ namespace EventEditor.Core.Models.Parameters
             _type = type;
             // Only parentheses are escaped. Other regex metacharacters in the command keep their
             // pattern meaning.
-            var replaceCommand = command.Replace("(", @"\(").Replace(")", @"\)");
-            _regex = new Regex("^" + replaceCommand + ",");
+            var escapedCommand = command.Replace("(", @"\(").Replace(")", @"\)");
+            _regex = new Regex("^" + escapedCommand + ",");
             BaseInformations = new List<Information>();
 
             if (aliasCommands != null)
@@ -60,13 +60,13 @@ namespace EventEditor.Core.Models.Parameters
                 if (AnalizeSingleCommand(datas, _regex)) { return true; }
                 if (_aliasRegex != null)
                 {
-                    if (AnalizeMultiCommand(datas)) { return true; }
+                    if (AnalizeAliasCommands(datas)) { return true; }
                 }
             }
             return false;
         }
 
-        private bool AnalizeMultiCommand(ICollection<CsvData> datas)
+        private bool AnalizeAliasCommands(ICollection<CsvData> datas)
         {
             foreach (var item in _aliasRegex)
             {
@@ -80,12 +80,12 @@ namespace EventEditor.Core.Models.Parameters
 
         private bool AnalizeSingleCommand(ICollection<CsvData> datas, Regex regex)
         {
-            var array = datas.Where(item => regex.IsMatch(item.Command)).ToArray();
-            if (array.Any())
+            var matched = datas.Where(item => regex.IsMatch(item.Command)).ToArray();
+            if (matched.Any())
             {
-                var result = AnalizeData(array);
+                var result = AnalizeData(matched);
                 // Matched lines are removed whether or not parsing succeeded.
-                RemoveData(datas, array);
+                RemoveData(datas, matched);
                 return result;
             }
             return false;
@@ -103,8 +103,8 @@ namespace EventEditor.Core.Models.Parameters
         private bool AnalizeDataMultipul(IList<CsvData> datas)
         {
             // Every duplicate line is warned about and parsed in turn, so the last line read
-            // decides the value; the result is true when any line was read. ToList() runs the
-            // selector: Any() alone would count the array without running it.
+            // successfully decides the value; the result is true when any line was read. ToList()
+            // runs the selector for every line: Any() alone would stop at the first success.
             return datas.Select(data =>
             {
                 AddInformations(data.LineNumber, "\"" + _command + "\" was detected on multiple lines.", InfoType.Warning);
@@ -122,8 +122,8 @@ namespace EventEditor.Core.Models.Parameters
                     {
                         if (AnalizeDataProcess(data, item))
                         {
-                            // This fallback reparses the line with each alias prefix, which can
-                            // apply when a primary-pattern line also fits an alias strip.
+                            // A line matched through an alias does not parse with the command
+                            // prefix, so each alias prefix is tried in turn.
                             AddInformations(data.LineNumber, "\"" + item + "\" was alias commnad.", InfoType.Warning);
                             return true;
                         }
@@ -149,9 +149,9 @@ namespace EventEditor.Core.Models.Parameters
                 if (OnBaseValueChanging(value))
                 {
                     BaseValue = value;
-                    // IsChangedSuccess is never cleared here, so derived classes can reset it to
-                    // flag a rejected change. It is then restored to true so it does not stick for
-                    // the next read.
+                    // IsChangedSuccess is never cleared here, so a listener to the value change
+                    // can reset it to flag a rejected change. It is then restored to true so it
+                    // does not stick for the next read.
                     if (IsChangedSuccess)
                     {
                         AddInformations(data.LineNumber, "\"" + data.Command + "\" has been read.", InfoType.Information);
@@ -167,9 +167,9 @@ namespace EventEditor.Core.Models.Parameters
             return false;
         }
 
-        private void AddInformations(int lineNumber, string command, InfoType type)
+        private void AddInformations(int lineNumber, string message, InfoType type)
         {
-            BaseInformations.Add(new Information(lineNumber + 1, command, type));
+            BaseInformations.Add(new Information(lineNumber + 1, message, type));
         }
 
         private static void RemoveData(ICollection<CsvData> original, IEnumerable<CsvData> datas)
@@ -196,8 +196,8 @@ namespace EventEditor.Core.Models.Parameters
 
         public bool IsChangedSuccess
         {
-            get { return _isChanged; }
-            set { SetProperty(ref _isChanged, value); }
+            get { return _isChangedSuccess; }
+            set { SetProperty(ref _isChangedSuccess, value); }
         }
 
         protected abstract void OnBaseValueChanged(int baseValue);

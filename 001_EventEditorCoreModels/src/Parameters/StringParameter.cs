@@ -85,9 +85,7 @@ namespace EventEditor.Core.Models.Parameters
         {
             if (data.Count > 0)
             {
-                var datas = data.Where(item => _regex.IsMatch(item.Command));
-
-                var csvDatas = datas as CsvData[] ?? datas.ToArray();
+                var csvDatas = data.Where(item => _regex.IsMatch(item.Command)).ToArray();
                 if (csvDatas.Any())
                 {
                     AnalyzeData(csvDatas);
@@ -138,9 +136,9 @@ namespace EventEditor.Core.Models.Parameters
             IsWritable = true;
         }
 
-        private void AddInformation(int lineNumber, string command, InfoType type)
+        private void AddInformation(int lineNumber, string message, InfoType type)
         {
-            _informationList.Add(new Information(lineNumber + 1, command, type));
+            _informationList.Add(new Information(lineNumber + 1, message, type));
         }
 
         private static void RemoveData(ICollection<CsvData> original, IEnumerable<CsvData> data)
@@ -162,7 +160,7 @@ namespace EventEditor.Core.Models.Parameters
             Value = Initial;
         }
 
-        public bool DifferenceInit
+        public bool IsInitial
         {
             // Ordinal string equality, so null equals only null.
             get { return this.Value == Initial; }

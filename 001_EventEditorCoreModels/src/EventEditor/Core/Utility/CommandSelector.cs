@@ -11,7 +11,7 @@ namespace EventEditor.Core.Utility
     public static class CommandSelector
     {
         /// <summary>
-        /// パラメータの使用制限を持った<see cref="Version"/>一覧と現在のバージョンを比較し、パラメータが現在のバージョンで使用できるかを判定します。
+        /// パラメータの使用制限を持った<see cref="CommandVersion"/>一覧と現在のバージョンを比較し、パラメータが現在のバージョンで使用できるかを判定します。
         /// </summary>
         /// <param name="param">判定するパラメータ</param>
         /// <param name="ver">現在設定されているバージョン</param>

@@ -29,11 +29,11 @@ namespace EventEditor.Core.Utility
             // An index past the end of Names falls back to the plain name instead of throwing.
             if (attribute != null && attribute.Length > 0 && attribute[0].Names.Length > index)
             {
-                var en = attribute[0].Names[index];
+                var alias = attribute[0].Names[index];
                 // Blank or whitespace aliases also fall back to ToString("G").
-                return string.IsNullOrWhiteSpace(en)
+                return string.IsNullOrWhiteSpace(alias)
                     ? value.ToString("G")
-                    : en;
+                    : alias;
             }
             return value.ToString("G");
         }

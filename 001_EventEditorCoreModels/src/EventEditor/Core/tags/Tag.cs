@@ -20,12 +20,12 @@ namespace EventEditor.Core.tags
         /// <returns>指定した<see cref="string"/>が追加されたかつ、最後の<see cref="Distinct"/>を通した配列。</returns>
         public static IList<string> CreateTags(this IEnumerable<string> source, string tag)
         {
-            var s = source.CreateTags();
+            var tags = source.CreateTags();
 
-            s.Add(tag);
+            tags.Add(tag);
 
             // Duplicate tags are dropped, keeping first-seen order.
-            return s.Distinct().ToList();
+            return tags.Distinct().ToList();
         }
         /// <summary>
         /// Same as the single-tag overload but adds many tags; adds must not be null, because only
@@ -33,12 +33,12 @@ namespace EventEditor.Core.tags
         /// </summary>
         public static IList<string> CreateTags(this IEnumerable<string> source, IEnumerable<string> adds)
         {
-            var s = source.CreateTags();
+            var tags = source.CreateTags();
 
             foreach (var add in adds)
-                s.Add(add);
+                tags.Add(add);
 
-            return s.Distinct().ToList();
+            return tags.Distinct().ToList();
         }
         /// <summary>Same as the overload above, with the tags given one by one.</summary>
         public static IList<string> CreateTags(this IEnumerable<string> source, params string[] adds)
