@@ -33,15 +33,15 @@ namespace EventEditor.Core.Models.FaParameters
             EventName = container.CreateParameter("Event,COM,EventName", "Event", 15);
             // Every CommandVersion member is passed to the video and audio groups, letting each
             // filter further.
-            var ver = Enum.GetValues(typeof(CommandVersion)).Cast<CommandVersion>().ToList();
-            var longEventVersions = VersionUtility.GreaterThanOrEqual(ver, CommandVersion.Ver5Rev2);
+            var allVersions = Enum.GetValues(typeof(CommandVersion)).Cast<CommandVersion>().ToList();
+            var longEventVersions = VersionUtility.GreaterThanOrEqual(allVersions, CommandVersion.Ver5Rev2);
             // The long name allows 63 characters against 15 for EventName. It is limited to
             // versions at or after Ver5Rev2.
             LongEventName = container.CreateParameter("Event,COM,LongEventName", "LongEvent", 63
                 , new List<string> { Tag.Selections.All, Tag.Versions.GreaterThanOrEqualVer5Rev2 }
                 , longEventVersions);
-            Video = new VideoParams(container, new List<string> { Tag.Selections.All, Tag.Selections.Video }, ver);
-            Audio = new AudioParams(container, new List<string> { Tag.Selections.All, Tag.Selections.Audio }, ver);
+            Video = new VideoParams(container, new List<string> { Tag.Selections.All, Tag.Selections.Video }, allVersions);
+            Audio = new AudioParams(container, new List<string> { Tag.Selections.All, Tag.Selections.Audio }, allVersions);
         }
 
         public MetadataEnumParameter<SystemMode> OperationMode { get; }

@@ -20,7 +20,7 @@ namespace EventEditor.Core.Models.FaParameters.Audios
             // val 0..3 gives names ending "Ch1/2", "Ch3/4", "Ch5/6", "Ch7/8"; header is pasted in
             // directly, so it must end in its own separator.
             this.Hysteresises = Enumerable.Range(0, 4).Select(val =>
-             container.CreateParameter<Hysteresis>(string.Format("{0}Hysteresis Ch{1}/{2}", header, (val * 2) + 1, (val * 2) + 2), Hysteresis.Disable, tags, versionList))
+             container.CreateParameter(string.Format("{0}Hysteresis Ch{1}/{2}", header, (val * 2) + 1, (val * 2) + 2), Hysteresis.Disable, tags, versionList))
                 .ToList();
         }
 

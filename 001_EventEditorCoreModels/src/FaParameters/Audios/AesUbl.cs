@@ -22,9 +22,9 @@ namespace EventEditor.Core.Models.FaParameters.Audios
 
             // Keyed by AudioType so it has the same shape as other audio sources; here it only
             // ever holds Ubl.
-            var aesUbl = new Dictionary<AudioType, Polarity>();
-            aesUbl.Add(AudioType.Ubl, AudioFactory.CreatePolarity(container, AudioType.Ubl, tagList, versionList));
-            this.Polarities = aesUbl;
+            var aesUblPolarities = new Dictionary<AudioType, Polarity>();
+            aesUblPolarities.Add(AudioType.Ubl, AudioFactory.CreatePolarity(container, AudioType.Ubl, tagList, versionList));
+            this.Polarities = aesUblPolarities;
 
             var aesUblMap = new Dictionary<AudioType, Mapping>();
             aesUblMap.Add(AudioType.Ubl, AudioFactory.CreateMapping(container, AudioType.Ubl, tagList, versionList));

@@ -87,8 +87,8 @@ namespace EventEditor.Core.Models.FaParameters.Audios
 
             // AesUbl alone gets an extra AesUbl option tag. A new list is built so the tag does
             // not leak into the shared tags used by the other settings.
-            var headTag = new List<string>(tags) { Tag.Options.AesUbl };
-            AesUbl = new AesUbl(container, headTag, versionList);
+            var aesUblTags = new List<string>(tags) { Tag.Options.AesUbl };
+            AesUbl = new AesUbl(container, aesUblTags, versionList);
 
             // Only AnalogB has an analog audio entry.
             AnalogAudios = new Dictionary<AudioType, AnalogAudio>

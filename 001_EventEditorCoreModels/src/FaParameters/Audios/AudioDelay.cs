@@ -21,11 +21,11 @@ namespace EventEditor.Core.Models.FaParameters.Audios
             var command = "Audio Delay," + type.GetAlias() + ",";
 
             // Master runs 1..1000 in whole steps and defaults to 1, so it can never be 0.
-            this.Master = container.CreateParameter(command + "Master", (decimal)1.0, (decimal)1000.0, (decimal)1.0, (decimal)1.0, 0, tags, versionList);
+            this.Master = container.CreateParameter(command + "Master", 1m, 1000m, 1m, 1m, 0, tags, versionList);
 
             // Channel offsets may be negative, -999..999, default 0, named Ch1..Ch16.
             this.Channels = Enumerable.Range(0, 16).Select(val =>
-                container.CreateParameter(string.Format("{0}Ch{1}", command, val + 1), (decimal)-999.0, (decimal)999.0, (decimal)0.0, (decimal)1.0, 0, tags, versionList))
+                container.CreateParameter(string.Format("{0}Ch{1}", command, val + 1), -999m, 999m, 0m, 1m, 0, tags, versionList))
                 .ToList();
 
             this.Adjust = container.CreateParameter(command + "Delay Adj FS", DelayAdjustSelect.Enable, tags, versionList);

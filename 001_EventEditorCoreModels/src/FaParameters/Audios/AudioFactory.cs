@@ -29,8 +29,6 @@ namespace EventEditor.Core.Models.FaParameters.Audios
         private static bool IsOption(AudioType type)
             => type == AudioType.Madi
             || type == AudioType.Ubl
-            || type == AudioType.Dante
-            || type == AudioType.Madi
             || type == AudioType.Dante;
     }
 }

@@ -22,15 +22,15 @@ namespace EventEditor.Core.Models.FaParameters.Audios
             var versionList = VersionUtility.VersionCopy(versionSource);
 
             // Madi, Ubl and Dante use the bare alias as prefix; all others get "Audio Gain,".
-            var command = Checkitem(type)
+            var command = IsOption(type)
                 ? type.GetAlias() + ","
                 : "Audio Gain," + type.GetAlias() + ",";
 
-            this.Master = container.CreateParameter(command + "Master Gain", (decimal)-20.0, (decimal)20.0, (decimal)0.0, (decimal)0.1, 1, tags, versionList);
+            this.Master = container.CreateParameter(command + "Master Gain", -20m, 20m, 0m, 0.1m, 1, tags, versionList);
 
             // Channel count and naming depend on type; see Count and ChName.
             this.Channels = Enumerable.Range(0, Count(type)).Select(val =>
-                container.CreateParameter(command + ChName(type, val), (decimal)-40.0, (decimal)40.0, (decimal)0.0, (decimal)0.1, 1, tags, versionList))
+                container.CreateParameter(command + ChName(type, val), -40m, 40m, 0m, 0.1m, 1, tags, versionList))
                 .ToList();
         }
 
@@ -43,10 +43,10 @@ namespace EventEditor.Core.Models.FaParameters.Audios
             var tags = Tag.CreateTags(tagSource);
             var versionList = VersionUtility.VersionCopy(versionSource);
 
-            this.Master = container.CreateParameter(commandBase + "Master Gain", (decimal)-20.0, (decimal)20.0, (decimal)0.0, (decimal)0.1, 1, tags, versionList);
+            this.Master = container.CreateParameter(commandBase + "Master Gain", -20m, 20m, 0m, 0.1m, 1, tags, versionList);
 
             this.Channels = Enumerable.Range(0, 4).Select(val =>
-                container.CreateParameter(string.Format("{0}Gain Ch{1}", commandBase, val + 1), (decimal)-40.0, (decimal)40.0, (decimal)0.0, (decimal)0.1, 1, tags, versionList))
+                container.CreateParameter(string.Format("{0}Gain Ch{1}", commandBase, val + 1), -40m, 40m, 0m, 0.1m, 1, tags, versionList))
                 .ToList();
         }
 
@@ -57,20 +57,20 @@ namespace EventEditor.Core.Models.FaParameters.Audios
         /// <summary>
         /// Aes and Emb2 have 16 channels, Madi and Dante have 32, every other type 8.
         /// </summary>
-        private static int Count(AudioType arg)
-            => arg == AudioType.Aes || arg == AudioType.Emb2 ? 16
-            : arg == AudioType.Madi || arg == AudioType.Dante ? 32
+        private static int Count(AudioType type)
+            => type == AudioType.Aes || type == AudioType.Emb2 ? 16
+            : type == AudioType.Madi || type == AudioType.Dante ? 32
             : 8;
 
         /// <summary>
         /// Aes and Emb2 channels are named "ChN"; all others "Gain ChN", N counting from 1.
         /// </summary>
-        private static string ChName(AudioType type, int num)
+        private static string ChName(AudioType type, int index)
             => type == AudioType.Aes || type == AudioType.Emb2
-                ? $"Ch{num + 1}"
-                : $"Gain Ch{num + 1}";
+                ? $"Ch{index + 1}"
+                : $"Gain Ch{index + 1}";
 
-        private static bool Checkitem(AudioType arg)
-            => arg == AudioType.Madi || arg == AudioType.Ubl || arg == AudioType.Dante;
+        private static bool IsOption(AudioType type)
+            => type == AudioType.Madi || type == AudioType.Ubl || type == AudioType.Dante;
     }
 }

@@ -21,10 +21,10 @@ namespace EventEditor.Core.Models.FaParameters.Audios
         public List<Parameters.EnumParameter<SingleChannel>> Channels { get; }
 
         /// <summary>
-        /// Emb2 starts its default channels at 16, so Emb2 Ch1 defaults to channel 16 by value and
-        /// Emb1 Ch1 to 0.
+        /// Emb2 Ch1..Ch16 default to Ag1..Ag16; every other type's channels default to Ch1, Ch2
+        /// and so on.
         /// </summary>
-        static SingleChannel InitChannel(int index, AudioType type) { return (type == AudioType.Emb2) ? (SingleChannel)(index + 16) : (SingleChannel)index; }
+        static SingleChannel InitChannel(int index, AudioType type) { return (type == AudioType.Emb2) ? SingleChannel.Ag1 + index : (SingleChannel)index; }
 
         /// <summary>
         /// Channel counts per type: Emb1 and Emb2 16, analog slots 4, MADI and Dante 32, anything

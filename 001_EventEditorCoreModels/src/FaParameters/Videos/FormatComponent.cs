@@ -22,12 +22,12 @@ namespace EventEditor.Core.Models.FaParameters.Videos
             // Defaults for a non-converter component; converter mode replaces both below with
             // DualLink and TwoHd.
             var levelInitVal = FormatMappingStructure.SingleLink;
-            var division = FormatDivision.Merge;
+            var divisionInitVal = FormatDivision.Merge;
 
             if (mode == FormatComponentMode.Converter)
             {
                 levelInitVal = FormatMappingStructure.DualLink;
-                division = FormatDivision.TwoHd;
+                divisionInitVal = FormatDivision.TwoHd;
             }
 
             // The second name is an alternate command name for the same setting, and the SimulUhd
@@ -65,7 +65,7 @@ namespace EventEditor.Core.Models.FaParameters.Videos
             // as registered.
             Division = container.CreateParameterWithRegistered(
                 command + "Format Division",
-                division,
+                divisionInitVal,
                 divisionTags,
                 versions,
                 type == TargetType.Fs1);

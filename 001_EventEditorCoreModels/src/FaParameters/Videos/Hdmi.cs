@@ -46,26 +46,26 @@ namespace EventEditor.Core.Models.FaParameters.Videos
             {
                 // Metadata commands use their own prefix rather than aliasBase, so they are named
                 // "HDMI Out HDR Meta ..." and not "HDMI Output ...".
-                var aliasBase2 = "HDMI Out HDR Meta ";
-                HdmiMetaOutputMode = container.CreateParameter(cmdBase + aliasBase2 + "Mode", HdmiMetadataOutput.On, ver5Tags, ver5Vers);
-                HdmiMetaOverwrite = container.CreateParameter(cmdBase + aliasBase2 + "Overwrite", HdmiMetadataOverwrite.Auto, ver5Tags, ver5Vers);
-                HdmiMetaEotf = container.CreateParameter(cmdBase + aliasBase2 + "EOTF", HdmiMetadataEotf.Sdr, ver5Tags, ver5Vers);
-                HdmiMetaGamut = container.CreateParameter(cmdBase + aliasBase2 + "Gamut", HdmiMetadataGamut.Rec709, ver5Tags, ver5Vers);
+                var hdrMetaBase = "HDMI Out HDR Meta ";
+                HdmiMetaOutputMode = container.CreateParameter(cmdBase + hdrMetaBase + "Mode", HdmiMetadataOutput.On, ver5Tags, ver5Vers);
+                HdmiMetaOverwrite = container.CreateParameter(cmdBase + hdrMetaBase + "Overwrite", HdmiMetadataOverwrite.Auto, ver5Tags, ver5Vers);
+                HdmiMetaEotf = container.CreateParameter(cmdBase + hdrMetaBase + "EOTF", HdmiMetadataEotf.Sdr, ver5Tags, ver5Vers);
+                HdmiMetaGamut = container.CreateParameter(cmdBase + hdrMetaBase + "Gamut", HdmiMetadataGamut.Rec709, ver5Tags, ver5Vers);
 
                 // The trailing space in each prefix separates the colour name from the X or Y
                 // suffix, e.g. "... Red X".
-                HdmiMetaRed = new HdmiMetadataComponent(container, ver5Tags, ver5Vers, cmdBase + aliasBase2 + "Red ", RedInitValue);
-                HdmiMetaGreen = new HdmiMetadataComponent(container, ver5Tags, ver5Vers, cmdBase + aliasBase2 + "Green ", GreenInitValue);
-                HdmiMetaBlue = new HdmiMetadataComponent(container, ver5Tags, ver5Vers, cmdBase + aliasBase2 + "Blue ", BlueInitValue);
-                HdmiMetaWhitePoint = new HdmiMetadataComponent(container, ver5Tags, ver5Vers, cmdBase + aliasBase2 + "White Point ", WhitePointInitValue);
+                HdmiMetaRed = new HdmiMetadataComponent(container, ver5Tags, ver5Vers, cmdBase + hdrMetaBase + "Red ", RedInitValue);
+                HdmiMetaGreen = new HdmiMetadataComponent(container, ver5Tags, ver5Vers, cmdBase + hdrMetaBase + "Green ", GreenInitValue);
+                HdmiMetaBlue = new HdmiMetadataComponent(container, ver5Tags, ver5Vers, cmdBase + hdrMetaBase + "Blue ", BlueInitValue);
+                HdmiMetaWhitePoint = new HdmiMetadataComponent(container, ver5Tags, ver5Vers, cmdBase + hdrMetaBase + "White Point ", WhitePointInitValue);
 
                 // Arguments are min, max, default, step and decimal places: 1 to 65535 in whole
                 // steps, default 100.
-                HdmiMetaDispLumiMax = container.CreateParameter(cmdBase + aliasBase2 + "Disp Lum MAX", 1M, 65535M, 100M, 1M, 0, ver5Tags, ver5Vers);
+                HdmiMetaDispLumiMax = container.CreateParameter(cmdBase + hdrMetaBase + "Disp Lum MAX", 1M, 65535M, 100M, 1M, 0, ver5Tags, ver5Vers);
                 // Four decimal places with a 0.0001 step, covering 0.0001 to 6.5535.
-                HdmiMetaDispLumiMin = container.CreateParameter(cmdBase + aliasBase2 + "Disp Lum MIN", 0.0001M, 6.5535M, 0.0001M, 0.0001M, 4, ver5Tags, ver5Vers);
-                HdmiMetaMaxCll = container.CreateParameter(cmdBase + aliasBase2 + "MaxCLL", 1M, 65535M, 100M, 1M, 0, ver5Tags, ver5Vers);
-                HdmiMetaMaxFall = container.CreateParameter(cmdBase + aliasBase2 + "MaxFALL", 1M, 65535M, 100M, 1M, 0, ver5Tags, ver5Vers);
+                HdmiMetaDispLumiMin = container.CreateParameter(cmdBase + hdrMetaBase + "Disp Lum MIN", 0.0001M, 6.5535M, 0.0001M, 0.0001M, 4, ver5Tags, ver5Vers);
+                HdmiMetaMaxCll = container.CreateParameter(cmdBase + hdrMetaBase + "MaxCLL", 1M, 65535M, 100M, 1M, 0, ver5Tags, ver5Vers);
+                HdmiMetaMaxFall = container.CreateParameter(cmdBase + hdrMetaBase + "MaxFALL", 1M, 65535M, 100M, 1M, 0, ver5Tags, ver5Vers);
             }
 
             // Only the input side has an RGB range setting; on an output Hdmi HdmiRgbRange stays

@@ -3,7 +3,7 @@ namespace EventEditor.Core.Models.FaParameters.Videos
     using FenveLia.FA9600.Enums;
 
     /// <summary>
-    /// Terminal settings parameters
+    /// Relay bypass setting of an SDI output
     /// </summary>
     /// <Package>
     /// BasePackage

@@ -19,11 +19,11 @@ namespace EventEditor.Core.Models.FaParameters.Videos
             var tags = Tag.CreateTags(tagSource);
             var versions = VersionUtility.VersionCopy(versionSource);
             // SimulRatio is limited to Ver2 and earlier; SimulMode uses the full version list.
-            var tags2 = Tag.CreateTags(tags, Tag.Versions.LessThanOrEqualVer2);
-            var versions2 = VersionUtility.LessThanOrEqual(versions, CommandVersion.Ver2);
+            var ver2OrLowerTags = Tag.CreateTags(tags, Tag.Versions.LessThanOrEqualVer2);
+            var ver2OrLowerVersions = VersionUtility.LessThanOrEqual(versions, CommandVersion.Ver2);
             SimulMode = container.CreateParameter("Dynamic Range CONV,COM,Simul Mode", DisableEnable.Disable, Tag.CreateTags(tags, Tag.Exclude.CubeLut), versions);
             // Range -24.0 to 24.0 in 0.1 steps with one decimal, default 0.0.
-            SimulRatio = container.CreateParameter("Dynamic Range CONV,COM,Simul Ratio", -24.0M, 24.0M, 0.0M, 0.1M, 1, tags2, versions2);
+            SimulRatio = container.CreateParameter("Dynamic Range CONV,COM,Simul Ratio", -24.0M, 24.0M, 0.0M, 0.1M, 1, ver2OrLowerTags, ver2OrLowerVersions);
             var cmdBase = "Video System,VSYS,";
 
             UhdLink = container.CreateParameter(cmdBase + "UHD Input Link", new List<string> { cmdBase + "Input UHD Link" }, InputUhdLink.None, tags, versions);
@@ -36,14 +36,14 @@ namespace EventEditor.Core.Models.FaParameters.Videos
             Sdi2Bypass = container.CreateParameter(cmdBase + "SDI2 Bypass", RelayBypass.Operate, tags, versions);
 
             // The two SDI outputs carry the DualHd mode tag; the HDMI output keeps the plain tags.
-            var tags3 = Tag.CreateTags(tags, Tag.Mode.DualHd);
+            var dualHdTags = Tag.CreateTags(tags, Tag.Mode.DualHd);
 
             // Each output has alternate command names besides its main name; the HDMI output also
             // defaults to Sdi1.
             Outputs = new Dictionary<VideoTerminal, EnumParameter<ExOutputSource>>
             {
-                { VideoTerminal.Sdi1, container.CreateParameter(cmdBase + "OUT 1a/1b", new List<string> { cmdBase + "SDI Out 1a/1b Terminal", cmdBase + "OUT 1a/1b 2HD" }, ExOutputSource.Sdi1, tags3, versions) },
-                { VideoTerminal.Sdi2, container.CreateParameter(cmdBase + "OUT 2a/2b", new List<string> { cmdBase + "SDI Out 2a/2b Terminal", cmdBase + "OUT 2a/2b 2HD" }, ExOutputSource.Sdi2, tags3, versions) },
+                { VideoTerminal.Sdi1, container.CreateParameter(cmdBase + "OUT 1a/1b", new List<string> { cmdBase + "SDI Out 1a/1b Terminal", cmdBase + "OUT 1a/1b 2HD" }, ExOutputSource.Sdi1, dualHdTags, versions) },
+                { VideoTerminal.Sdi2, container.CreateParameter(cmdBase + "OUT 2a/2b", new List<string> { cmdBase + "SDI Out 2a/2b Terminal", cmdBase + "OUT 2a/2b 2HD" }, ExOutputSource.Sdi2, dualHdTags, versions) },
                 { VideoTerminal.Hdmi, container.CreateParameter(cmdBase + "HDMI OUT", new List<string> { cmdBase + "HDMI OUT Terminal" }, ExOutputSource.Sdi1, tags, versions) }
             };
             Din4OutSource = container.CreateParameter("FA-96DIN4CBL,SlotD,LtcOutSrc", LtcOutputSource.Vitc, Tag.CreateTags(tags, Tag.Options.Din4), versions);

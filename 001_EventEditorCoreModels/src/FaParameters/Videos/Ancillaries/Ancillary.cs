@@ -18,18 +18,18 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Ancillaries
             var listTags = Tag.CreateTags(tagSource);
             var versions = VersionUtility.VersionCopy(versionSource);
 
-            var aft = $"Ancillary,{type.GetAlias()}";
-            HAnc = new HAncillary(container, aft, listTags, versions);
-            VAnc = new VAncillary(container, aft, listTags, versions);
+            var commandBase = $"Ancillary,{type.GetAlias()}";
+            HAnc = new HAncillary(container, commandBase, listTags, versions);
+            VAnc = new VAncillary(container, commandBase, listTags, versions);
             // The dictionary key matches the type passed to each TimeCode, so it can be looked up
             // by TimeCodeType.
             TimeCodes = new Dictionary<TimeCodeType, TimeCode>
             {
                 {
-                    TimeCodeType.Ltc, new TimeCode(container, $"{aft},LTC", listTags, versions, TimeCodeType.Ltc)
+                    TimeCodeType.Ltc, new TimeCode(container, $"{commandBase},LTC", listTags, versions, TimeCodeType.Ltc)
                 },
                 {
-                    TimeCodeType.Vitc, new TimeCode(container, $"{aft},VITC", listTags, versions, TimeCodeType.Vitc)
+                    TimeCodeType.Vitc, new TimeCode(container, $"{commandBase},VITC", listTags, versions, TimeCodeType.Vitc)
                 }
             };
         }

@@ -36,30 +36,30 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Ancillaries
                 listTags, versions);
 
             // VPID
-            var listRev4 =
+            var vpidTags =
                 Tag.CreateTags(listTags, Tag.Versions.GreaterThanOrEqualVer3);
             // Removing Ver1 and Ver2 from the version set leaves the Ver3 and later versions that
             // VPID applies to; it must agree with the GreaterThanOrEqualVer3 tag.
-            var versionRev4 = VersionUtility.VersionExcept(versions, CommandVersion.Ver1, CommandVersion.Ver2);
+            var vpidVersions = VersionUtility.VersionExcept(versions, CommandVersion.Ver1, CommandVersion.Ver2);
 
             DrCsMode = container.CreateParameter($"{frontPath} VPID DR/CS Mode", VpidEmbeddedMode.Disable,
-                listRev4, versionRev4);
+                vpidTags, vpidVersions);
 
             ColorimetryType = container.CreateParameter($"{frontPath} VPID Color Space", Colorimetry.NotIdentified,
-                listRev4, versionRev4);
+                vpidTags, vpidVersions);
 
             TransferCharacteristicsType = container.CreateParameter($"{frontPath} VPID Dynamic Range",
                 TransferCharacteristics.NotIdentified,
-                listRev4, versionRev4);
+                vpidTags, vpidVersions);
 
             PyloadHd = container.CreateParameter($"{frontPath} VPID HD Mode", VpidHdMode.Hd,
-                listRev4, versionRev4);
+                vpidTags, vpidVersions);
 
             // The linkage setting is narrowed further to Ver3 up to Ver3Rev5, because it is
             // derived from the already-filtered VPID version set.
-            var Version13V = VersionUtility.LessThanOrEqual(versionRev4, CommandVersion.Ver3Rev5);
+            var linkageVersions = VersionUtility.LessThanOrEqual(vpidVersions, CommandVersion.Ver3Rev5);
             VpidLinkageSmpte = container.CreateParameter($"{frontPath} VPID Linkage SMPTE", DisableEnable.Disable,
-                listRev4, Version13V);
+                vpidTags, linkageVersions);
         }
 
         public EnumParameter<HorizontalMuxMode> MuxMode { get; }

@@ -23,14 +23,14 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Ancillaries
             LossMode = container.CreateParameter(command + " Loss Mode", TimeCodeSourceLossMode.Freerun, tags, versionList);
             Run = container.CreateParameter(command + " Generate Run", TimeCodeToggleSwitch.Disable, tags, versionList);
             // Frame offset from -16 to +16 in whole steps (step 1, 0 decimals), starting at 0.
-            FrameAdjust = container.CreateParameter(command + " Frame Adjust", -(decimal)16.0, (decimal)16.0, (decimal)0.0, (decimal)1.0, 0, tags, versionList);
-            DropFrame = container.CreateParameter<TimeCodeFrameType>(command + " DropFrame", TimeCodeFrameType.NonDrop, tags, versionList);
+            FrameAdjust = container.CreateParameter(command + " Frame Adjust", -16m, 16m, 0m, 1m, 0, tags, versionList);
+            DropFrame = container.CreateParameter(command + " DropFrame", TimeCodeFrameType.NonDrop, tags, versionList);
             // Preset hours 0..23, minutes and seconds 0..59, frames 0..29; the frame limit stays
             // 29 whatever the DropFrame setting.
-            PresetHH = container.CreateParameter(command + " PresetTime HH", (decimal)0.0, (decimal)23.0, (decimal)0.0, (decimal)1.0, 0, tags, versionList);
-            PresetMM = container.CreateParameter(command + " PresetTime MM", (decimal)0.0, (decimal)59.0, (decimal)0.0, (decimal)1.0, 0, tags, versionList);
-            PresetSS = container.CreateParameter(command + " PresetTime SS", (decimal)0.0, (decimal)59.0, (decimal)0.0, (decimal)1.0, 0, tags, versionList);
-            PresetFF = container.CreateParameter(command + " PresetTime FF", (decimal)0.0, (decimal)29.0, (decimal)0.0, (decimal)1.0, 0, tags, versionList);
+            PresetHH = container.CreateParameter(command + " PresetTime HH", 0m, 23m, 0m, 1m, 0, tags, versionList);
+            PresetMM = container.CreateParameter(command + " PresetTime MM", 0m, 59m, 0m, 1m, 0, tags, versionList);
+            PresetSS = container.CreateParameter(command + " PresetTime SS", 0m, 59m, 0m, 1m, 0, tags, versionList);
+            PresetFF = container.CreateParameter(command + " PresetTime FF", 0m, 29m, 0m, 1m, 0, tags, versionList);
         }
 
         public EnumParameter<TimeCodeSource> Source { get; }

@@ -3,7 +3,7 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Ancillaries
     using FenveLia.FA9600.Enums;
 
     /// <summary>
-    /// Time code input
+    /// Time code frame counting: non-drop or drop frame
     /// </summary>
     /// <Package>
     /// BasePackage

@@ -29,25 +29,25 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Ancillaries
 
             // Ver.3以上の場合に下記を作る
             var verOver3 = Tag.CreateTags(tags, Tag.Versions.GreaterThanOrEqualVer3);
-            // Ver1 and Ver2 are removed, so the settings below are never created for those
+            // Ver1 and Ver2 are removed, so the settings below do not exist for those
             // versions.
-            var version23 = VersionUtility.VersionExcept(versionList, CommandVersion.Ver1, CommandVersion.Ver2);
+            var versionsOver3 = VersionUtility.VersionExcept(versionList, CommandVersion.Ver1, CommandVersion.Ver2);
 
             // Ver.3.5以下
-            var difference = VersionUtility.LessThanOrEqual(version23, CommandVersion.Ver3Rev5);
+            var linkageVersions = VersionUtility.LessThanOrEqual(versionsOver3, CommandVersion.Ver3Rev5);
             // Limited to versions up to Ver3Rev5 from the Ver3-and-later list, so this setting
             // covers only that range.
-            AribLinkage = container.CreateParameter(command + " VPID Linkage ARIB", DisableEnable.Disable, verOver3, difference);
+            AribLinkage = container.CreateParameter(command + " VPID Linkage ARIB", DisableEnable.Disable, verOver3, linkageVersions);
 
-            AribB39AudioModeEnable = container.CreateParameter(command + " ARIB B39 AUDIO MODE Enable", AribB39AudioModeEnabled.Disable, verOver3, version23);
-            AribB39AudioMode = container.CreateParameter(command + " ARIB B39 AUDIO MODE", FenveLia.FA9600.Enums.Ancillary.AribB39AudioMode.Previous, verOver3, version23);
+            AribB39AudioModeEnable = container.CreateParameter(command + " ARIB B39 AUDIO MODE Enable", AribB39AudioModeEnabled.Disable, verOver3, versionsOver3);
+            AribB39AudioMode = container.CreateParameter(command + " ARIB B39 AUDIO MODE", FenveLia.FA9600.Enums.Ancillary.AribB39AudioMode.Previous, verOver3, versionsOver3);
 
             // Ver.3.5以上
             var verOver35 = Tag.CreateTags(tags, Tag.Versions.GreaterThanOrEqualVer3Rev5);
             // Also removing Ver3, Ver3Rev3 and Ver3Rev4 leaves Ver3Rev5 and later, matching the
             // Ver3Rev5 tag below.
-            var version4 = VersionUtility.VersionExcept(version23, CommandVersion.Ver3, CommandVersion.Ver3Rev3, CommandVersion.Ver3Rev4);
-            UserPacketEnabled = container.CreateParameter(command + " User Packet Insert", UserPacketEnable.Disable, verOver35, version4);
+            var versionsOver35 = VersionUtility.VersionExcept(versionsOver3, CommandVersion.Ver3, CommandVersion.Ver3Rev3, CommandVersion.Ver3Rev4);
+            UserPacketEnabled = container.CreateParameter(command + " User Packet Insert", UserPacketEnable.Disable, verOver35, versionsOver35);
         }
 
         public EnumParameter<VerticalMuxMode> MuxMode { get; }

@@ -28,7 +28,8 @@ namespace EventEditor.Core.Models.FaParameters.Videos.ColorProcesses
                 versionList
             );
 
-            // Area marker excludes CubeLut. The other groups use the plain tag list.
+            // Area marker excludes CubeLut, as do Balance and Differential below. The other groups use
+            // the plain tag list.
             AreaMarker = new AreaMarker(
                 container,
                 type,
@@ -45,19 +46,19 @@ namespace EventEditor.Core.Models.FaParameters.Videos.ColorProcesses
 
             // This single exclusion list is shared by Balance and Differential, so both are hidden
             // together when CubeLut is present.
-            IList<string> BalanceDifExcludeTag = Tag.CreateTags(tagList, Tag.Exclude.CubeLut);
+            IList<string> balanceDifExcludeTags = Tag.CreateTags(tagList, Tag.Exclude.CubeLut);
 
             Balance = new Balance(
                 container,
                 type,
-                BalanceDifExcludeTag,
+                balanceDifExcludeTags,
                 versionList
             );
 
             Differential = new Differential(
                 container,
                 type,
-                BalanceDifExcludeTag,
+                balanceDifExcludeTags,
                 versionList
             );
 

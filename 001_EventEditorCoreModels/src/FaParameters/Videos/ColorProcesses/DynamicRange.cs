@@ -22,8 +22,9 @@ namespace EventEditor.Core.Models.FaParameters.Videos.ColorProcesses
         /// <param name="versionSource">The version source.</param>
         public DynamicRange(ICollection<IParameter> container, TargetType type, IEnumerable<string> tagSource, IEnumerable<CommandVersion> versionSource)
         {
-            // Every parameter name below starts with this alias, so the target type's alias must
-            // differ per instance to keep names unique within the shared container.
+            // Every parameter name below but the colour-space pair starts with this alias, so the
+            // target type's alias must differ per instance to keep names unique within the shared
+            // container.
             var alias = "Dynamic Range CONV," + type.GetAlias();
             var tags = Tag.CreateTags(tagSource);
             // The version set is copied, and the version filters below start from this copy rather

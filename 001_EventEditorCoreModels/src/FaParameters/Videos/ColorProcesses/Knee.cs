@@ -27,23 +27,23 @@ namespace EventEditor.Core.Models.FaParameters.Videos.ColorProcesses
             var alias = "Knee Clip," + type.GetAlias() + ",";
 
             var commonTags = Tag.CreateTags(tags, Tag.Exclude.CubeLut);
-            var notGreaterThanVer3 = Tag.CreateTags(commonTags, Tag.Versions.GreaterThanOrEqualVer3);
+            var ver3AndLaterTags = Tag.CreateTags(commonTags, Tag.Versions.GreaterThanOrEqualVer3);
             // The Knee parameters come as two sets that share the same names. One set covers
             // versions up to Ver3Rev6 and the other covers later versions. The version ranges keep
             // the two sets apart even though the names are duplicated.
             var v1ToV3R6 = VersionUtility.VersionV1ToV3R6();
             // Knee Type and the saturation parameters exist only in Ver3 through Ver3Rev6 within
             // the older set, because Ver1 and Ver2 are removed here.
-            var v3R6 = VersionUtility.VersionExcept(v1ToV3R6, CommandVersion.Ver1, CommandVersion.Ver2);
+            var v3ToV3R6 = VersionUtility.VersionExcept(v1ToV3R6, CommandVersion.Ver1, CommandVersion.Ver2);
 
             // Parameters to use for Ver1-Ver2-Ver3Rev6
-            this.KneeType = container.CreateParameter(alias + "Knee Type", ClipMode.Disable, notGreaterThanVer3, v3R6);
+            this.KneeType = container.CreateParameter(alias + "Knee Type", ClipMode.Disable, ver3AndLaterTags, v3ToV3R6);
             this.Slope = container.CreateParameter(alias + "Knee Slope", 0.10m, 1.00m, 1.00m, 0.01m, 2, commonTags, v1ToV3R6);
             this.Point = container.CreateParameter(alias + "Knee Point", 50.0m, 150.0m, 100.0m, 0.1m, 1, commonTags, v1ToV3R6);
             this.WhiteClipEnable = container.CreateParameter(alias + "White Clip Enable", DisableEnable.Disable, commonTags, v1ToV3R6);
             this.WhiteClip = container.CreateParameter(alias + "White Clip", 50.0m, 150.0m, 109.0m, 0.1m, 1, commonTags, v1ToV3R6);
-            this.SaturationEnable = container.CreateParameter(alias + "Knee Saturation Enable", DisableEnable.Disable, notGreaterThanVer3, v3R6);
-            this.SaturationLevel = container.CreateParameter(alias + "Knee Saturation Level", 0.0m, 200.0m, 0.0m, 1.0m, 0, notGreaterThanVer3, v3R6);
+            this.SaturationEnable = container.CreateParameter(alias + "Knee Saturation Enable", DisableEnable.Disable, ver3AndLaterTags, v3ToV3R6);
+            this.SaturationLevel = container.CreateParameter(alias + "Knee Saturation Level", 0.0m, 200.0m, 0.0m, 1.0m, 0, ver3AndLaterTags, v3ToV3R6);
             this.BlackClipEnable = container.CreateParameter(alias + "Black Clip Enable", DisableEnable.Disable, commonTags, v1ToV3R6);
             this.BlackClip = container.CreateParameter(alias + "Black Clip", -50.0m, 50.0m, 0.0m, 0.1m, 1, commonTags, v1ToV3R6);
 
@@ -59,15 +59,15 @@ namespace EventEditor.Core.Models.FaParameters.Videos.ColorProcesses
             this.PointVer38 = container.CreateParameter(alias + "Knee Point", 50.0m, 150.0m, 96.0m, 0.1m, 1, knee38Tags, knee38Versions);
             this.WhiteClipEnableVer38 = container.CreateParameter(alias + "White Clip Enable", DisableEnable.Disable, knee38Tags, knee38Versions);
             this.WhiteClipVer38 = container.CreateParameter(alias + "White Clip", 50.0m, 150.0m, 109.0m, 0.1m, 1, knee38Tags, knee38Versions);
-            this.SaturationEnableVer38 = container.CreateParameter<DisableEnable>(alias + "Knee Saturation Enable", DisableEnable.Disable, knee38Tags, knee38Versions);
+            this.SaturationEnableVer38 = container.CreateParameter(alias + "Knee Saturation Enable", DisableEnable.Disable, knee38Tags, knee38Versions);
             this.SaturationLevelVer38 = container.CreateParameter(alias + "Knee Saturation Level", 0.0m, 200.0m, 0.0m, 1.0m, 0, knee38Tags, knee38Versions);
             this.BlackClipEnableVer38 = container.CreateParameter(alias + "Black Clip Enable", DisableEnable.Disable, knee38Tags, knee38Versions);
             this.BlackClipVer38 = container.CreateParameter(alias + "Black Clip", -50.0m, 50.0m, 0.0m, 0.1m, 1, knee38Tags, knee38Versions);
 
             // SONY Knee has no matching parameter in the older set, so the copy methods never
             // touch it.
-            var knee38OnlyVersions = versions.GreaterThanOrEqual(CommandVersion.Ver5Rev2);
-            this.PreKnee = container.CreateParameter(alias + "SONY Knee", SonyKnee.Off, Tag.CreateTags(tags, new[] { Tag.Versions.GreaterThanOrEqualVer5Rev2, Tag.Exclude.CubeLut }), knee38OnlyVersions);
+            var sonyKneeVersions = versions.GreaterThanOrEqual(CommandVersion.Ver5Rev2);
+            this.PreKnee = container.CreateParameter(alias + "SONY Knee", SonyKnee.Off, Tag.CreateTags(tags, new[] { Tag.Versions.GreaterThanOrEqualVer5Rev2, Tag.Exclude.CubeLut }), sonyKneeVersions);
         }
 
         /// <summary>

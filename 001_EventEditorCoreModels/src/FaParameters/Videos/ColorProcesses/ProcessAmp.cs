@@ -64,53 +64,53 @@ namespace EventEditor.Core.Models.FaParameters.Videos.ColorProcesses
         {
             var listTags = Tag.CreateTags(tagSource);
             var versions = VersionUtility.VersionCopy(versionSource);
-            var version39V = VersionUtility.LessThanOrEqual(versions, CommandVersion.Ver3Rev8);
-            var version40V = VersionUtility.GreaterThanOrEqual(versions, CommandVersion.Ver3Rev9);
+            var versions38 = VersionUtility.LessThanOrEqual(versions, CommandVersion.Ver3Rev8);
+            var versions39 = VersionUtility.GreaterThanOrEqual(versions, CommandVersion.Ver3Rev9);
 
             // The old form uses the "Procss Amp" prefix and the current form uses "Process Amp";
             // the two prefixes are what keep the old and new names apart in the container.
             var frontPath38 = $"Procss Amp,{type.GetAlias()},{balanceType.GetAlias()}";
             var frontPath = $"Process Amp,{type.GetAlias()},{balanceType.GetAlias()}";
             OldVideoLevel = container.CreateParameter(
-                $"{frontPath38} Video Level", 0.0m, 200.0m, 100.0m, 0.1m, 1, listTags, version39V);
+                $"{frontPath38} Video Level", 0.0m, 200.0m, 100.0m, 0.1m, 1, listTags, versions38);
 
             OldYLevel = container.CreateParameter(
                 $"{frontPath38} Y Level", 0.0m, 200.0m, 100.0m, 0.1m, 1,
-                listTags, version39V);
+                listTags, versions38);
 
             OldChromaLevel = container.CreateParameter(
                 $"{frontPath38} Chroma Level", 0.0m, 200.0m, 100.0m, 0.1m, 1,
-                listTags, version39V);
+                listTags, versions38);
 
             OldBlackLevel = container.CreateParameter(
                 $"{frontPath38} Black Level", -20.0m, 100.0m, 0.0m, 0.1m, 1,
-                listTags, version39V);
+                listTags, versions38);
 
             // Hue runs from -179.8 to 180.0 in 0.2 steps, so -180 itself is not a selectable
             // value.
             OldHue = container.CreateParameter(
                 $"{frontPath38} Hue", -179.8m, 180.0m, 0.0m, 0.2m, 1,
-                listTags, version39V);
+                listTags, versions38);
 
 
             VideoLevel = container.CreateParameter(
-                $"{frontPath} Video Level", 0.0m, 200.0m, 100.0m, 0.1m, 1, listTags, version40V);
+                $"{frontPath} Video Level", 0.0m, 200.0m, 100.0m, 0.1m, 1, listTags, versions39);
 
             YLevel = container.CreateParameter(
                 $"{frontPath} Y Level", 0.0m, 200.0m, 100.0m, 0.1m, 1,
-                listTags, version40V);
+                listTags, versions39);
 
             ChromaLevel = container.CreateParameter(
                 $"{frontPath} Chroma Level", 0.0m, 200.0m, 100.0m, 0.1m, 1,
-                listTags, version40V);
+                listTags, versions39);
 
             BlackLevel = container.CreateParameter(
                 $"{frontPath} Black Level", -20.0m, 100.0m, 0.0m, 0.1m, 1,
-                listTags, version40V);
+                listTags, versions39);
 
             Hue = container.CreateParameter(
                 $"{frontPath} Hue", -179.8m, 180.0m, 0.0m, 0.2m, 1,
-                listTags, version40V);
+                listTags, versions39);
         }
 
         /// <summary>

@@ -17,47 +17,47 @@ namespace EventEditor.Core.Models.FaParameters.Videos.ColorProcesses
         {
             var listTags = Tag.CreateTags(tagSource);
             var versions = VersionUtility.VersionCopy(versionSource);
-            var version39V = VersionUtility.LessThanOrEqual(versions, CommandVersion.Ver3Rev8);
-            var version40V = VersionUtility.GreaterThanOrEqual(versions, CommandVersion.Ver3Rev9);
+            var versions38 = VersionUtility.LessThanOrEqual(versions, CommandVersion.Ver3Rev8);
+            var versions39 = VersionUtility.GreaterThanOrEqual(versions, CommandVersion.Ver3Rev9);
 
             var frontPath38 = $"YPbPr Clip,{type.GetAlias()},";
             var frontPath = $"YCbCr Clip,{type.GetAlias()},";
 
             OldClipEnable = container.CreateParameter($"{frontPath38}YPbPr Clip Enable",
                 DisableEnable.Disable,
-                listTags, version39V);
+                listTags, versions38);
 
             // White clip runs from 50.0 to 109.0 and starts at its maximum, so clipping has no
             // effect until the value is lowered.
             OldWhite = container.CreateParameter($"{frontPath38}White Clip",
                 50.0m, 109.0m, 109.0m, 0.1m, 1,
-                listTags, version39V);
+                listTags, versions38);
 
             // Black clip starts at its minimum of -7.5, so by default it does not clip.
             OldBlack = container.CreateParameter($"{frontPath38}Black Clip",
                 -7.5m, 50.0m, -7.5m, 0.1m, 1,
-                listTags, version39V);
+                listTags, versions38);
 
             OldChroma = container.CreateParameter($"{frontPath38}Chroma Clip",
                 50.0m, 113.0m, 113.0m, 0.1m, 1,
-                listTags, version39V);
+                listTags, versions38);
 
 
             ClipEnable = container.CreateParameter($"{frontPath}YCbCr Clip Enable",
                 DisableEnable.Disable,
-                listTags, version40V);
+                listTags, versions39);
 
             White = container.CreateParameter($"{frontPath}White Clip",
                 50.0m, 109.0m, 109.0m, 0.1m, 1,
-                listTags, version40V);
+                listTags, versions39);
 
             Black = container.CreateParameter($"{frontPath}Black Clip",
                 -7.5m, 50.0m, -7.5m, 0.1m, 1,
-                listTags, version40V);
+                listTags, versions39);
 
             Chroma = container.CreateParameter($"{frontPath}Chroma Clip",
                 50.0m, 113.0m, 113.0m, 0.1m, 1,
-                listTags, version40V);
+                listTags, versions39);
         }
 
         /// <summary>

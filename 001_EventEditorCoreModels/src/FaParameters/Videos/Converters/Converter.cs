@@ -59,11 +59,11 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Converters
             // True only when the target is Fs1. It picks the Fs1 tag sets below and is passed as
             // the last argument of each CreateParameterWithRegistered call. Fs2 and any other
             // target get false.
-            bool Fs1IsTgVer3Over = type == TargetType.Fs1;
+            bool isFs1 = type == TargetType.Fs1;
 
             // Both branches require the Ver3 Rev3 or later tag. Fs1 also excludes DualHd and
             // CubeLut. Every other target adds Tag.Ignore instead.
-            IList<string> ConverterSourceExcludeTag = Fs1IsTgVer3Over ?
+            IList<string> converterSourceTags = isFs1 ?
             Tag.CreateTags(tagList, Tag.Versions.GreaterThanOrEqualVer3Rev3, Tag.Exclude.DualHd, Tag.Exclude.CubeLut) : //Fs1
             Tag.CreateTags(tagList, Tag.Versions.GreaterThanOrEqualVer3Rev3, Tag.Ignore); //Fs2
 
@@ -73,9 +73,9 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Converters
             ConverterSource = container.CreateParameterWithRegistered(
                 propName + "Converter1 Source",
                 FenveLia.FA9600.Enums.Video.ConverterSource.Sdi,
-                ConverterSourceExcludeTag,
+                converterSourceTags,
                 VersionUtility.VersionExcept(versionList, CommandVersion.Ver1, CommandVersion.Ver2),
-                Fs1IsTgVer3Over
+                isFs1
             );
 
             // The format settings are built in Converter mode and get their names from the same
@@ -143,14 +143,14 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Converters
             // The reverse of the Ver3 filter: this keeps only versions up to Ver2. AntiAliasH and
             // AntiAliasV are therefore offered only where the Ver3 anti-alias and enhancer groups
             // are not.
-            var versionList2 = VersionUtility.LessThanOrEqual(versionList, CommandVersion.Ver2);
+            var upToVer2Versions = VersionUtility.LessThanOrEqual(versionList, CommandVersion.Ver2);
             // Legacy anti-alias setting. It is limited to Ver2 and earlier through both the tag
-            // and versionList2.
+            // and upToVer2Versions.
             AntiAliasH = container.CreateParameter(
                 propName + "Antialias H",
                 AntiAlias.Aa1,
                 Tag.CreateTags(tagList, Tag.Versions.LessThanOrEqualVer2),
-                versionList2
+                upToVer2Versions
             );
 
             // Vertical pair of AntiAliasH, with the same default and the same Ver2-or-earlier
@@ -159,7 +159,7 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Converters
                 propName + "Antialias V",
                 AntiAlias.Aa1,
                 Tag.CreateTags(tagList, Tag.Versions.LessThanOrEqualVer2),
-                versionList2
+                upToVer2Versions
             );
 
             // Horizontal advanced anti-alias group. It receives the full version list and applies
@@ -202,7 +202,7 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Converters
 
             // UHD option tag set, shared by Interpolation and EdgeDetectLevel. Targets other than
             // Fs1 also carry Tag.Ignore.
-            IList<string> InterpolationTagUhdContain = Fs1IsTgVer3Over ?
+            IList<string> interpolationUhdTags = isFs1 ?
             Tag.CreateTags(tagList, Tag.Options.Uhd) : //Fs1
             Tag.CreateTags(tagList, Tag.Options.Uhd, Tag.Ignore);  //Fs2
 
@@ -211,9 +211,9 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Converters
             Interpolation = container.CreateParameterWithRegistered(
                 propName + "Directional Interpolation",
                 DisableEnable.Enable,
-                InterpolationTagUhdContain,
+                interpolationUhdTags,
                 versionList,
-                Fs1IsTgVer3Over
+                isFs1
             );
 
             // Range 0 to 10, default 5, step 1, no decimals. It uses the same UHD tags and Fs1
@@ -225,9 +225,9 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Converters
                 5.0m,
                 1.0m,
                 0,
-                InterpolationTagUhdContain,
+                interpolationUhdTags,
                 versionList,
-                Fs1IsTgVer3Over
+                isFs1
             );
 
             // Frame delay starts disabled.
@@ -263,11 +263,11 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Converters
             );
 
             // プロパティ名に記載する用の文字列
-            var propName2 = $"{propName}Aspect Conv. ";
+            var aspectConvPrefix = $"{propName}Aspect Conv. ";
 
             // Every setting from here to CropB is named "<prefix>Aspect Conv. <item>".
             Scaling = container.CreateParameter(
-                propName2 + "Scaling Enable",
+                aspectConvPrefix + "Scaling Enable",
                 ScalingEnable.Disable,
                 tagList,
                 versionList
@@ -276,7 +276,7 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Converters
             // Scale from 0.5 to 1.5, default 1, step 0.1, one decimal place. For example, 1.2
             // means 120 percent.
             HSize = container.CreateParameter(
-                propName2 + "H Size",
+                aspectConvPrefix + "H Size",
                 0.5m,
                 1.5m,
                 1,
@@ -288,7 +288,7 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Converters
 
             // Same range and step as HSize, applied vertically.
             VSize = container.CreateParameter(
-                propName2 + "V Size",
+                aspectConvPrefix + "V Size",
                 0.5m,
                 1.5m,
                 1,
@@ -301,7 +301,7 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Converters
             // Range -1920 to 1920 in steps of 2, so only even offsets can be set. The default is
             // 0.
             HPos = container.CreateParameter(
-                propName2 + "H Pos",
+                aspectConvPrefix + "H Pos",
                 -1920,
                 1920,
                 0,
@@ -313,7 +313,7 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Converters
 
             // Range -1080 to 1080 in steps of 1, default 0.
             VPos = container.CreateParameter(
-                propName2 + "V Pos",
+                aspectConvPrefix + "V Pos",
                 -1080,
                 1080,
                 0,
@@ -325,7 +325,7 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Converters
 
             // Range 0 to 1918 in steps of 2, default 0. The upper limit is 1920 minus 2.
             CropL = container.CreateParameter(
-                propName2 + "Crop Left",
+                aspectConvPrefix + "Crop Left",
                 0,
                 1918.0m,
                 0,
@@ -338,7 +338,7 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Converters
             // Same limits as CropL. Left and right are each capped separately, not as a combined
             // total.
             CropR = container.CreateParameter(
-                propName2 + "Crop Right",
+                aspectConvPrefix + "Crop Right",
                 0,
                 1918.0m,
                 0,
@@ -350,7 +350,7 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Converters
 
             // Range 0 to 1079 in steps of 1. The upper limit is 1080 minus 1.
             CropT = container.CreateParameter(
-                propName2 + "Crop Top",
+                aspectConvPrefix + "Crop Top",
                 0,
                 1079.0m,
                 0,
@@ -362,7 +362,7 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Converters
 
             // Same limits as CropT, also capped on its own.
             CropB = container.CreateParameter(
-                propName2 + "Crop Bottom",
+                aspectConvPrefix + "Crop Bottom",
                 0,
                 1079.0m,
                 0,

@@ -25,17 +25,17 @@ namespace EventEditor.Core.Models.FaParameters.Videos.Options
             this.Outputs = new Dictionary<SFPC4Terminal, EnumParameter<SFPC4OutputSource>>();
             // One parameter per terminal value, each covering a pair of ports. A terminal with
             // value 0 gives "OUT 1/2", and value 1 gives "OUT 3/4".
-            foreach (var x in EnumUtility.GetCollection<SFPC4Terminal>())
+            foreach (var terminal in EnumUtility.GetCollection<SFPC4Terminal>())
             {
                 this.Outputs.Add(
-                    x, 
+                    terminal, 
                     container.CreateParameter(
-                        $"{baseCommand}OUT {(int)x * 2 + 1}/{(int)x * 2 + 2}",
+                        $"{baseCommand}OUT {(int)terminal * 2 + 1}/{(int)terminal * 2 + 2}",
                         SFPC4OutputSource.SingleLinkProc1,
                         tags,
                         vers));
             }
-            // The link setting is shared by all outputs and defaults to Level4.
+            // The link setting is shared by all outputs and defaults to QuadLink.
             this.Link = container.CreateParameter(baseCommand + "OUTLINK", SFPC4OutputUhdLink.QuadLink, tags, vers);
         }
 
